@@ -1,0 +1,297 @@
+#region
+
+using CRM_Winform.Common;
+using CRM_Winform.LRF;
+
+#endregion
+
+namespace CRM_Winform.Left_CX.JLCX._05_XSFX
+{
+    partial class XSLR_ADL
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.btncx = new System.Windows.Forms.Button();
+            this.btnqk = new System.Windows.Forms.Button();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.btndw = new System.Windows.Forms.Button();
+            this.cmbfd = new System.Windows.Forms.ComboBox();
+            this.cmbbm = new System.Windows.Forms.ComboBox();
+            this.cmbywy = new System.Windows.Forms.ComboBox();
+            this.cmbcklx = new System.Windows.Forms.ComboBox();
+            this.dtd = new System.Windows.Forms.DateTimePicker();
+            this.dtrqc = new System.Windows.Forms.DateTimePicker();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.cmbdw = new AutoComboBox();
+            this.button1 = new System.Windows.Forms.Button();
+            this.myFlexCell1 = new MyFlexCell();
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btncx
+            // 
+            this.btncx.BackColor = System.Drawing.Color.White;
+            this.btncx.Location = new System.Drawing.Point(495, 53);
+            this.btncx.Name = "btncx";
+            this.btncx.Size = new System.Drawing.Size(87, 29);
+            this.btncx.TabIndex = 76;
+            this.btncx.Text = "查询";
+            this.btncx.UseVisualStyleBackColor = false;
+            this.btncx.Click += new System.EventHandler(this.btncx_Click);
+            // 
+            // btnqk
+            // 
+            this.btnqk.BackColor = System.Drawing.Color.White;
+            this.btnqk.Location = new System.Drawing.Point(495, 9);
+            this.btnqk.Name = "btnqk";
+            this.btnqk.Size = new System.Drawing.Size(87, 29);
+            this.btnqk.TabIndex = 75;
+            this.btnqk.Text = "清空";
+            this.btnqk.UseVisualStyleBackColor = false;
+            this.btnqk.Click += new System.EventHandler(this.btnqk_Click);
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(182, 14);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(17, 12);
+            this.label7.TabIndex = 74;
+            this.label7.Text = "到";
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(17, 39);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(53, 12);
+            this.label6.TabIndex = 73;
+            this.label6.Text = "出库类型";
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(332, 14);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(29, 12);
+            this.label5.TabIndex = 72;
+            this.label5.Text = "分店";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(332, 39);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(29, 12);
+            this.label4.TabIndex = 71;
+            this.label4.Text = "部门";
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(320, 64);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(41, 12);
+            this.label3.TabIndex = 70;
+            this.label3.Text = "业务员";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(29, 14);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(41, 12);
+            this.label1.TabIndex = 69;
+            this.label1.Text = "日期从";
+            // 
+            // btndw
+            // 
+            this.btndw.BackColor = System.Drawing.Color.White;
+            this.btndw.Location = new System.Drawing.Point(12, 59);
+            this.btndw.Name = "btndw";
+            this.btndw.Size = new System.Drawing.Size(58, 23);
+            this.btndw.TabIndex = 68;
+            this.btndw.Text = "单位";
+            this.btndw.UseVisualStyleBackColor = false;
+            this.btndw.Click += new System.EventHandler(this.btndw_Click);
+            // 
+            // cmbfd
+            // 
+            this.cmbfd.FormattingEnabled = true;
+            this.cmbfd.Location = new System.Drawing.Point(368, 10);
+            this.cmbfd.Name = "cmbfd";
+            this.cmbfd.Size = new System.Drawing.Size(121, 20);
+            this.cmbfd.TabIndex = 66;
+            // 
+            // cmbbm
+            // 
+            this.cmbbm.FormattingEnabled = true;
+            this.cmbbm.Location = new System.Drawing.Point(368, 35);
+            this.cmbbm.Name = "cmbbm";
+            this.cmbbm.Size = new System.Drawing.Size(121, 20);
+            this.cmbbm.TabIndex = 65;
+            // 
+            // cmbywy
+            // 
+            this.cmbywy.FormattingEnabled = true;
+            this.cmbywy.Location = new System.Drawing.Point(368, 60);
+            this.cmbywy.Name = "cmbywy";
+            this.cmbywy.Size = new System.Drawing.Size(121, 20);
+            this.cmbywy.TabIndex = 64;
+            // 
+            // cmbcklx
+            // 
+            this.cmbcklx.FormattingEnabled = true;
+            this.cmbcklx.Location = new System.Drawing.Point(76, 35);
+            this.cmbcklx.Name = "cmbcklx";
+            this.cmbcklx.Size = new System.Drawing.Size(104, 20);
+            this.cmbcklx.TabIndex = 63;
+            // 
+            // dtd
+            // 
+            this.dtd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtd.Location = new System.Drawing.Point(204, 10);
+            this.dtd.Name = "dtd";
+            this.dtd.Size = new System.Drawing.Size(103, 21);
+            this.dtd.TabIndex = 62;
+            // 
+            // dtrqc
+            // 
+            this.dtrqc.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtrqc.Location = new System.Drawing.Point(76, 10);
+            this.dtrqc.Name = "dtrqc";
+            this.dtrqc.Size = new System.Drawing.Size(104, 21);
+            this.dtrqc.TabIndex = 61;
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.cmbdw);
+            this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.btncx);
+            this.panel1.Controls.Add(this.btnqk);
+            this.panel1.Controls.Add(this.label7);
+            this.panel1.Controls.Add(this.label6);
+            this.panel1.Controls.Add(this.label5);
+            this.panel1.Controls.Add(this.label4);
+            this.panel1.Controls.Add(this.label3);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.btndw);
+            this.panel1.Controls.Add(this.cmbfd);
+            this.panel1.Controls.Add(this.cmbbm);
+            this.panel1.Controls.Add(this.cmbywy);
+            this.panel1.Controls.Add(this.cmbcklx);
+            this.panel1.Controls.Add(this.dtd);
+            this.panel1.Controls.Add(this.dtrqc);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Location = new System.Drawing.Point(0, 0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(1052, 90);
+            this.panel1.TabIndex = 78;
+            // 
+            // cmbdw
+            // 
+            this.cmbdw.AKey = null;
+            this.cmbdw.Filed = null;
+            this.cmbdw.form = null;
+            this.cmbdw.FormattingEnabled = true;
+            this.cmbdw.GetRow = null;
+            this.cmbdw.Location = new System.Drawing.Point(76, 62);
+            this.cmbdw.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
+            this.cmbdw.Name = "cmbdw";
+            this.cmbdw.other = null;
+            this.cmbdw.Size = new System.Drawing.Size(104, 20);
+            this.cmbdw.TabIndex = 90;
+            // 
+            // button1
+            // 
+            this.button1.BackColor = System.Drawing.Color.White;
+            this.button1.Image = CRM_Winform.Properties.Resources.Excel;
+            this.button1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.button1.Location = new System.Drawing.Point(589, 53);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(85, 30);
+            this.button1.TabIndex = 89;
+            this.button1.Text = "  导出";
+            this.button1.UseVisualStyleBackColor = false;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // myFlexCell1
+            // 
+            this.myFlexCell1.AllowUserSort = true;
+            this.myFlexCell1.AutoUpdate = true;
+            this.myFlexCell1.CheckedImage = null;
+            this.myFlexCell1.DefaultFont = new System.Drawing.Font("宋体", 9F);
+            this.myFlexCell1.DefaultRowHeight = 24;
+            this.myFlexCell1.DisplayRowNumber = true;
+            this.myFlexCell1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.myFlexCell1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.myFlexCell1.GridColor = System.Drawing.Color.FromArgb(192, 192, 192);
+            this.myFlexCell1.Location = new System.Drawing.Point(0, 90);
+            this.myFlexCell1.LockTop = 1;
+            this.myFlexCell1.MianCol = null;
+            this.myFlexCell1.MyCke = false;
+            this.myFlexCell1.MyShowCol = null;
+            this.myFlexCell1.MySql = null;
+            this.myFlexCell1.Name = "myFlexCell1";
+            this.myFlexCell1.Rows = 1;
+            this.myFlexCell1.Size = new System.Drawing.Size(1052, 487);
+            this.myFlexCell1.TabIndex = 140;
+            this.myFlexCell1.UncheckedImage = null;
+            // 
+            // XSLR_ADL
+            // 
+            this.AcceptButton = this.btncx;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1052, 577);
+            this.Controls.Add(this.myFlexCell1);
+            this.Controls.Add(this.panel1);
+            this.Name = "XSLR_ADL";
+            this.Text = "销售利润(按大类)";
+            this.Load += new System.EventHandler(this.XSLR_ADL_Load);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Button btncx;
+        private System.Windows.Forms.Button btnqk;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Button btndw;
+        private System.Windows.Forms.ComboBox cmbfd;
+        private System.Windows.Forms.ComboBox cmbbm;
+        private System.Windows.Forms.ComboBox cmbywy;
+        private System.Windows.Forms.ComboBox cmbcklx;
+        private System.Windows.Forms.DateTimePicker dtd;
+        private System.Windows.Forms.DateTimePicker dtrqc;
+        private System.Windows.Forms.Panel panel1;
+        private MyFlexCell myFlexCell1;
+        private System.Windows.Forms.Button button1;
+        private AutoComboBox cmbdw;
+    }
+}

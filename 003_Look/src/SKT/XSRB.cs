@@ -1,0 +1,20 @@
+using System.Data.SqlClient;
+
+namespace Look.SKT
+{
+    public class XSRB
+    {
+        public string load1(params object[] obj)
+        {
+            return string.Format("exec Q_DayRepCkd;1 {0},'{1}','{2}','{3}','{4}','{5}'", SqlText.Escape(obj));
+        }
+        public string load2(params object[] obj)
+        {
+            return string.Format("ddddddddddddddddddd", obj);
+        }
+        public string load3(params object[] obj)
+        {
+            return string.Format("ddddddddddddddddddd", obj);
+        }
+    }
+}

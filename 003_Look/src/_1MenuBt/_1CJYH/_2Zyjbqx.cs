@@ -1,0 +1,7 @@
+namespace Look._1MenuBt._1CJYH
+{
+    public class _2Zyjbqx
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace Look._1MenuBt._1CJYH
+{
+    public class _6Xtjzjc
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Data;
+using System.IO;
+
+public delegate void ALoad();
+public delegate bool CheckDataRow(DataRow obj);
+public delegate void Clears();
+public delegate void CloseMy();
+public delegate void DataExec(DataRow obj);
+public delegate void DataOnload(object form);
+public delegate void Exec(string id);
+public delegate void ExecDataRow(DataRow obj);
+public delegate void ExecDataRow2(DataRow obj, FlexCell.Cell ob2);
+public delegate void ExecDataRowCopy(DataRow obj, DataRow obj2);
+public delegate void ExecDataTable(DataTable obj);
+public delegate bool Exp(DataRow obj);
+public delegate DataTable GetTable(string key);
+public delegate void MyEventHandler(object sender, EventArgs e);
+public delegate void NotCP();
+public delegate void Selects(string obj, string value = null, DataRow row = null);
+public delegate void StringXlh(StringReader sr = null);
