@@ -9,6 +9,21 @@ namespace CRM_Winform
     {
         private static GridppReport report;
         private static RepData Data;
+        /// <summary>
+        /// 打印: 加载 rep 目录下的模板, 按 RepData 预览或直接打印
+        /// </summary>
+        public static void Print(RepData data)
+        {
+            Data = data;
+            report = new GridppReport();
+            report.LoadFromFile(MyFun.RepPath(data.RepFname));
+            report.Initialize += report_Initialize;
+            report.PrintEnd += report_PrintEnd;
+            if (data.PrintPreview)
+                report.PrintPreview(true);
+            else
+                report.Print(true);
+        }
         private static void report_PrintEnd()
         {
             if (Data != null && Data.EndExec != null)

@@ -1,4 +1,3 @@
-using RALTATIA.Sociology.Report.Command;
 using CRM_Winform.Report;
 using FlexCell;
 using Look;

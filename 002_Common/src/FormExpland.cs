@@ -171,7 +171,7 @@ public static class FormHelp
 
 internal static class TEx
 {
-    public static string CString(this object obj, int len = 2)
+    public static string CString(object obj, int len = 2)
     {
         if (obj == null || obj == DBNull.Value)
         {
@@ -201,7 +201,7 @@ internal static class TEx
         return "";
     }
 
-    public static bool CBool(this object obj)
+    public static bool CBool(object obj)
     {
         bool temp;
         if (bool.TryParse(obj.CString(), out temp) == true)
@@ -211,11 +211,11 @@ internal static class TEx
         return false;
     }
 
-    public static string Cdate(this object obj)
+    public static string Cdate(object obj)
     {
         return System.Convert.ToDateTime(obj).ToString("yyyy-MM-dd");
     }
-    public static System.DateTime CDateTime(this object obj)
+    public static System.DateTime CDateTime(object obj)
     {
         System.DateTime temp;
         if (System.DateTime.TryParse(obj.CString(), out temp) == true)
@@ -226,7 +226,7 @@ internal static class TEx
         // ConvertHelper.
         return System.DateTime.Now.Date;
     }
-    public static int CInt(this object obj)
+    public static int CInt(object obj)
     {
         if (obj == DBNull.Value || obj == null)
         {
@@ -252,7 +252,7 @@ internal static class TEx
         }
         return 0;
     }
-    public static decimal CDecimal(this object obj)
+    public static decimal CDecimal(object obj)
     {
         decimal temp;
         if (decimal.TryParse(obj.CString(), out temp) == true)
@@ -261,7 +261,7 @@ internal static class TEx
         }
         return 0m;
     }
-    public static double CDouble(this object obj)
+    public static double CDouble(object obj)
     {
         double temp;
         if (double.TryParse(obj.CString(), out temp) == true)

@@ -2,7 +2,7 @@ using System;
 
 namespace Look
 {
-    internal static class SqlText
+    internal static partial class SqlText
     {
         public static string Escape(string value)
         {

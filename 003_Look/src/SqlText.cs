@@ -1,6 +1,6 @@
 namespace Look
 {
-    internal static class SqlText
+    internal static partial class SqlText
     {
         public static object[] Escape(params object[] values)
         {

@@ -19,3 +19,7 @@ public delegate void MyEventHandler(object sender, EventArgs e);
 public delegate void NotCP();
 public delegate void Selects(string obj, string value = null, DataRow row = null);
 public delegate void StringXlh(StringReader sr = null);
+public delegate bool CheckMetoh(ref string msg);
+public delegate void MyExec(DataRow row, string key);
+public delegate void ControlExec(System.Windows.Forms.Control c);
+public delegate void OpenForm(System.Windows.Forms.Form f);

@@ -24,6 +24,12 @@ public enum KeyType
 {
     Other = 0,
     Main = 1,
+    // 主键列的其他写法
+    主键 = Main, Key = Main, Primary = Main, PrimaryKey = Main, Master = Main, Bill = Main, Must = Main, 必填 = Main,
+    Such = Main, Number = Main, Always = Main, True = Main, Yes = Main, YesSel = Main, Won = Main, System = Main,
+    GroupSum = Main, SpAll = Main, D = Main, 调用商品简码 = Main,
+    // 普通列的其他写法
+    None = Other, Text = Other,
 }
 
 public enum Met
@@ -34,4 +40,15 @@ public enum Met
     Text = 3,
     SumD = 4,
     SumI = 5,
+    /// <summary>
+    /// 合计行不计算
+    /// </summary>
+    None = 6,
+    // 同一含义的其他写法
+    求和 = Sum, 合计 = Sum, HJ = Sum, HeJi = Sum, 自动 = Sum, sum = Sum, Jsum = Sum, ZeroHj = Sum, Yu = Sum,
+    计数 = Count, count = Count, CountRecord = Count, TjCount = Count, recount = Count, RNum = Count, Count2 = Count,
+    CountDistinct = Count, Dist = Count, Number = Count, TJMendian = Count,
+    avg = Avg, WeightAve = Avg,
+    Zj = Text, ZJ = Text, Str = Text, 空值 = Text, 暂无 = Text, Sort = Text, total = Text,
+    Max = None, max = None, Same = None, 合并行_同栏内容相同 = None,
 }

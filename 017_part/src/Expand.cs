@@ -1444,6 +1444,13 @@ end
         }
         return obj.ToUpper();
     }
+    /// <summary>
+    /// string.Format 的简写
+    /// </summary>
+    public static string f(this string format, params object[] args)
+    {
+        return string.Format(format, args);
+    }
     #endregion
     #region DataRow
 

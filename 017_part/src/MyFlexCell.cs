@@ -772,7 +772,7 @@ public class MyFlexCell : FlexCell.Grid
     public void BinData(string sql)
     {
         this.sql = sql;
-        BinData(Helper.SQLHelp.Query(this.sql).Tables[0]);
+        BinData(SQLHelp.Query(this.sql).Tables[0]);
     }
     /// <summary>
     /// 数据绑定
