@@ -323,6 +323,55 @@ BEGIN
   ORDER BY CpBH
 END
 GO
+-- Serial numbers of products in stock, by the note they came with.
+CREATE TABLE Acc_CpPh (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  bh varchar(20),
+  cpbh varchar(20) NOT NULL,
+  ph varchar(50) NOT NULL
+)
+GO
+-- Serial numbers given out on outgoing notes.
+CREATE TABLE CkdPh (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  CpBH varchar(20) NOT NULL,
+  Ph varchar(50) NOT NULL
+)
+GO
+-- Template (bin) notes: head and lines.
+CREATE TABLE Bin_T (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  Lx varchar(20),
+  Mc varchar(50),
+  EmpID int,
+  Rq datetime DEFAULT (GETDATE())
+)
+GO
+CREATE TABLE Bin_B (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  tID int NOT NULL,
+  Num int NOT NULL DEFAULT 0,
+  CpBH varchar(20),
+  Mc varchar(50),
+  N decimal(18,4) NOT NULL DEFAULT 0,
+  Dj decimal(18,4) NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+-- Adds a serial number to an outgoing note; a serial already given out is refused.
+CREATE PROCEDURE SP_CkdPhAdd @BH varchar(20), @CpBH varchar(20), @Ph varchar(50), @Rest varchar(80) OUTPUT AS
+BEGIN
+  IF EXISTS (SELECT 1 FROM CkdPh WHERE Ph = @Ph AND CpBH = @CpBH)
+  BEGIN
+    SET @Rest = N'序列号 ' + @Ph + N' 已出库'
+    RETURN -1
+  END
+  INSERT INTO CkdPh (BH, CpBH, Ph) VALUES (@BH, @CpBH, @Ph)
+  SET @Rest = N'已添加'
+  RETURN 0
+END
+GO
 -- Seed: one store, one department, the administrator (login 超级用户, password admin).
 INSERT INTO Bas_Dept (BH, Mc) VALUES ('01', N'总经办')
 INSERT INTO Bas_Fd (BH, Mc, Lx) VALUES ('01', N'总店', N'总店')

@@ -227,7 +227,7 @@ namespace SqlServer
         void Exec(string sql) { using (var c = new SqliteCommand(sql, engine.Db)) c.ExecuteNonQuery(); }
 
         // ---- RPC ----
-        class Param { public string Name; public bool Output; public object Value; public byte Type; public byte[] TypeInfo; }
+        class Param { public string Name, RawName; public bool Output; public object Value; public byte Type; public byte[] TypeInfo; }
 
         void Rpc(byte[] m)
         {
@@ -248,7 +248,8 @@ namespace SqlServer
             {
                 var q = new Param();
                 int nl = m[p++];
-                q.Name = Encoding.Unicode.GetString(m, p, nl * 2).ToLowerInvariant();
+                q.RawName = Encoding.Unicode.GetString(m, p, nl * 2);
+                q.Name = q.RawName.ToLowerInvariant();
                 p += nl * 2;
                 q.Output = (m[p++] & 1) != 0;
                 q.Value = ReadValue(m, ref p, q);
@@ -270,10 +271,16 @@ namespace SqlServer
                     outs.TryGetValue(ps[i].Name == "" ? "#" + i : ps[i].Name, out v);
                     B(0xAC);
                     U16(i);
-                    BVar(ps[i].Name);
+                    BVar(ps[i].RawName);
                     B(1);
                     U32(0);
                     U16(0);
+                    if (ps[i].Type == 0xA7 || ps[i].Type == 0xAF || ps[i].Type == 0xEF)
+                    {
+                        // text goes back as nvarchar, so no code page can lose it
+                        ps[i].Type = 0xE7;
+                        ps[i].TypeInfo = new byte[] { 0xE7, 0x40, 0x1F }.Concat(Collation).ToArray();
+                    }
                     Bytes(ps[i].TypeInfo);
                     WriteParamValue(ps[i], v);
                 }

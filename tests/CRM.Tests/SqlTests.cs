@@ -118,6 +118,32 @@ if len(@a) > 1 begin select @a as a, getdate() - 1 as b end else select ''short'
         }
 
         [Fact]
+        public void Dapper_procedure_calls_get_the_output_and_return_value()
+        {
+            var p = new Dapper.DynamicParameters();
+            p.Add("@BH", "CK001");
+            p.Add("@CpBH", "P001");
+            p.Add("@Ph", "SN-1");
+            Assert.True(MyFun.ExecPro_Cke(p, "SP_CkdPhAdd", out int id, out string rest));
+            Assert.Equal((0, "已添加"), (id, rest));
+            Assert.Equal("CK001", SQLHelp.GetOne("select BH from CkdPh where Ph = 'SN-1'"));
+
+            // The same serial again: a negative return, its message shown, false.
+            var shown = new List<string>();
+            var again = new Dapper.DynamicParameters();
+            again.Add("@BH", "CK002");
+            again.Add("@CpBH", "P001");
+            again.Add("@Ph", "SN-1");
+            Assert.False(Dialogs.Answer(() => MyFun.ExecPro_Cke(again, "SP_CkdPhAdd"), shown));
+            Assert.Equal("序列号 SN-1 已出库", shown.Single());
+
+            SQLHelp.ExecuteSql("insert into Bin_B (tID, Num, CpBH) values (7, 1, 'P001')");
+            object ed = SQLHelp.GetOne("select ED from Bin_B");
+            MyFun.ClearBin_B(ed);
+            Assert.Equal(0, SQLHelp.Count("select * from Bin_B"));
+        }
+
+        [Fact]
         public void A_second_login_within_five_seconds_is_refused_until_the_first_logs_out()
         {
             Assert.True(UserLogin.CanLogin("超级用户"));
