@@ -372,10 +372,10 @@ BEGIN
   RETURN 0
 END
 GO
--- Seed: one store, one department, the administrator (login 超级用户, password admin).
+-- Seed: one store, one department, the administrator (login admin, password admin).
 INSERT INTO Bas_Dept (BH, Mc) VALUES ('01', N'总经办')
 INSERT INTO Bas_Fd (BH, Mc, Lx) VALUES ('01', N'总店', N'总店')
 INSERT INTO Bas_Kf (BH, Mc, Lx) VALUES ('01', N'总店', N'总店')
-INSERT INTO Bas_Emp (BH, Mc, Pwd, DepID, Sup) VALUES ('001', N'超级用户', '21232f297a57a5a743894a0e4a801fc3', 1, 1)
+INSERT INTO Bas_Emp (BH, Mc, Pwd, DepID, Sup) VALUES ('001', 'admin', '21232f297a57a5a743894a0e4a801fc3', 1, 1)
 INSERT INTO Sys (RqE) VALUES ('2026-01-01')
 GO

@@ -16,6 +16,7 @@ namespace CRM_Winform
         {
             Text = CommonPara.UserInfo.company + " - " + CommonPara.UserInfo.Store + " - " + CommonPara.UserInfo.Name;
             IsMdiContainer = true;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             MainMenuStrip = menu;
             Controls.Add(menu);
@@ -25,15 +26,15 @@ namespace CRM_Winform
                 f.MdiParent = this;
                 f.Show();
             };
-            foreach (IGrouping<string, KeyValuePair<string, ModelAur>> m in UserAur.AllFoms.GroupBy(a => a.Value.BName))
+            foreach (string[] m in MyAPP.MyModel.Values)
             {
-                ToolStripMenuItem mi = new ToolStripMenuItem(m.Key);
-                foreach (KeyValuePair<string, ModelAur> kv in m.Where(a => CommonPara.GetModelA(a.Key).R))
+                ToolStripMenuItem mi = new ToolStripMenuItem(m[2]) { Name = m[0] };
+                foreach (KeyValuePair<string, ModelAur> kv in UserAur.AllFoms.Where(a => a.Value.CName == m[0] && CommonPara.GetModelA(a.Key).R))
                 {
                     string id = kv.Key;
                     mi.DropDownItems.Add(kv.Value.Mname, null, (s, e) => MyAPP.FormOpen(MyAPP.GetObject(id) as Form));
                 }
-                if (mi.DropDownItems.Count > 0) menu.Items.Add(mi);
+                menu.Items.Add(mi);
             }
         }
     }

@@ -18,7 +18,22 @@ namespace Common
         /// <summary>
         /// 模块: 序号 → [CName, 模块 Main.xml, BName]
         /// </summary>
-        public static Dictionary<int, string[]> MyModel = new Dictionary<int, string[]>();
+        public static Dictionary<int, string[]> MyModel = new Dictionary<int, string[]>
+        {
+            { 1, new[] { "M_CNYW", "file://~/modules/M_CNYW/Main.xml", "出纳业务" } },
+            { 2, new[] { "M_CWRB", "file://~/modules/M_CWRB/Main.xml", "财务日报" } },
+            { 3, new[] { "M_DJCX", "file://~/modules/M_DJCX/Main.xml", "单据查询" } },
+            { 4, new[] { "M_JRJC", "file://~/modules/M_JRJC/Main.xml", "借入借出" } },
+            { 5, new[] { "M_KFYW", "file://~/modules/M_KFYW/Main.xml", "库房业务" } },
+            { 6, new[] { "M_LSZ", "file://~/modules/M_LSZ/Main.xml", "流水账" } },
+            { 7, new[] { "M_QCJZ", "file://~/modules/M_QCJZ/Main.xml", "期初建账" } },
+            { 8, new[] { "GARBERIO", "file://~/modules/GARBERIO/Main.xml", "收入单" } },
+            { 9, new[] { "M_XSBB", "file://~/modules/M_XSBB/Main.xml", "销售报表" } },
+            { 10, new[] { "M_RENDAVAN", "file://~/modules/M_RENDAVAN/Main.xml", "收支统计" } },
+            { 11, new[] { "M_YSYF", "file://~/modules/M_YSYF/Main.xml", "应收应付" } },
+            { 12, new[] { "M_ZCFX", "file://~/modules/M_ZCFX/Main.xml", "资产分析" } },
+            { 13, new[] { "M_ZLWH", "file://~/modules/M_ZLWH/Main.xml", "资料维护" } },
+        };
 
         /// <summary>
         /// 全部模块 Main.xml 的对象工厂

@@ -43,7 +43,7 @@ namespace CRM.Tests
             }
             CommonPara.ConnStr = "Data Source=127.0.0.1," + port + ";Initial Catalog=CRM;User ID=sa;Password=crm;Pooling=false";
             CommonPara.PConnStr = "Provider=SQLOLEDB;" + CommonPara.ConnStr;
-            CommonPara.UserInfo = new UserInfo { UserID = 1, Name = "超级用户", IsAdmin = true, Store = "总店", company = "测试公司" };
+            CommonPara.UserInfo = new UserInfo { UserID = 1, Name = "admin", IsAdmin = true, Store = "总店", company = "测试公司" };
         }
 
         static Process Run(string port, string file)

@@ -114,7 +114,7 @@ if len(@a) > 1 begin select @a as a, getdate() - 1 as b end else select ''short'
             DataTable v = SQLHelp.Query("select * from VB_Emp").Tables[0];
             v.Rows[0]["Mc"] = "改名";
             v.UpdateData();
-            Assert.Equal("超级用户", SQLHelp.GetOne("select Mc from Bas_Emp where ID = 1"));
+            Assert.Equal("admin", SQLHelp.GetOne("select Mc from Bas_Emp where ID = 1"));
         }
 
         [Fact]
@@ -146,21 +146,21 @@ if len(@a) > 1 begin select @a as a, getdate() - 1 as b end else select ''short'
         [Fact]
         public void A_second_login_within_five_seconds_is_refused_until_the_first_logs_out()
         {
-            Assert.True(UserLogin.CanLogin("超级用户"));
-            UserLogin.Login(new UserLogin { EmpID = 1, Mc = "超级用户", HostName = "PC-1" });
+            Assert.True(UserLogin.CanLogin("admin"));
+            UserLogin.Login(new UserLogin { EmpID = 1, Mc = "admin", HostName = "PC-1" });
             var shown = new List<string>();
-            Assert.False(Dialogs.Answer(() => UserLogin.CanLogin("超级用户"), shown));
+            Assert.False(Dialogs.Answer(() => UserLogin.CanLogin("admin"), shown));
             Assert.Contains("PC-1", shown.Single());
             UserLogin.XT(1);
             UserLogin.LoginOut(1);
-            Assert.True(UserLogin.CanLogin("超级用户"));
+            Assert.True(UserLogin.CanLogin("admin"));
             // A later login updates the same row.
-            UserLogin.Login(new UserLogin { EmpID = 1, Mc = "超级用户", HostName = "PC-2" });
+            UserLogin.Login(new UserLogin { EmpID = 1, Mc = "admin", HostName = "PC-2" });
             Assert.Equal("PC-2", SQLHelp.GetOne("select HostName from UserLogin where EmpID = 1"));
             Assert.Equal(1, SQLHelp.Count("select * from UserLogin"));
             // A heartbeat older than five seconds no longer holds the name.
             SQLHelp.ExecuteSql("update UserLogin set LastUpdateTime = dateadd(s, -6, getdate())");
-            Assert.True(UserLogin.CanLogin("超级用户"));
+            Assert.True(UserLogin.CanLogin("admin"));
         }
 
         [Fact]
