@@ -1306,6 +1306,13 @@ public class MyFlexCell : FlexCell.Grid
                 Cell(FrozenBottomLef, col).CellType = CellTypeEnum.ceText;
             }
         }
+        else if (Rows > MyDataTable.Rows.Count + LockTop && FrozenBottomRows == 1)
+        {
+            // The frozen totals row is already there: later totals go into it again.
+            tt.Visible = false;
+            tt = this;
+            FrozenBottomLef = Rows - 1;
+        }
         else if (Rows * DefaultRowHeight < Height)
         {
             tt.Visible = true;

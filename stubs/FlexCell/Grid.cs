@@ -32,7 +32,7 @@ namespace FlexCell
         public int IntegerValue { get { int i; int.TryParse(Text, out i); return i; } }
         public double DoubleValue { get { double d; double.TryParse(Text, out d); return d; } }
         public bool BooleanValue { get { string t = Text; return t == "1" || string.Equals(t, "true", StringComparison.OrdinalIgnoreCase); } }
-        public CellTypeEnum CellType { set { grid.Column(Col).CellType = value; } }
+        public CellTypeEnum CellType { set { grid.SetCellType(Row, Col, value); } }
         public bool FontBold { set { grid.SetBold(Row, Col, value); } }
         public void SetFocus() { grid.MoveTo(Row, Col); }
     }
@@ -100,6 +100,7 @@ namespace FlexCell
         private readonly List<Column> colList = new List<Column>();
         private readonly Dictionary<int, Color> rowColors = new Dictionary<int, Color>();
         private readonly HashSet<long> bold = new HashSet<long>();
+        private readonly Dictionary<long, CellTypeEnum> cellTypes = new Dictionary<long, CellTypeEnum>();
         private readonly List<Rectangle> merges = new List<Rectangle>();
         private int activeRow = 1, activeCol = 1;
 
@@ -142,25 +143,36 @@ namespace FlexCell
             }
         }
 
+        static long Key(int row, int col) { return ((long)row << 32) | (uint)col; }
+
+        internal void SetCellType(int row, int col, CellTypeEnum t) { cellTypes[Key(row, col)] = t; }
+
+        internal CellTypeEnum TypeOf(int row, int col)
+        {
+            CellTypeEnum t;
+            return cellTypes.TryGetValue(Key(row, col), out t) ? t : colList[col].CellType;
+        }
+
         internal string GetText(int row, int col)
         {
-            if (col == 0 && DisplayRowNumber && row >= FixedRows && cells[row][0] == null) return (row - FixedRows + 1).ToString();
+            if (row < 0 || row >= cells.Count || col < 0 || col >= colList.Count) return "";
+            if (col == 0 && DisplayRowNumber && row >= FixedRows && row < cells.Count - frozenBottom && cells[row][0] == null) return (row - FixedRows + 1).ToString();
             return cells[row][col] ?? "";
         }
 
         internal void SetText(int row, int col, string value)
         {
+            if (row < 0 || row >= cells.Count || col < 0 || col >= colList.Count) return;
             cells[row][col] = value;
             if (AutoRedraw) Invalidate();
         }
 
         internal void SetBold(int row, int col, bool value)
         {
-            long key = ((long)row << 32) | (uint)col;
-            if (value) bold.Add(key); else bold.Remove(key);
+            if (value) bold.Add(Key(row, col)); else bold.Remove(Key(row, col));
         }
 
-        internal bool IsBold(int row, int col) { return bold.Contains(((long)row << 32) | (uint)col); }
+        internal bool IsBold(int row, int col) { return bold.Contains(Key(row, col)); }
         internal void RowColor(int row, Color c) { rowColors[row] = c; }
         internal void AddMerge(Rectangle r) { merges.Add(r); }
 
@@ -168,8 +180,10 @@ namespace FlexCell
         {
             if (row < 0 || row >= Rows || col < 0 || col >= Cols) return;
             bool changed = row != activeRow || col != activeCol;
+            if (changed) EndCurrentEdit();
             activeRow = row;
             activeCol = col;
+            EnsureVisible(row, col);
             if (changed && RowColChange != null) RowColChange(this, new RowColChangeEventArgs(row, col));
             Invalidate();
         }
@@ -212,15 +226,13 @@ namespace FlexCell
             }
         }
 
-        public void EndCurrentEdit() { }
-
         private int frozenBottom;
         public int FrozenBottomRows { get { return frozenBottom; } set { frozenBottom = value; Invalidate(); } }
         public bool Locked { get; set; }
         public int FixedRows { get; set; }
-        public int LeftCol { get; set; } = 1;
-        public int TopRow { get; set; } = 1;
-        public bool HScrollbarVisible { get; private set; }
+        private int leftCol = 1, topRow = 1;
+        public int LeftCol { get { return leftCol; } set { leftCol = Math.Max(1, value); Invalidate(); } }
+        public int TopRow { get { return topRow; } }
         private bool autoRedraw = true;
         public bool AutoRedraw { get { return autoRedraw; } set { autoRedraw = value; if (value) Invalidate(); } }
         public string NullText { get; set; }
@@ -235,7 +247,7 @@ namespace FlexCell
         public Color GridColor { get; set; } = Color.Silver;
         public Color BackColor2 { get; set; }
         public Color BackColorBkg { get; set; } = SystemColors.AppWorkspace;
-        public Color BackColorSel { get; set; } = SystemColors.Highlight;
+        public Color BackColorSel { get; set; } = Color.FromArgb(200, 220, 255);
         public Color SelectionBorderColor { get; set; }
         public SelectionModeEnum SelectionMode { get; set; }
         public ScrollBarsEnum ScrollBars { get; set; } = ScrollBarsEnum.Both;

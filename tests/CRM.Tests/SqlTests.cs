@@ -24,6 +24,27 @@ namespace CRM.Tests
             try { return call(); }
             finally { timer.Stop(); }
         }
+
+        /// <summary>Answers a save-file dialog with the given path.</summary>
+        public static void SaveAs(Action call, string path)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var buttons = f.Controls.OfType<Button>().ToList();
+                    Button save = buttons.FirstOrDefault(b => b.Text == "Save");
+                    if (save == null) continue;
+                    timer.Stop();
+                    f.Controls.OfType<ComboBox>().First(c => c.Text != "" && !(c.Text.Contains("*"))).Text = path;
+                    save.PerformClick();
+                }
+            };
+            timer.Start();
+            try { call(); }
+            finally { timer.Stop(); }
+        }
     }
 
     public class SqlTests : IDisposable
