@@ -372,10 +372,376 @@ BEGIN
   RETURN 0
 END
 GO
+-- ==== Sales: outgoing notes, settlements, expense and income notes ====
+CREATE TABLE Bac_CkLx (
+  Mc varchar(20) PRIMARY KEY,
+  Num int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE Bas_KfLbLocation (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  KfID int NOT NULL,
+  LbID int NOT NULL,
+  Location varchar(30)
+)
+GO
+CREATE TABLE Bas_KfCpLocation (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  KfID int NOT NULL,
+  CpBH varchar(20) NOT NULL,
+  Location varchar(30)
+)
+GO
+-- Outgoing note: Ck = 1 once the goods are out, Js = 1 once settled (JeJs the settled amount).
+CREATE TABLE CkdT (
+  BH varchar(20) PRIMARY KEY,
+  Lx varchar(20) NOT NULL,
+  Rq datetime DEFAULT (GETDATE()),
+  RqE datetime,
+  RqP datetime,
+  RqM datetime,
+  DwID int,
+  Bm varchar(30),
+  Kf varchar(30),
+  KfID int,
+  DepID int,
+  EmpID int,
+  Kd varchar(10),
+  Ck bit NOT NULL DEFAULT 0,
+  Fp bit NOT NULL DEFAULT 0,
+  Js bit NOT NULL DEFAULT 0,
+  JsdID int,
+  JeXs decimal(18,2) NOT NULL DEFAULT 0,
+  JeSk decimal(18,2) NOT NULL DEFAULT 0,
+  JeJs decimal(18,2) NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200),
+  TP int NOT NULL DEFAULT 0
+)
+GO
+-- Lines: sale price DjXs, cost DjCb, performance cost DjCm, estimated cost DjCp.
+CREATE TABLE CkdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  Num int NOT NULL DEFAULT 0,
+  CpBH varchar(20) NOT NULL,
+  Nc decimal(18,4) NOT NULL DEFAULT 0,
+  Nd decimal(18,4) NOT NULL DEFAULT 0,
+  DjXs decimal(18,4) NOT NULL DEFAULT 0,
+  DjCb decimal(18,4) NOT NULL DEFAULT 0,
+  DjCm decimal(18,4) NOT NULL DEFAULT 0,
+  DjCp decimal(18,4) NOT NULL DEFAULT 0,
+  Fp bit NOT NULL DEFAULT 0,
+  DayBx int NOT NULL DEFAULT 0,
+  sm varchar(200)
+)
+GO
+-- Settlement (write-off) notes: a head, and a line per settled document.
+CREATE TABLE JsdT (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20),
+  Rq datetime,
+  DwID int,
+  EmpID int,
+  Ok bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE JsdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  tID int NOT NULL,
+  bh varchar(20),
+  Lx varchar(20),
+  DjBH varchar(20),
+  rq datetime,
+  jerk decimal(18,2) NOT NULL DEFAULT 0,
+  jesk decimal(18,2) NOT NULL DEFAULT 0,
+  jeye decimal(18,2) NOT NULL DEFAULT 0,
+  sm varchar(200)
+)
+GO
+-- Expense notes (JeFy, paid JeFk) and income notes (JeSr, received JeSk), by store, department and handler.
+CREATE TABLE Fyd (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  YdBH varchar(20),
+  Lx varchar(20),
+  Rq datetime,
+  RqFh datetime,
+  DwID int,
+  KmID int,
+  CwID int,
+  Bm varchar(30),
+  DepID int,
+  EmpID int,
+  SysEmp varchar(10),
+  JeFy decimal(18,2) NOT NULL DEFAULT 0,
+  JeFk decimal(18,2) NOT NULL DEFAULT 0,
+  Js bit NOT NULL DEFAULT 0,
+  Cn bit NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200),
+  TP int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE Srd (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  YdBH varchar(20),
+  Lx varchar(20),
+  Rq datetime,
+  RqZz datetime,
+  DwID int,
+  KmID int,
+  CwID int,
+  Bm varchar(30),
+  DepID int,
+  EmpID int,
+  SysEmp varchar(10),
+  JeSr decimal(18,2) NOT NULL DEFAULT 0,
+  JeSk decimal(18,2) NOT NULL DEFAULT 0,
+  WayPay varchar(20),
+  BankID int,
+  Js bit NOT NULL DEFAULT 0,
+  Cn bit NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200),
+  TP int NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW VD_CkdT AS
+SELECT T.BH, T.Lx, T.Rq, T.RqE, T.RqP, T.RqM, T.DwID, T.Bm, T.Kf, T.KfID, T.DepID, T.EmpID, T.Kd, T.Ck, T.Fp, T.Js,
+       T.JsdID, T.JeXs, T.JeSk, T.JeJs, T.JeXs - T.JeSk AS Ysk, T.JeXs - T.JeJs AS JeWj, T.prn, T.Sm, T.TP,
+       Dw.Jc AS WlDw, Dw.Mc AS DwMc, Dw.Tel AS DwTel, Dept.Mc AS Dept, Emp.Mc AS Jsr
+FROM CkdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = T.DepID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW VD_CkdB AS
+SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, CpBm.LbID, B.Nc AS nc, B.Nd AS nd, B.DjXs AS djxs,
+       B.DjCb AS djcb, B.DjCm AS djcm, B.DjCp AS djcp, B.Fp AS fp, B.DayBx, B.sm,
+       B.Nc * B.DjXs AS jexs, B.Nc * (B.DjXs - B.DjCb) AS jelr, B.Nc * (B.DjXs - B.DjCm) AS jelm,
+       B.Nc * (B.DjXs - B.DjCp) AS jelp, B.Nc * (B.DjXs - B.DjCb) AS jelz
+FROM CkdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_Fyd AS
+SELECT F.ED, F.BH, F.YdBH, F.Lx, F.Rq, F.RqFh, F.DwID, F.KmID, F.CwID, F.Bm, F.DepID, F.JeFy, F.JeFk, F.Js, F.Cn, F.prn, F.Sm, F.TP,
+       F.SysEmp, Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr, F.EmpID
+FROM Fyd AS F
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = F.DwID
+LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = F.DepID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = F.EmpID
+GO
+CREATE VIEW VD_Srd AS
+SELECT S.ED, S.BH, S.YdBH, S.Lx, S.Rq, S.RqZz, S.DwID, S.KmID, S.CwID, S.Bm, S.DepID, S.JeSr, S.JeSk, S.WayPay AS waypay, S.BankID,
+       S.Js, S.Cn, S.prn, S.Sm, S.TP, S.SysEmp, Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr, S.EmpID
+FROM Srd AS S
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = S.DwID
+LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = S.DepID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = S.EmpID
+GO
+-- Lines of the outgoing notes a user may see (out between the dates, in his stores), with the note's keys.
+CREATE FUNCTION Func_TjCkdB (@EmpID int, @RqC datetime, @RqD datetime) RETURNS TABLE AS
+RETURN (
+  SELECT T.BH, T.Lx, T.WlDw, T.Dept, T.Jsr, T.Bm, T.Kf, T.RqE, T.Fp, T.Js, T.JeJs, B.CpBH, B.cpmc, B.jldw, B.nc, B.jexs,
+         B.nc * B.djcb AS jecb, B.nc * B.djcm AS jecm, B.nc * B.djcp AS jecp,
+         CpBm.Tm AS Tm, CpBm.XL AS XL, CpBm.Xh AS Xh, CpBm.LbMc AS LbMc, CpBm.DlMc AS DlMc
+  FROM VD_CkdT AS T
+  INNER JOIN VD_CkdB AS B ON B.BH = T.BH
+  LEFT OUTER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+  WHERE T.Ck = 1 AND T.RqE >= @RqC AND T.RqE < DATEADD(day, 1, @RqD)
+    AND ISNULL(T.Bm, '') IN (SELECT Bm FROM Func_RightFdTb(@EmpID))
+)
+GO
+-- Sales profit per outgoing note: revenue, cost, profit and margin (%), by cost, performance cost,
+-- estimated cost, and converted on the settled amount.
+CREATE PROCEDURE Q_TjXsLrCkd;1 @EmpID int, @RqC datetime, @RqD datetime, @CkLx varchar(20), @Kf varchar(30),
+  @WlDw varchar(50), @Fd varchar(30), @Dept varchar(30), @Jsr varchar(10) AS
+BEGIN
+  SELECT bh, lx, wldw, dept, jsr, rqe, fp, js, jexs, jecb, jexs - jecb AS jelr,
+         CASE WHEN jexs = 0 THEN 0 ELSE CAST((jexs - jecb) * 100 / jexs AS decimal(18,2)) END AS falr,
+         jecm, jexs - jecm AS jelm, CASE WHEN jexs = 0 THEN 0 ELSE CAST((jexs - jecm) * 100 / jexs AS decimal(18,2)) END AS falm,
+         jecp, jexs - jecp AS jelp, CASE WHEN jexs = 0 THEN 0 ELSE CAST((jexs - jecp) * 100 / jexs AS decimal(18,2)) END AS falp,
+         jejs - jecb AS jezr, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecb) * 100 / jejs AS decimal(18,2)) END AS fazr
+  FROM (
+    SELECT BH AS bh, Lx AS lx, WlDw AS wldw, Dept AS dept, Jsr AS jsr, RqE AS rqe, Fp AS fp, Js AS js,
+           CASE WHEN Js = 1 THEN JeJs ELSE SUM(jexs) END AS jejs,
+           SUM(jexs) AS jexs, SUM(jecb) AS jecb, SUM(jecm) AS jecm, SUM(jecp) AS jecp
+    FROM Func_TjCkdB(@EmpID, @RqC, @RqD)
+    WHERE Lx LIKE @CkLx AND ISNULL(Kf, '') LIKE @Kf AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Bm, '') LIKE @Fd
+      AND ISNULL(Dept, '') LIKE @Dept AND ISNULL(Jsr, '') LIKE @Jsr
+    GROUP BY BH, Lx, WlDw, Dept, Jsr, RqE, Fp, Js, JeJs
+  ) AS X
+  ORDER BY rqe, bh
+END
+GO
+-- Sales profit per product.
+CREATE PROCEDURE Q_TjXsLrCpBH;1 @EmpID int, @RqC datetime, @RqD datetime, @CkLx varchar(20), @WlDw varchar(50), @Fd varchar(30),
+  @Dept varchar(30), @Jsr varchar(10), @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT cpbh, cpmc, jldw, n, jexs, jecb, jexs - jecb AS jelr,
+         CASE WHEN jexs = 0 THEN 0 ELSE CAST((jexs - jecb) * 100 / jexs AS decimal(18,2)) END AS falr
+  FROM (
+    SELECT CpBH AS cpbh, cpmc, jldw, SUM(nc) AS n, SUM(jexs) AS jexs, SUM(jecb) AS jecb
+    FROM Func_TjCkdB(@EmpID, @RqC, @RqD)
+    WHERE Lx LIKE @CkLx AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Bm, '') LIKE @Fd AND ISNULL(Dept, '') LIKE @Dept
+      AND ISNULL(Jsr, '') LIKE @Jsr AND ISNULL(LbMc, '') LIKE @LbMc AND ISNULL(Tm, '') LIKE @Tm AND ISNULL(XL, '') LIKE @XL
+      AND ISNULL(Xh, '') LIKE @Xh AND CpBH LIKE @CpBH
+    GROUP BY CpBH, cpmc, jldw
+  ) AS X
+  ORDER BY cpbh
+END
+GO
+-- Sales profit per brand and series.
+CREATE PROCEDURE Q_TjXsLrXl;1 @EmpID int, @RqC datetime, @RqD datetime, @CkLx varchar(20), @WlDw varchar(50), @Fd varchar(30),
+  @Dept varchar(30), @Jsr varchar(10), @LbMc varchar(30), @Tm varchar(30) AS
+BEGIN
+  SELECT tm, xl, n, jexs, jecb, jexs - jecb AS jelr,
+         CASE WHEN jexs = 0 THEN 0 ELSE CAST((jexs - jecb) * 100 / jexs AS decimal(18,2)) END AS falr
+  FROM (
+    SELECT ISNULL(Tm, '') AS tm, ISNULL(XL, '') AS xl, SUM(nc) AS n, SUM(jexs) AS jexs, SUM(jecb) AS jecb
+    FROM Func_TjCkdB(@EmpID, @RqC, @RqD)
+    WHERE Lx LIKE @CkLx AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Bm, '') LIKE @Fd AND ISNULL(Dept, '') LIKE @Dept
+      AND ISNULL(Jsr, '') LIKE @Jsr AND ISNULL(LbMc, '') LIKE @LbMc AND ISNULL(Tm, '') LIKE @Tm
+    GROUP BY ISNULL(Tm, ''), ISNULL(XL, '')
+  ) AS X
+  ORDER BY tm, xl
+END
+GO
+-- Sales and performance profit per major category.
+CREATE PROCEDURE Q_TjXsLrDl;1 @EmpID int, @RqC datetime, @RqD datetime, @CkLx varchar(20), @Fd varchar(30), @WlDw varchar(50),
+  @Dept varchar(30), @Jsr varchar(10) AS
+BEGIN
+  SELECT dl, n, jexs, jecb, jexs - jecb AS jelr,
+         CASE WHEN jexs = 0 THEN 0 ELSE CAST((jexs - jecb) * 100 / jexs AS decimal(18,2)) END AS falr,
+         jecm, jexs - jecm AS jelm, CASE WHEN jexs = 0 THEN 0 ELSE CAST((jexs - jecm) * 100 / jexs AS decimal(18,2)) END AS falm
+  FROM (
+    SELECT ISNULL(DlMc, '') AS dl, SUM(nc) AS n, SUM(jexs) AS jexs, SUM(jecb) AS jecb, SUM(jecm) AS jecm
+    FROM Func_TjCkdB(@EmpID, @RqC, @RqD)
+    WHERE Lx LIKE @CkLx AND ISNULL(Bm, '') LIKE @Fd AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Dept, '') LIKE @Dept
+      AND ISNULL(Jsr, '') LIKE @Jsr
+    GROUP BY ISNULL(DlMc, '')
+  ) AS X
+  ORDER BY dl
+END
+GO
+-- Performance profit per model.
+CREATE PROCEDURE Q_TjXsLrXh;1 @EmpID int, @RqC datetime, @RqD datetime, @CkLx varchar(20), @WlDw varchar(50), @Fd varchar(30),
+  @Dept varchar(30), @Jsr varchar(10), @LbMc varchar(30), @Tm varchar(30), @XL varchar(30) AS
+BEGIN
+  SELECT xh, lb, tm, xl, n, jexs, jecm, jexs - jecm AS jelm,
+         CASE WHEN jexs = 0 THEN 0 ELSE CAST((jexs - jecm) * 100 / jexs AS decimal(18,2)) END AS falm
+  FROM (
+    SELECT ISNULL(Xh, '') AS xh, ISNULL(LbMc, '') AS lb, ISNULL(Tm, '') AS tm, ISNULL(XL, '') AS xl,
+           SUM(nc) AS n, SUM(jexs) AS jexs, SUM(jecm) AS jecm
+    FROM Func_TjCkdB(@EmpID, @RqC, @RqD)
+    WHERE Lx LIKE @CkLx AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Bm, '') LIKE @Fd AND ISNULL(Dept, '') LIKE @Dept
+      AND ISNULL(Jsr, '') LIKE @Jsr AND ISNULL(LbMc, '') LIKE @LbMc AND ISNULL(Tm, '') LIKE @Tm AND ISNULL(XL, '') LIKE @XL
+    GROUP BY ISNULL(Xh, ''), ISNULL(LbMc, ''), ISNULL(Tm, ''), ISNULL(XL, '')
+  ) AS X
+  ORDER BY xh
+END
+GO
+-- Settled outgoing notes (settlement confirmed between the dates), a row per note, with the settled amount.
+CREATE FUNCTION Func_TjJs (@EmpID int, @RqC datetime, @RqD datetime) RETURNS TABLE AS
+RETURN (
+  SELECT T.BH, T.Lx, T.Bm, T.Dept, T.DepID, T.Jsr, T.EmpID, T.Fp,
+         (SELECT SUM(JsdB.jesk) FROM JsdB INNER JOIN JsdT ON JsdT.ED = JsdB.tID WHERE JsdB.DjBH = T.BH AND JsdT.Ok = 1) AS jejs,
+         (SELECT SUM(jexs) FROM VD_CkdB WHERE BH = T.BH) AS jexs,
+         (SELECT SUM(nc * djcb) FROM VD_CkdB WHERE BH = T.BH) AS jecb,
+         (SELECT SUM(nc * djcm) FROM VD_CkdB WHERE BH = T.BH) AS jecm,
+         (SELECT SUM(nc * djcp) FROM VD_CkdB WHERE BH = T.BH) AS jecp
+  FROM VD_CkdT AS T
+  WHERE T.Ck = 1 AND T.Js = 1
+    AND EXISTS (SELECT 1 FROM JsdB INNER JOIN JsdT ON JsdT.ED = JsdB.tID
+                WHERE JsdB.DjBH = T.BH AND JsdT.Ok = 1 AND JsdT.Rq >= @RqC AND JsdT.Rq < DATEADD(day, 1, @RqD))
+    AND ISNULL(T.Bm, '') IN (SELECT Bm FROM Func_RightFdTb(@EmpID))
+)
+GO
+-- Settled sales per branch store.
+CREATE PROCEDURE Q_TjJsFd;1 @RqC datetime, @RqD datetime, @Fd varchar(30), @EmpID int AS
+BEGIN
+  SELECT fd, jexs, jejs, jecb, jejs - jecb AS jelr, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecb) * 100 / jejs AS decimal(18,2)) END AS falr,
+         jecm, jejs - jecm AS jelm, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecm) * 100 / jejs AS decimal(18,2)) END AS falm,
+         jecp, jejs - jecp AS jelp, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecp) * 100 / jejs AS decimal(18,2)) END AS falp
+  FROM (
+    SELECT ISNULL(Bm, '') AS fd, SUM(jexs) AS jexs, SUM(jejs) AS jejs, SUM(jecb) AS jecb, SUM(jecm) AS jecm, SUM(jecp) AS jecp
+    FROM Func_TjJs(@EmpID, @RqC, @RqD)
+    WHERE ISNULL(Bm, '') LIKE @Fd
+    GROUP BY ISNULL(Bm, '')
+  ) AS X
+  ORDER BY fd
+END
+GO
+-- Settled sales per department: profits by the three costs and converted, internal flows
+-- (internal outgoing notes out, internal income in), returns, invoice tax, the department's and its
+-- staff's expense and income notes, and the real profit after them.
+CREATE PROCEDURE Q_TjJsDept;1 @EmpID int, @RqC datetime, @RqD datetime, @Dept varchar(30) AS
+BEGIN
+  SELECT dept, jexs, jejs, jecb, jejs - jecb AS jelr, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecb) * 100 / jejs AS decimal(18,2)) END AS falr,
+         jecm, jejs - jecm AS jelm, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecm) * 100 / jejs AS decimal(18,2)) END AS falm,
+         jecp, jejs - jecp AS jelp, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecp) * 100 / jejs AS decimal(18,2)) END AS falp,
+         jejs - jecb AS jezr, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecb) * 100 / jejs AS decimal(18,2)) END AS fazr,
+         jenc, jenr, jekm, jeth, jetax, jefydept, jefyemp, jesrdept, jesremp,
+         jejs - jecb - jenc + jenr - jekm - jeth - jetax - jefydept - jefyemp + jesrdept + jesremp AS jela
+  FROM (
+    SELECT ISNULL(Dept, '') AS dept,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jexs END) AS jexs,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jejs END) AS jejs,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jecb END) AS jecb,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jecm END) AS jecm,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jecp END) AS jecp,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN jexs ELSE 0 END) AS jenc,
+           (SELECT ISNULL(SUM(JeSr), 0) FROM Srd WHERE Srd.DepID = J.DepID AND Srd.Lx LIKE N'内部%' AND Srd.Rq >= @RqC AND Srd.Rq < DATEADD(day, 1, @RqD)) AS jenr,
+           0 AS jekm,
+           SUM(CASE WHEN Lx LIKE N'%退%' THEN jexs - jecb ELSE 0 END) AS jeth,
+           SUM(CASE WHEN Fp = 1 THEN jejs * 0.06 ELSE 0 END) AS jetax,
+           (SELECT ISNULL(SUM(JeFy), 0) FROM Fyd WHERE Fyd.DepID = J.DepID AND Fyd.EmpID IS NULL AND Fyd.Rq >= @RqC AND Fyd.Rq < DATEADD(day, 1, @RqD)) AS jefydept,
+           (SELECT ISNULL(SUM(JeFy), 0) FROM Fyd WHERE Fyd.DepID = J.DepID AND Fyd.EmpID IS NOT NULL AND Fyd.Rq >= @RqC AND Fyd.Rq < DATEADD(day, 1, @RqD)) AS jefyemp,
+           (SELECT ISNULL(SUM(JeSr), 0) FROM Srd WHERE Srd.DepID = J.DepID AND Srd.EmpID IS NULL AND ISNULL(Srd.Lx, '') NOT LIKE N'内部%' AND Srd.Rq >= @RqC AND Srd.Rq < DATEADD(day, 1, @RqD)) AS jesrdept,
+           (SELECT ISNULL(SUM(JeSr), 0) FROM Srd WHERE Srd.DepID = J.DepID AND Srd.EmpID IS NOT NULL AND ISNULL(Srd.Lx, '') NOT LIKE N'内部%' AND Srd.Rq >= @RqC AND Srd.Rq < DATEADD(day, 1, @RqD)) AS jesremp
+    FROM Func_TjJs(@EmpID, @RqC, @RqD) AS J
+    WHERE ISNULL(Dept, '') LIKE @Dept
+    GROUP BY ISNULL(Dept, ''), DepID
+  ) AS X
+  ORDER BY dept
+END
+GO
+-- Settled sales per department and salesperson, with the salesperson's expense and income notes.
+CREATE PROCEDURE Q_TjJsEmp;1 @EmpID int, @RqC datetime, @RqD datetime, @Dept varchar(30), @Jsr varchar(10) AS
+BEGIN
+  SELECT dept, jsr, jexs, jejs, jecp, jejs - jecp AS jelp, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecp) * 100 / jejs AS decimal(18,2)) END AS falp,
+         jecb, jejs - jecb AS jelr, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecb) * 100 / jejs AS decimal(18,2)) END AS falr,
+         jenc, jenr, jekm, jeth, jetax, jefy, jesr, jejs - jecp - jenc + jenr - jekm - jeth - jetax - jefy + jesr AS jezp,
+         jejs - jecb - jenc + jenr - jekm - jeth - jetax - jefy + jesr AS jela
+  FROM (
+    SELECT ISNULL(Dept, '') AS dept, ISNULL(Jsr, '') AS jsr,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jexs END) AS jexs,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jejs END) AS jejs,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jecb END) AS jecb,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jecp END) AS jecp,
+           SUM(CASE WHEN Lx LIKE N'内部%' THEN jexs ELSE 0 END) AS jenc,
+           (SELECT ISNULL(SUM(JeSr), 0) FROM Srd WHERE Srd.EmpID = J.EmpID AND Srd.Lx LIKE N'内部%' AND Srd.Rq >= @RqC AND Srd.Rq < DATEADD(day, 1, @RqD)) AS jenr,
+           0 AS jekm,
+           SUM(CASE WHEN Lx LIKE N'%退%' THEN jexs - jecb ELSE 0 END) AS jeth,
+           SUM(CASE WHEN Fp = 1 THEN jejs * 0.06 ELSE 0 END) AS jetax,
+           (SELECT ISNULL(SUM(JeFy), 0) FROM Fyd WHERE Fyd.EmpID = J.EmpID AND Fyd.Rq >= @RqC AND Fyd.Rq < DATEADD(day, 1, @RqD)) AS jefy,
+           (SELECT ISNULL(SUM(JeSr), 0) FROM Srd WHERE Srd.EmpID = J.EmpID AND ISNULL(Srd.Lx, '') NOT LIKE N'内部%' AND Srd.Rq >= @RqC AND Srd.Rq < DATEADD(day, 1, @RqD)) AS jesr
+    FROM Func_TjJs(@EmpID, @RqC, @RqD) AS J
+    WHERE ISNULL(Dept, '') LIKE @Dept AND ISNULL(Jsr, '') LIKE @Jsr
+    GROUP BY ISNULL(Dept, ''), ISNULL(Jsr, ''), EmpID
+  ) AS X
+  ORDER BY dept, jsr
+END
+GO
 -- Seed: one store, one department, the administrator (login admin, password admin).
 INSERT INTO Bas_Dept (BH, Mc) VALUES ('01', N'总经办')
 INSERT INTO Bas_Fd (BH, Mc, Lx) VALUES ('01', N'总店', N'总店')
 INSERT INTO Bas_Kf (BH, Mc, Lx) VALUES ('01', N'总店', N'总店')
 INSERT INTO Bas_Emp (BH, Mc, Pwd, DepID, Sup) VALUES ('001', 'admin', '21232f297a57a5a743894a0e4a801fc3', 1, 1)
 INSERT INTO Sys (RqE) VALUES ('2026-01-01')
+INSERT INTO Bac_CkLx (Mc, Num) VALUES (N'销售出库', 1)
+INSERT INTO Bac_CkLx (Mc, Num) VALUES (N'销售退货', 2)
+INSERT INTO Bac_CkLx (Mc, Num) VALUES (N'内部出库', 3)
 GO

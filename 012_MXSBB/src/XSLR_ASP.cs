@@ -209,7 +209,7 @@ exec Q_TjXsLrCpBH;1 {0},'{1}','{2}','{6}','{10}','{3}','{7}','{11}','%{5}%','%{8
             this.panel1 = new System.Windows.Forms.Panel();
             this.cmbdw = new CRM_Winform.AutoComboBox();
             this.button1 = new System.Windows.Forms.Button();
-            this.myFlexCell1 = new M_XSBB.MyFlexCell();
+            this.myFlexCell1 = new MyFlexCell();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -91,7 +91,7 @@ Order by VD_CkdB.Num, VD_CkdB.ED
             cmbdw.Wldw("客户");
             loaddata();
             myFlexCell1.AutoLoadMX = databin2;
-            this.AttributeS(myFlexCell1);
+            myFlexCell1.AttributeS();
             myFlexCell1.Locked = true;
             myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
             myFlexCell1.MyShowCol = new[]
@@ -115,7 +115,7 @@ Order by VD_CkdB.Num, VD_CkdB.ED
                 new ColCount { Meth=Met.Sum, Name="jelm"}
             }, true);
             ///子表
-            this.AttributeS(myFlexCell2);
+            myFlexCell2.AttributeS();
             myFlexCell2.Locked = true;
             myFlexCell2.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
             myFlexCell2.MyShowCol = new[]

@@ -5,3 +5,15 @@ namespace Look.Tools { }
 namespace Look.Util { }
 namespace CRM_Winform.Report { }
 namespace Spring.Validation { }
+namespace CRM_Winform.Common.CZ { }
+namespace CRM_Winform.Tool { }
+namespace CRM_Winform.LRF { }
+namespace CRM_Winform.JHYW { }
+namespace CRM_Winform.Modules.SellManage.BoardCompany { }
+namespace MyUp { }
+namespace Drabelor { }
+namespace DrabelorForm { }
+namespace Look.CWYW.Class { }
+namespace M_XSBB.MOperate { }
+namespace Common.ConstModules.GeneralModule { }
+namespace Common.WinformModule.Expand { }

@@ -262,6 +262,8 @@ namespace SqlServer
                     def = " DEFAULT " + (v.StartsWith("(") ? v : "(" + v + ")");
                     def = def.Replace("getdate()", "strftime('%Y-%m-%d %H:%M:%f','now','localtime')");
                 }
+                // decimals get REAL affinity, so whole values are kept as reals and sums of them stay decimal
+                if (ct.Count > 1 && ct[1].Kind == K.Word && Regex.IsMatch(ct[1].Text, "^(decimal|numeric|money)$", RegexOptions.IgnoreCase)) ct[1] = new Tok(K.Word, ct[1].Text + "_real");
                 string col = Run(ct);
                 if (ct.Count > 1 && ct[1].Kind == K.Word && IsText(ct[1].Text.ToLowerInvariant())) col += " COLLATE NOCASE";
                 cols.Add(col + def);

@@ -25,6 +25,23 @@ namespace CRM.Tests
             finally { timer.Stop(); }
         }
 
+        /// <summary>Looks at the first dialog of type T that the call opens, then closes it.</summary>
+        public static void Inspect<T>(Action call, Action<T> look) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null) return;
+                timer.Stop();
+                look(f);
+                f.Close();
+            };
+            timer.Start();
+            try { call(); }
+            finally { timer.Stop(); }
+        }
+
         /// <summary>Answers a save-file dialog with the given path.</summary>
         public static void SaveAs(Action call, string path)
         {

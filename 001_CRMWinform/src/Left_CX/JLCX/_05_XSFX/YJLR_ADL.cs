@@ -55,7 +55,7 @@ order by IsNULL(BH, 'zzzz'), Mc
         }
         private void YJLR_ADL_Load(object sender, EventArgs e)
         {
-            Expand.Wldw(cmbdw, "客户");
+            cmbdw.Wldw("客户");
             Expand.MonthFirst(dtrqc);
             loaddata();
 
