@@ -246,7 +246,7 @@ CREATE TABLE Sys (
   RqYf datetime,
   RqWl datetime,
   RqZj datetime,
-  Jc bit NOT NULL DEFAULT 0
+  Jc varchar(30)
 )
 GO
 CREATE VIEW VB_Emp AS
@@ -414,6 +414,8 @@ CREATE TABLE CkdT (
   JeXs decimal(18,2) NOT NULL DEFAULT 0,
   JeSk decimal(18,2) NOT NULL DEFAULT 0,
   JeJs decimal(18,2) NOT NULL DEFAULT 0,
+  Cn bit NOT NULL DEFAULT 0,
+  RqCn datetime,
   prn bit NOT NULL DEFAULT 0,
   Sm varchar(200),
   TP int NOT NULL DEFAULT 0
@@ -458,6 +460,25 @@ CREATE TABLE JsdB (
   jesk decimal(18,2) NOT NULL DEFAULT 0,
   jeye decimal(18,2) NOT NULL DEFAULT 0,
   sm varchar(200)
+)
+GO
+-- Cash and bank accounts, with their opening balance Je.
+CREATE TABLE Bas_Bank (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  Jc varchar(30) NOT NULL,
+  Lx varchar(10),
+  Khh varchar(50),
+  Zh varchar(50),
+  Bm varchar(30),
+  Je decimal(18,2) NOT NULL DEFAULT 0,
+  TF bit NOT NULL DEFAULT 1
+)
+GO
+-- Finance subjects of expense and income notes.
+CREATE TABLE Bas_CwKm (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  Mc varchar(30) NOT NULL,
+  Lx varchar(10)
 )
 GO
 -- Expense notes (JeFy, paid JeFk) and income notes (JeSr, received JeSk), by store, department and handler.
@@ -511,7 +532,7 @@ CREATE TABLE Srd (
 GO
 CREATE VIEW VD_CkdT AS
 SELECT T.BH, T.Lx, T.Rq, T.RqE, T.RqP, T.RqM, T.DwID, T.Bm, T.Kf, T.KfID, T.DepID, T.EmpID, T.Kd, T.Ck, T.Fp, T.Js,
-       T.JsdID, T.JeXs, T.JeSk, T.JeJs, T.JeXs - T.JeSk AS Ysk, T.JeXs - T.JeJs AS JeWj, T.prn, T.Sm, T.TP,
+       T.JsdID, T.JeXs, T.JeSk, T.JeJs, T.JeXs - T.JeSk AS Ysk, T.JeXs - T.JeJs AS JeWj, T.Cn, T.RqCn, T.prn, T.Sm, T.TP,
        Dw.Jc AS WlDw, Dw.Mc AS DwMc, Dw.Tel AS DwTel, Dept.Mc AS Dept, Emp.Mc AS Jsr
 FROM CkdT AS T
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
@@ -526,17 +547,23 @@ SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, CpBm.LbID,
 FROM CkdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
 CREATE VIEW VD_Fyd AS
-SELECT F.ED, F.BH, F.YdBH, F.Lx, F.Rq, F.RqFh, F.DwID, F.KmID, F.CwID, F.Bm, F.DepID, F.JeFy, F.JeFk, F.Js, F.Cn, F.prn, F.Sm, F.TP,
-       F.SysEmp, Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr, F.EmpID
+SELECT F.ED, F.BH, F.YdBH, F.Lx, F.Rq, F.RqFh, F.DwID, F.KmID, Km.Mc AS KmMc, F.CwID, Cw.Mc AS CwDw, F.Bm, F.DepID, F.JeFy, F.JeFk,
+       F.Js, F.Cn, F.prn, F.Sm, F.TP, F.SysEmp, Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr, F.EmpID
 FROM Fyd AS F
+LEFT OUTER JOIN Bas_CwKm AS Km ON Km.ID = F.KmID
+LEFT OUTER JOIN Bas_Emp AS Cw ON Cw.ID = F.CwID
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = F.DwID
 LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = F.DepID
 LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = F.EmpID
 GO
 CREATE VIEW VD_Srd AS
-SELECT S.ED, S.BH, S.YdBH, S.Lx, S.Rq, S.RqZz, S.DwID, S.KmID, S.CwID, S.Bm, S.DepID, S.JeSr, S.JeSk, S.WayPay AS waypay, S.BankID,
+SELECT S.ED, S.BH, S.YdBH, S.Lx, S.Rq, S.RqZz, S.DwID, S.KmID, Km.Mc AS KmMc, S.CwID, Cw.Mc AS CwDw, S.Bm, S.DepID, S.JeSr, S.JeSk,
+       0 AS jefy, 0 AS jefk, S.WayPay AS waypay, S.BankID, Bank.Jc AS bankjc, Bank.Khh AS bankmc,
        S.Js, S.Cn, S.prn, S.Sm, S.TP, S.SysEmp, Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr, S.EmpID
 FROM Srd AS S
+LEFT OUTER JOIN Bas_CwKm AS Km ON Km.ID = S.KmID
+LEFT OUTER JOIN Bas_Emp AS Cw ON Cw.ID = S.CwID
+LEFT OUTER JOIN Bas_Bank AS Bank ON Bank.ID = S.BankID
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = S.DwID
 LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = S.DepID
 LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = S.EmpID
@@ -735,12 +762,316 @@ BEGIN
   ORDER BY dept, jsr
 END
 GO
--- Seed: one store, one department, the administrator (login admin, password admin).
+-- ==== Cashier: receipts, payments, purchase receipts, accounts ====
+CREATE TABLE Bas_DwLx (
+  Mc varchar(20) PRIMARY KEY,
+  Num int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE Bas_WayPay (
+  Mc varchar(20) PRIMARY KEY,
+  Num int NOT NULL DEFAULT 0
+)
+GO
+-- Finance types of receipts and payments.
+CREATE TABLE Bas_SkType (
+  Type varchar(20) PRIMARY KEY,
+  Num int NOT NULL DEFAULT 0,
+  TF bit NOT NULL DEFAULT 1
+)
+GO
+-- Receipt notes: Kd = 1 once made, Cn = 1 once confirmed by the cashier, Cancel = 1 when voided.
+CREATE TABLE Skd (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  YdBH varchar(20),
+  Lx varchar(20),
+  Type varchar(20),
+  Rq datetime,
+  RqE datetime,
+  DwID int,
+  Bm varchar(30),
+  DepID int,
+  EmpID int,
+  SysEmp varchar(10),
+  JeSk decimal(18,2) NOT NULL DEFAULT 0,
+  JeJs decimal(18,2) NOT NULL DEFAULT 0,
+  WayPay varchar(20),
+  BankID int,
+  Kd bit NOT NULL DEFAULT 1,
+  Cn bit NOT NULL DEFAULT 0,
+  Js bit NOT NULL DEFAULT 0,
+  Cancel bit NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200),
+  TP int NOT NULL DEFAULT 0
+)
+GO
+-- Payment notes.
+CREATE TABLE Fkd (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  YdBH varchar(20),
+  Lx varchar(20),
+  Type varchar(20),
+  Rq datetime,
+  DwID int,
+  Bm varchar(30),
+  DepID int,
+  EmpID int,
+  SysEmp varchar(10),
+  JeFk decimal(18,2) NOT NULL DEFAULT 0,
+  JeJs decimal(18,2) NOT NULL DEFAULT 0,
+  WayPay varchar(20),
+  BankID int,
+  Cn bit NOT NULL DEFAULT 0,
+  Js bit NOT NULL DEFAULT 0,
+  Cancel bit NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200),
+  TP int NOT NULL DEFAULT 0
+)
+GO
+-- Purchase and other receipt notes: Rk = 1 once the goods are in.
+CREATE TABLE RkdT (
+  BH varchar(20) PRIMARY KEY,
+  Lx varchar(20) NOT NULL,
+  DdBH varchar(20),
+  Rq datetime DEFAULT (GETDATE()),
+  RqE datetime,
+  RqM datetime,
+  DwID int,
+  Bm varchar(30),
+  Kf varchar(30),
+  DepID int,
+  EmpID int,
+  Kd varchar(10),
+  Rk bit NOT NULL DEFAULT 0,
+  Js bit NOT NULL DEFAULT 0,
+  JeRk decimal(18,2) NOT NULL DEFAULT 0,
+  JeJs decimal(18,2) NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200),
+  TP int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE RkdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  Num int NOT NULL DEFAULT 0,
+  CpBH varchar(20) NOT NULL,
+  Nr decimal(18,4) NOT NULL DEFAULT 0,
+  Np decimal(18,4) NOT NULL DEFAULT 0,
+  Bs decimal(18,4) NOT NULL DEFAULT 0,
+  DjRk decimal(18,4) NOT NULL DEFAULT 0,
+  DjCp decimal(18,4) NOT NULL DEFAULT 0,
+  DjCm decimal(18,4) NOT NULL DEFAULT 0,
+  YdBH varchar(20),
+  CpLev varchar(10),
+  Sm varchar(200)
+)
+GO
+-- Each day's assets: stock, funds, receivables, payables and repair discounts.
+CREATE TABLE DayRecAcc (
+  Rq datetime PRIMARY KEY,
+  JeAll decimal(18,2) NOT NULL DEFAULT 0,
+  JeKc decimal(18,2) NOT NULL DEFAULT 0,
+  JeZj decimal(18,2) NOT NULL DEFAULT 0,
+  JeYs decimal(18,2) NOT NULL DEFAULT 0,
+  JeYf decimal(18,2) NOT NULL DEFAULT 0,
+  JeZk decimal(18,2) NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW VD_Skd AS
+SELECT S.ED, S.BH, S.YdBH, S.Lx, S.Type, S.Rq, S.RqE, S.DwID, S.Bm, S.DepID, S.EmpID, S.SysEmp, S.JeSk, S.JeJs, S.JeSk - S.JeJs AS jewj,
+       S.WayPay, S.BankID, Bank.Jc AS BankJc, S.Kd, S.Cn, S.Js, S.Cancel, S.prn, S.Sm, S.TP,
+       Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr
+FROM Skd AS S
+LEFT OUTER JOIN Bas_Bank AS Bank ON Bank.ID = S.BankID
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = S.DwID
+LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = S.DepID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = S.EmpID
+GO
+CREATE VIEW VD_Fkd AS
+SELECT F.ED, F.BH, F.YdBH, F.Lx, F.Type, F.Rq, F.DwID, F.Bm, F.DepID, F.EmpID, F.SysEmp, F.JeFk, F.JeJs, F.JeFk - F.JeJs AS jewj,
+       F.WayPay, F.BankID, Bank.Jc AS BankJc, F.Cn, F.Js, F.Cancel, F.prn, F.Sm, F.TP,
+       Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr
+FROM Fkd AS F
+LEFT OUTER JOIN Bas_Bank AS Bank ON Bank.ID = F.BankID
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = F.DwID
+LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = F.DepID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = F.EmpID
+GO
+CREATE VIEW VD_RkdT AS
+SELECT T.BH, T.Lx, T.DdBH, T.Rq, T.RqE, T.RqM, T.DwID, T.Bm, T.Kf, T.DepID, T.EmpID, T.Kd, T.Rk, T.Js, T.JeRk, T.JeJs, T.prn, T.Sm, T.TP,
+       Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr
+FROM RkdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = T.DepID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW VD_RkdB AS
+SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Bs, B.Nr, B.Np, B.DjRk, B.DjCp, B.DjCm, B.Nr * B.DjRk AS JeRk,
+       B.YdBH, B.CpLev, B.Sm, CpBm.DjCb AS djcb
+FROM RkdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+-- Departments whose expense and income notes a user may see: all for the super user, else his own.
+CREATE FUNCTION Func_RightFydTb (@EmpID int) RETURNS TABLE AS
+RETURN (
+  SELECT ID AS DepID FROM Bas_Dept
+  WHERE EXISTS (SELECT 1 FROM Bas_Emp WHERE Bas_Emp.ID = @EmpID AND (Bas_Emp.Sup = 1 OR Bas_Emp.DepID = Bas_Dept.ID))
+)
+GO
+CREATE FUNCTION Func_RightSrdTb (@EmpID int) RETURNS TABLE AS
+RETURN (
+  SELECT ID AS DepID FROM Bas_Dept
+  WHERE EXISTS (SELECT 1 FROM Bas_Emp WHERE Bas_Emp.ID = @EmpID AND (Bas_Emp.Sup = 1 OR Bas_Emp.DepID = Bas_Dept.ID))
+)
+GO
+-- 1 when the user may see the store's figures.
+CREATE FUNCTION Func_RightFdCx (@EmpID int, @Bm varchar(30)) RETURNS bit AS
+BEGIN
+  RETURN (SELECT COUNT(*) FROM Func_RightFdTb(@EmpID) WHERE Bm = @Bm)
+END
+GO
+-- Suppliers with purchase, payment and payable totals. Mode 0: needs clearing (unsettled receipts and
+-- payments both), 1: has payables, 2: has unsettled business, 3: all.
+CREATE PROCEDURE Q_WjDwJh;1 @EmpID int, @Mode int, @Dm varchar(30), @Lx varchar(20) AS
+BEGIN
+  SELECT ID, jc, lx, QcYf + jerk - jefk AS yfk, qcyf, jerk, jefk, 0 AS wjjhfp, hy, wjrk, wjfk
+  FROM (
+    SELECT Dw.ID, Dw.Jc AS jc, Dw.Lx AS lx, Dw.Hy AS hy, Dw.QcYf, CASE WHEN Dw.QcYf <> 0 THEN 1 ELSE 0 END AS qcyf,
+           (SELECT ISNULL(SUM(JeRk), 0) FROM RkdT WHERE RkdT.DwID = Dw.ID AND RkdT.Rk = 1) AS jerk,
+           (SELECT ISNULL(SUM(JeFk), 0) FROM Fkd WHERE Fkd.DwID = Dw.ID AND Fkd.Cn = 1 AND Fkd.Cancel = 0) AS jefk,
+           (SELECT COUNT(*) FROM RkdT WHERE RkdT.DwID = Dw.ID AND RkdT.Rk = 1 AND RkdT.Js = 0) AS wjrk,
+           (SELECT COUNT(*) FROM Fkd WHERE Fkd.DwID = Dw.ID AND Fkd.Cn = 1 AND Fkd.Cancel = 0 AND Fkd.Js = 0) AS wjfk
+    FROM Bas_JxDw AS Dw
+    WHERE Dw.TF = 1 AND (Dw.Dm LIKE @Dm OR Dw.Jc LIKE @Dm) AND ISNULL(Dw.Lx, '') LIKE @Lx
+  ) AS X
+  WHERE @Mode = 3 OR (@Mode = 0 AND wjrk > 0 AND wjfk > 0) OR (@Mode = 1 AND QcYf + jerk - jefk <> 0) OR (@Mode = 2 AND wjrk + wjfk > 0)
+  ORDER BY jc
+END
+GO
+-- Payment notes in a period (voided ones only when asked).
+CREATE PROCEDURE Q_FkdBCd;1 @EmpID int, @RqS datetime, @RqE datetime, @Fd varchar(30), @FkLx varchar(20), @CwLx varchar(20),
+  @WlDw varchar(50), @Bm varchar(30), @Ywy varchar(10), @Czy varchar(10), @FkFs varchar(20), @Zh varchar(30), @Cancel int AS
+BEGIN
+  SELECT F.Rq AS rq, F.BH, F.WlDw AS wldw, F.Lx AS lx, F.Type, F.WayPay AS waypay, F.BankJc AS bankjc, F.JeFk AS jefk, F.Js AS js,
+         F.Bm AS bm, F.Jsr AS jsr, F.SysEmp, F.YdBH AS ydbh, F.Cancel AS cancel, F.JeJs AS jesk
+  FROM VD_Fkd AS F
+  INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = ISNULL(F.Bm, '')
+  WHERE F.Rq >= @RqS AND F.Rq < DATEADD(day, 1, @RqE) AND ISNULL(F.Bm, '') LIKE @Fd AND ISNULL(F.Lx, '') LIKE @FkLx
+    AND ISNULL(F.Type, '') LIKE @CwLx AND ISNULL(F.WlDw, '') LIKE @WlDw AND ISNULL(F.Dept, '') LIKE @Bm AND ISNULL(F.Jsr, '') LIKE @Ywy
+    AND ISNULL(F.SysEmp, '') LIKE @Czy AND ISNULL(F.WayPay, '') LIKE @FkFs AND ISNULL(F.BankJc, '') LIKE @Zh
+    AND (F.Cancel = 0 OR @Cancel = 1)
+  ORDER BY F.Rq, F.BH
+END
+GO
+-- Payment totals per payment way.
+CREATE PROCEDURE Q_FkdTCd;1 @EmpID int, @RqS datetime, @RqE datetime, @Fd varchar(30), @FkLx varchar(20), @WlDw varchar(50),
+  @Bm varchar(30), @Ywy varchar(10), @Czy varchar(10), @FkFs varchar(20) AS
+BEGIN
+  SELECT ISNULL(F.WayPay, '') AS waypay, SUM(F.JeFk) AS je
+  FROM VD_Fkd AS F
+  INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = ISNULL(F.Bm, '')
+  WHERE F.Cancel = 0 AND F.Rq >= @RqS AND F.Rq < DATEADD(day, 1, @RqE) AND ISNULL(F.Bm, '') LIKE @Fd AND ISNULL(F.Lx, '') LIKE @FkLx
+    AND ISNULL(F.WlDw, '') LIKE @WlDw AND ISNULL(F.Dept, '') LIKE @Bm AND ISNULL(F.Jsr, '') LIKE @Ywy
+    AND ISNULL(F.SysEmp, '') LIKE @Czy AND ISNULL(F.WayPay, '') LIKE @FkFs
+  GROUP BY ISNULL(F.WayPay, '')
+  ORDER BY waypay
+END
+GO
+-- Receipt notes in a period (voided ones only when asked).
+CREATE PROCEDURE Q_SkdBCd;1 @EmpID int, @RqS datetime, @RqE datetime, @Fd varchar(30), @Dept varchar(30), @SkLx varchar(20),
+  @CwLx varchar(20), @WlDw varchar(50), @Ywy varchar(10), @Czy varchar(10), @SkFs varchar(20), @Zh varchar(30), @Cancel int AS
+BEGIN
+  SELECT S.Rq AS rq, S.BH, S.WlDw AS wldw, S.Lx AS lx, S.Type, S.WayPay AS waypay, S.BankJc AS bankjc, S.JeSk AS jesk, S.Js AS js,
+         S.Bm AS bm, S.Jsr AS jsr, S.SysEmp, S.YdBH AS ydbh, S.Cancel AS cancel
+  FROM VD_Skd AS S
+  INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = ISNULL(S.Bm, '')
+  WHERE S.Rq >= @RqS AND S.Rq < DATEADD(day, 1, @RqE) AND ISNULL(S.Bm, '') LIKE @Fd AND ISNULL(S.Dept, '') LIKE @Dept
+    AND ISNULL(S.Lx, '') LIKE @SkLx AND ISNULL(S.Type, '') LIKE @CwLx AND ISNULL(S.WlDw, '') LIKE @WlDw AND ISNULL(S.Jsr, '') LIKE @Ywy
+    AND ISNULL(S.SysEmp, '') LIKE @Czy AND ISNULL(S.WayPay, '') LIKE @SkFs AND ISNULL(S.BankJc, '') LIKE @Zh
+    AND (S.Cancel = 0 OR @Cancel = 1)
+  ORDER BY S.Rq, S.BH
+END
+GO
+-- Receipt totals per receipt way.
+CREATE PROCEDURE Q_SkdTCd;1 @EmpID int, @RqS datetime, @RqE datetime, @Fd varchar(30), @SkLx varchar(20), @WlDw varchar(50),
+  @Dept varchar(30), @Ywy varchar(10), @Czy varchar(10), @SkFs varchar(20) AS
+BEGIN
+  SELECT ISNULL(S.WayPay, '') AS waypay, SUM(S.JeSk) AS je
+  FROM VD_Skd AS S
+  INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = ISNULL(S.Bm, '')
+  WHERE S.Cancel = 0 AND S.Rq >= @RqS AND S.Rq < DATEADD(day, 1, @RqE) AND ISNULL(S.Bm, '') LIKE @Fd AND ISNULL(S.Lx, '') LIKE @SkLx
+    AND ISNULL(S.WlDw, '') LIKE @WlDw AND ISNULL(S.Dept, '') LIKE @Dept AND ISNULL(S.Jsr, '') LIKE @Ywy
+    AND ISNULL(S.SysEmp, '') LIKE @Czy AND ISNULL(S.WayPay, '') LIKE @SkFs
+  GROUP BY ISNULL(S.WayPay, '')
+  ORDER BY waypay
+END
+GO
+-- Stock movements of a store's products in a period: opening, purchase, sales, internal, transfer,
+-- lend and borrow, and closing, by quantity (amounts at cost).
+CREATE PROCEDURE Q_TjJxcFk;1 @EmpID int, @RqS datetime, @RqE datetime, @Kf varchar(30), @Dl varchar(30), @LbMc varchar(30),
+  @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT cpbh, cpmc, mc, nqc, nqc * djcb AS jeqc, nr, jerk, nc, jeck, nnbr, nnbr * djcb AS jenbr, nnbc, nnbc * djcb AS jenbc,
+         ndr, ndc, njc, njr, 0 AS nbx, 0 AS nbb, nqc + nr + nnbr + ndr + njr - nc - nnbc - ndc - njc AS nqm,
+         (nqc + nr + nnbr + ndr + njr - nc - nnbc - ndc - njc) * djcb AS jeqm, 0 AS jetj
+  FROM (
+    SELECT CpBm.CpBH AS cpbh, CpBm.Mc AS cpmc, Kf.Mc AS mc, CpBm.DjCb AS djcb,
+      (SELECT ISNULL(SUM(B.Nr), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.RqE < @RqS)
+      - (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.RqE < @RqS) AS nqc,
+      (SELECT ISNULL(SUM(B.Nr), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.Lx LIKE N'进货%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS nr,
+      (SELECT ISNULL(SUM(B.Nr * B.DjRk), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.Lx LIKE N'进货%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS jerk,
+      (SELECT ISNULL(SUM(B.Nr), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.Lx LIKE N'内部%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS nnbr,
+      (SELECT ISNULL(SUM(B.Nr), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.Lx LIKE N'调%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS ndr,
+      (SELECT ISNULL(SUM(B.Nr), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.Lx LIKE N'借入%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS njr,
+      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'销售%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS nc,
+      (SELECT ISNULL(SUM(B.Nc * B.DjCb), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'销售%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS jeck,
+      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'内部%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS nnbc,
+      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'调%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS ndc,
+      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'借出%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS njc
+    FROM VB_CpBm AS CpBm, Bas_Kf AS Kf
+    WHERE CpBm.Km = 0 AND Kf.TF = 1 AND Kf.Mc LIKE @Kf AND ISNULL(CpBm.DlMc, '') LIKE @Dl AND ISNULL(CpBm.LbMc, '') LIKE @LbMc
+      AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND CpBm.CpBH LIKE @CpBH
+  ) AS X
+  WHERE nqc <> 0 OR nr <> 0 OR nc <> 0 OR nnbr <> 0 OR nnbc <> 0 OR ndr <> 0 OR ndc <> 0 OR njc <> 0 OR njr <> 0
+  ORDER BY mc, cpbh
+END
+GO
+-- Voids an income note: refused when it was changed since it was read (TP) or is already settled.
+CREATE PROCEDURE SP_SrdUd @EmpID int, @BH varchar(20), @TP int, @Rest varchar(80) OUTPUT AS
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM Srd WHERE BH = @BH AND TP = @TP)
+  BEGIN
+    SET @Rest = N'收入单 ' + @BH + N' 已被修改, 请刷新后再操作'
+    RETURN -1
+  END
+  IF EXISTS (SELECT 1 FROM Srd WHERE BH = @BH AND Js = 1)
+  BEGIN
+    SET @Rest = N'收入单 ' + @BH + N' 已结算, 不能作废'
+    RETURN -2
+  END
+  UPDATE Srd SET Cn = 0, TP = TP + 1 WHERE BH = @BH
+  SET @Rest = N'已作废'
+  RETURN 0
+END
+GO
+-- Seed: one store, one department, the administrator (login admin, password admin) holding every
+-- function right but the two that narrow what he sees (DeptManXs, OnlyMe).
 INSERT INTO Bas_Dept (BH, Mc) VALUES ('01', N'总经办')
 INSERT INTO Bas_Fd (BH, Mc, Lx) VALUES ('01', N'总店', N'总店')
 INSERT INTO Bas_Kf (BH, Mc, Lx) VALUES ('01', N'总店', N'总店')
-INSERT INTO Bas_Emp (BH, Mc, Pwd, DepID, Sup) VALUES ('001', 'admin', '21232f297a57a5a743894a0e4a801fc3', 1, 1)
-INSERT INTO Sys (RqE) VALUES ('2026-01-01')
+INSERT INTO Bas_Emp (BH, Mc, Pwd, DepID, Sup, Org, Sys, PrnDes, Qc, CpDl, CpLb, CpBm, CwKm, SpWh, JhDw, XsDw, WlGr, WlWh, SF, NbSr, NbFy, Cn, Js, Cw, QxCwReport, FymKd, JhFp, XsFp, XsQeFp, Msg, Db, SwAcc, YwPs, YwCm, ChkFkd, ChkFyd, Fx, FxKf, Fw, FwEnd, FwAp, FwBk, FwCx, Jh, Dh, Jr, Nr, Login, Xs, Jc, Nc, Sk, Kf, DefaJg, DefaXsJg, Cm, Cb, QxDjPf, QxDjFd, QxDjCm, AllowAL, PhMan, PrnSp, PrnJh, PrnCust, PrnXs, PrnCkd, Excel, Cx, ShopMan)
+  VALUES ('001', 'admin', '21232f297a57a5a743894a0e4a801fc3', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1)
+INSERT INTO Sys (RqE, Jc) VALUES (CONVERT(varchar(10), GETDATE(), 120), N'总店')
+INSERT INTO Bas_DwLx (Mc, Num) VALUES (N'客户', 1)
+INSERT INTO Bas_DwLx (Mc, Num) VALUES (N'客商', 2)
+INSERT INTO Bas_WayPay (Mc, Num) VALUES (N'现金', 1)
+INSERT INTO Bas_WayPay (Mc, Num) VALUES (N'转账', 2)
+INSERT INTO Bas_SkType (Type, Num) VALUES (N'货款', 1)
+INSERT INTO Bas_Bank (Jc, Lx, Bm) VALUES (N'现金', N'现金', N'总店')
 INSERT INTO Bac_CkLx (Mc, Num) VALUES (N'销售出库', 1)
 INSERT INTO Bac_CkLx (Mc, Num) VALUES (N'销售退货', 2)
 INSERT INTO Bac_CkLx (Mc, Num) VALUES (N'内部出库', 3)

@@ -66,7 +66,7 @@ namespace M_CNYW
 
         private void databin()
         {
-            DataTable table = SQLHelp.Query(string.Format("\r\nexec Q_WjDwJh;1 {0},{3},'%{1}%','{2}'\r\n\r\n", new object[] { CommonPara.UserInfo.UserID, Expand.CSqlString(this.txtdm), Expand.CSqlString(this.cmblx), Expand.GetRadioValue(this.groupBox2, new { a = 0, b = 1, c = 2, d = 3 }) })).Tables[0];
+            DataTable table = SQLHelp.Query(string.Format("\r\nexec Q_WjDwJh;1 {0},{3},'%{1}%','{2}'\r\n\r\n", new object[] { CommonPara.UserInfo.UserID, Expand.CSqlString(this.txtdm), Expand.CSqlString(this.cmblx), Expand.GetRadioValue(this.groupBox2, new { 需要清帐单位 = 0, 有应付款 = 1, 有未结算业务 = 2, 所有客商 = 3 }) })).Tables[0];
             try
             {
                 if (this.checkBox1.Checked)

@@ -202,7 +202,7 @@ namespace M_DJCX
 
         private void InitializeComponent()
         {
-            this.myFlexCell1 = new M_DJCX.MyFlexCell();
+            this.myFlexCell1 = new MyFlexCell();
             this.jsr = new System.Windows.Forms.ComboBox();
             this.cmbjclx = new System.Windows.Forms.ComboBox();
             this.button1 = new System.Windows.Forms.Button();

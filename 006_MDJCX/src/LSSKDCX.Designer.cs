@@ -61,12 +61,12 @@ namespace M_DJCX
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.myFlexCell1 = new M_DJCX.MyFlexCell();
+            this.myFlexCell1 = new MyFlexCell();
             this.cmbdw = new CRM_Winform.AutoComboBox();
             this.button1 = new System.Windows.Forms.Button();
             this.btnCLR = new System.Windows.Forms.Button();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
-            this.myFlexCell2 = new M_DJCX.MyFlexCell();
+            this.myFlexCell2 = new MyFlexCell();
             this.cx = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
             this.cmbczy = new System.Windows.Forms.ComboBox();

@@ -114,14 +114,14 @@ Order by ID
 
             myFlexCell1.CountMy(new ColCount[]
 				{
-					new ColCount{Name="rq", Meth=Look.Met.Count},
-					new ColCount{Name="BH",Meth=Look.Met.Count2},
-					new ColCount{Name="jesk", Meth=Look.Met.Sum}
+					new ColCount{Name="rq", Meth=Met.Count},
+					new ColCount{Name="BH",Meth=Met.Count2},
+					new ColCount{Name="jesk", Meth=Met.Sum}
 				}, true);
             myFlexCell2.CountMy(new ColCount[]
 				{
-					new ColCount{Name="waypay",Meth=Look.Met.Count},
-					new ColCount{Name="je",Meth=Look.Met.Sum}
+					new ColCount{Name="waypay",Meth=Met.Count},
+					new ColCount{Name="je",Meth=Met.Sum}
 
 				}, true);
         }

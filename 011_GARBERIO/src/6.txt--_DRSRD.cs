@@ -178,6 +178,16 @@ Order by Srd.WlDw
             Expand.ExportExcel(myFlexCell1, this.Text);
         }
 
+        private void button5_Click(object sender, EventArgs e)
+        {
+            // 打印选中的收入单: 模板 SRD.grf, 打印后标记已打印
+            report = new grproLib.GridppReport();
+            report.LoadFromFile(MyFun.RepPath("SRD.grf"));
+            report.Initialize += report_Initialize;
+            report.PrintEnd += report_PrintEnd;
+            report.PrintPreview(true);
+        }
+
         private void button3_Click(object sender, EventArgs e)
         {
         }

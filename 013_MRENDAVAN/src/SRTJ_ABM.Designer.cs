@@ -24,7 +24,7 @@ namespace M_RENDAVAN
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SRTJ_ABM));
-            this.myFlexCell1 = new MyExpand.MyFlexCell();
+            this.myFlexCell1 = new MyFlexCell();
             this.panel1 = new System.Windows.Forms.Panel();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
             this.btnCX = new System.Windows.Forms.Button();

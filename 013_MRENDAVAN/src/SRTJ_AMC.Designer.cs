@@ -34,8 +34,8 @@ namespace M_RENDAVAN
             this.cmbBM = new System.Windows.Forms.ComboBox();
             this.btnCX = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.myFlexCell1 = new MyExpand.MyFlexCell();
-            this.myFlexCell2 = new MyExpand.MyFlexCell();
+            this.myFlexCell1 = new MyFlexCell();
+            this.myFlexCell2 = new MyFlexCell();
             this.button3 = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             this.SuspendLayout();

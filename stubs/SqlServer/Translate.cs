@@ -84,7 +84,7 @@ namespace SqlServer
                     i += 2;
                     continue;
                 }
-                else if (k.Is("sys") && next != null && next.Is(".") && i + 2 < e)
+                else if (k.Is("sys") && next != null && next.Is(".") && i + 2 < e && (t[i + 2].Is("views") || t[i + 2].Is("tables") || t[i + 2].Is("objects")))
                 {
                     string what = t[i + 2].Up;
                     piece = "(select rowid as object_id, name from sqlite_master where type = '" + (what == "VIEWS" ? "view" : "table") + "')";
@@ -127,10 +127,11 @@ namespace SqlServer
                 }
                 else piece = k.Text;
                 if (sb.Length > 0) sb.Append(' ');
-                lastStart = sb.Length;
+                if (!k.Is(".") && !(i > s && t[i - 1].Is("."))) lastStart = sb.Length;
                 sb.Append(piece);
                 prevString = isString;
-                prevDate = piece.StartsWith("getdate(") || piece.StartsWith("dateadd(");
+                // getdate(), dateadd() and the program's date columns (named Rq...) take days added or taken away
+                prevDate = piece.StartsWith("getdate(") || piece.StartsWith("dateadd(") || (k.Kind == K.Word || k.Kind == K.Ident) && k.Text.StartsWith("Rq", StringComparison.OrdinalIgnoreCase);
             }
             if (limit != null) sb.Append(" LIMIT ").Append(limit);
             return sb.ToString();

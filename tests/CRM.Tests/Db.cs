@@ -44,6 +44,7 @@ namespace CRM.Tests
             CommonPara.ConnStr = "Data Source=127.0.0.1," + port + ";Initial Catalog=CRM;User ID=sa;Password=crm;Pooling=false";
             CommonPara.PConnStr = "Provider=SQLOLEDB;" + CommonPara.ConnStr;
             CommonPara.UserInfo = new UserInfo { UserID = 1, Name = "admin", IsAdmin = true, Store = "总店", company = "测试公司" };
+            CommonPara.Aur = UserAur.Load(1, "总店");
         }
 
         static Process Run(string port, string file)

@@ -10,17 +10,29 @@ namespace CRM.Tests
     /// <summary>Opens a screen as its menu button does, and drives its controls.</summary>
     public static class Screen
     {
+        /// <summary>Errors that the screens' event handlers let through (Mono hands them to ThreadException).</summary>
+        public static readonly System.Collections.Generic.List<Exception> Errors = new System.Collections.Generic.List<Exception>();
+
+        static Screen()
+        {
+            Application.ThreadException += (s, e) => Errors.Add(e.Exception);
+        }
+
         public static Form Open(string id)
         {
+            Errors.Clear();
             var f = (Form)MyAPP.GetObject(id);
             f.Show();
             Application.DoEvents();
             return f;
         }
 
+        /// <summary>A control by its name, or by the form's field of that name where the designer sets no Name.</summary>
         public static T Find<T>(this Control f, string name) where T : Control
         {
-            return (T)f.Controls.Find(name, true).Single();
+            Control[] found = f.Controls.Find(name, true);
+            if (found.Length == 1) return (T)found[0];
+            return (T)f.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(f);
         }
 
         /// <summary>Sets the date range, clicks 查询, and gives the table of the grid that has data.</summary>

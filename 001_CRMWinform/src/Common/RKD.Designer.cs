@@ -100,8 +100,8 @@ namespace CRM_Winform.Common
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.myFlexCell1 = new CRM_Winform.Common.MyFlexCell();
-            this.myFlexCell2 = new CRM_Winform.Common.MyFlexCell();
+            this.myFlexCell1 = new MyFlexCell();
+            this.myFlexCell2 = new MyFlexCell();
             this.btnkcl = new System.Windows.Forms.Button();
             this.btnswl = new System.Windows.Forms.Button();
             this.btncwl = new System.Windows.Forms.Button();

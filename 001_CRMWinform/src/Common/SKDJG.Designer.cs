@@ -35,7 +35,7 @@ namespace CRM_Winform.Common
             this.txtccts = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.button1 = new System.Windows.Forms.Button();
-            this.myFlexCell1 = new CRM_Winform.MyFlexCell();
+            this.myFlexCell1 = new MyFlexCell();
             this.panel2 = new System.Windows.Forms.Panel();
             this.cmbxkh = new CRM_Winform.AutoComboBox();
             this.panel1.SuspendLayout();

@@ -150,7 +150,7 @@ namespace CRM_Winform.Left_CX.JLCX._03_KCSP
 
         private void InitializeComponent()
         {
-            this.myFlexCell1 = new CRM_Winform.MyFlexCell();
+            this.myFlexCell1 = new MyFlexCell();
             this.panel2 = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.cmbspxh = new System.Windows.Forms.ComboBox();

@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Dapper;
+
+namespace CRM_Winform.W_CNYW
+{
+    /// <summary>
+    /// 付款结算: 往来单位未结算的进货入库单与付款单相互核销
+    /// </summary>
+    public class FKJSDRR : Form
+    {
+        public int DwID;
+        public CloseMy OncloseMy;
+        public MyFlexCell myFlexCell1 = new MyFlexCell { Dock = DockStyle.Fill, Name = "myFlexCell1" };
+        public Button btnjs = new Button { Text = "结 算", Dock = DockStyle.Bottom, Name = "btnjs" };
+
+        public FKJSDRR()
+        {
+            Text = "付款结算";
+            Size = new Size(700, 420);
+            StartPosition = FormStartPosition.CenterParent;
+            Controls.Add(myFlexCell1);
+            Controls.Add(btnjs);
+            Load += (s, e) =>
+            {
+                myFlexCell1.Locked = true;
+                myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
+                myFlexCell1.MyShowCol = new FlexCol[]{
+                    new FlexCol{Name = "单据类型",Field = "lx"},
+                    new FlexCol{Name = "单据编号",Field = "bh",Keytype = KeyType.Main},
+                    new FlexCol{Name = "日期",Field = "rq"},
+                    new FlexCol{Name = "进货金额",Field = "jerk"},
+                    new FlexCol{Name = "付款金额",Field = "jefk"},
+                };
+                databin();
+                myFlexCell1.CountMy(new ColCount[] { new ColCount { Meth = Met.Count, Name = "bh" }, new ColCount { Meth = Met.Sum, Name = "jerk" }, new ColCount { Meth = Met.Sum, Name = "jefk" } }, true);
+            };
+            btnjs.Click += (s, e) =>
+            {
+                string msg = Settle();
+                if (msg != null) { MyMessageBox.Show(msg); return; }
+                if (OncloseMy != null) OncloseMy();
+                Close();
+            };
+        }
+
+        void databin()
+        {
+            myFlexCell1.MySql = string.Format(@"
+select '入库单' as lx, BH as bh, RqE as rq, JeRk as jerk, 0 as jefk from RkdT where DwID = {0} and Rk = 1 and Js = 0
+union all
+select '付款单' as lx, BH as bh, Rq as rq, 0 as jerk, JeFk as jefk from Fkd where DwID = {0} and Cn = 1 and Js = 0
+order by rq", DwID);
+        }
+
+        /// <summary>
+        /// 结算全部列出的单据: 进货额与付款额相等时才结算; 返回拒绝的原因, 成功时返回 null
+        /// </summary>
+        public string Settle()
+        {
+            DataTable dt = myFlexCell1.MyDataTable;
+            if (dt == null || dt.Rows.Count == 0) return "没有需要结算的单据";
+            decimal jerk = dt.AsEnumerable().Sum(a => a["jerk"].CDecimal()), jefk = dt.AsEnumerable().Sum(a => a["jefk"].CDecimal());
+            if (jerk != jefk) return string.Format("进货额 {0} 与付款额 {1} 不等, 不能结算", jerk, jefk);
+            using (IDbConnection conn = CommonPara.Conn)
+            {
+                conn.Open();
+                using (IDbTransaction tr = conn.BeginTransaction())
+                {
+                    conn.Execute("insert into JsdT (BH, Rq, DwID, EmpID, Ok) values (@BH, @Rq, @DwID, @EmpID, 1)",
+                        new { BH = "JS" + OperTable.GetIdentity("JsdT").ToString("000000"), Rq = DateTime.Today, DwID, EmpID = CommonPara.UserInfo.UserID }, tr);
+                    int tid = conn.ExecuteScalar<int>("select max(ED) from JsdT", null, tr);
+                    foreach (DataRow a in dt.Rows)
+                    {
+                        bool rk = a["lx"].CString() == "入库单";
+                        conn.Execute("insert into JsdB (tID, Lx, DjBH, rq, jerk, jesk) values (@tID, @Lx, @DjBH, @Rq, @Jerk, @Jesk)",
+                            new { tID = tid, Lx = a["lx"].CString(), DjBH = a["bh"].CString(), Rq = DateTime.Today, Jerk = a["jerk"].CDecimal(), Jesk = a["jefk"].CDecimal() }, tr);
+                        conn.Execute(rk ? "update RkdT set Js = 1, JeJs = JeRk where BH = @BH" : "update Fkd set Js = 1, JeJs = JeFk where BH = @BH", new { BH = a["bh"].CString() }, tr);
+                    }
+                    tr.Commit();
+                }
+            }
+            return null;
+        }
+    }
+}

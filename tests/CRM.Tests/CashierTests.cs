@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CRM.Tests
+{
+    public class CashierTests : IDisposable
+    {
+        readonly Db db = new Db();
+        public void Dispose() { db.Dispose(); }
+
+        static readonly DateTime From = new DateTime(2026, 12, 1), To = new DateTime(2026, 12, 13);
+
+        public CashierTests()
+        {
+            foreach (string sql in new[]
+            {
+                "insert into Bas_Dept (BH, Mc) values ('02', '财务部')",
+                "insert into Bas_Dept (BH, Mc) values ('03', '销售部')",
+                "insert into Bas_Emp (Mc, Pwd, DepID) values ('张三', '', 3)",
+                "insert into Bas_JxDw (Jc, Dm, Lx) values ('供应商甲', 'GYA', '客商')",
+                "insert into Bas_JxDw (Jc, Dm, Lx) values ('华东电子', 'HD', '客户')",
+                "insert into Bas_Bank (Jc, Lx, Bm, Je) values ('工行', '银行', '总店', 5000)",
+                "insert into Bas_CwKm (Mc) values ('运费')",
+                "insert into Bas_CwKm (Mc) values ('维修')",
+                "insert into Bas_CpBm (CpBH, Mc, DjCb) values ('P001', '显示器', 300)",
+                "insert into RkdT (BH, Lx, RqE, DwID, Bm, Kf, Rk, JeRk) values ('RK001', '进货入库', '2026-12-02', 1, '总店', '总店', 1, 1000)",
+                "insert into RkdB (BH, Num, CpBH, Nr, DjRk) values ('RK001', 1, 'P001', 4, 250)",
+                "insert into Fkd (BH, Lx, Type, Rq, DwID, Bm, DepID, EmpID, SysEmp, JeFk, WayPay, BankID, Cn) values ('FK001', '往来付款', '货款', '2026-12-03', 1, '总店', 2, 2, 'admin', 400, '转账', 2, 1)",
+                "insert into Skd (BH, Lx, Type, Rq, RqE, DwID, Bm, DepID, EmpID, SysEmp, JeSk, WayPay, BankID, Cn) values ('SK001', '销售收款', '货款', '2026-12-04', '2026-12-04', 2, '总店', 3, 2, 'admin', 700, '现金', 1, 1)",
+                "insert into Skd (BH, Lx, Type, Rq, RqE, DwID, Bm, DepID, EmpID, SysEmp, JeSk, WayPay, BankID, Cn, Cancel) values ('SK002', '销售收款', '货款', '2026-12-05', '2026-12-05', 2, '总店', 3, 2, 'admin', 50, '现金', 1, 0, 1)",
+                // Income booked to the department, and to a salesperson of it.
+                "insert into Srd (BH, Lx, Rq, DwID, CwID, Bm, DepID, EmpID, SysEmp, JeSr, Cn, KmID) values ('SR001', '维修收入', '2026-12-13', 2, 3, '总店', 3, 2, 'admin', 120, 1, 2)",
+                "insert into Srd (BH, Lx, Rq, DwID, CwID, Bm, DepID, EmpID, SysEmp, JeSr, Cn, KmID) values ('SR002', '维修收入', '2026-12-13', 2, 2, '总店', 3, 2, 'admin', 60, 1, 2)",
+                "insert into Fyd (BH, Lx, Rq, DwID, CwID, KmID, Bm, DepID, EmpID, JeFy, Cn) values ('FY001', '运费', '2026-12-06', 1, 2, 1, '总店', 3, 2, 80, 1)",
+                "insert into CkdT (BH, Lx, RqE, DwID, Bm, Kf, DepID, EmpID, Ck, JeXs, Cn, RqCn) values ('CK001', '销售', '2026-12-04', 2, '总店', '总店', 3, 2, 1, 900, 1, '2026-12-04')",
+                "insert into CkdB (BH, Num, CpBH, Nc, DjXs, DjCb) values ('CK001', 1, 'P001', 3, 300, 250)",
+                "insert into DayRecAcc (Rq, JeKc, JeZj, JeYs, JeYf, JeZk) values ('2026-12-13', 250, 5300, 200, 600, 0)",
+            }) SQLHelp.ExecuteSql(sql);
+        }
+
+        static DataTable Query(Form f, string from, string to, string button, string grid = null)
+        {
+            if (from != null) f.Find<DateTimePicker>(from).Value = From;
+            if (to != null) f.Find<DateTimePicker>(to).Value = To;
+            if (f.Controls.Find("cmbkf", true).Length == 1) f.Find<ComboBox>("cmbkf").Text = "总店";
+            var shown = new List<string>();
+            Dialogs.Answer(() => { f.Find<Button>(button).PerformClick(); return 0; }, shown);
+            Assert.Empty(shown);
+            Assert.Empty(Screen.Errors);
+            Application.DoEvents();
+            return (grid == null ? Screen.Grids(f).First(g => g.MyDataTable != null) : f.Find<MyFlexCell>(grid)).MyDataTable;
+        }
+
+        static string Cell(DataTable t, string key, string value, string col)
+        {
+            DataRow row = t.Columns.Contains(key) ? t.AsEnumerable().FirstOrDefault(r => r[key].CString() == value) : null;
+            Assert.True(row != null && t.Columns.Contains(col), string.Join(" | ", t.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + "\n"
+                + string.Join("\n", t.AsEnumerable().Select(r => string.Join(" | ", r.ItemArray.Select(x => x.CString())))));
+            return row[col].CString();
+        }
+
+        [Theory]
+        [InlineData("CWRBSKRB", "dtks", "dtjs", "button2", "Mc", "现金", "Je", "700")]
+        [InlineData("DJCXFKDCX", "dtks", "dtjs", "cx", "BH", "FK001", "jefk", "400")]
+        [InlineData("DJCXSKDCX", "dtks", "dtjs", "cx", "BH", "SK001", "jesk", "700")]
+        [InlineData("DJCXLSSKDCX", "dtks", "dtjs", "cx", "BH", "SK001", "wldw", "华东电子")]
+        [InlineData("GARBERIODRSRD", null, null, "btncx", "bh", "SR001", "jesr", "120")]
+        [InlineData("RENDAVANFYTJ_AMC", "dtKS", "dtJZ", "btnCX", "Mc", "运费", "Je", "80", "myFlexCell1")]
+        [InlineData("RENDAVANFYTJ_AZY", "dtKS", "dtJZ", "btnCX", "Jsr", "张三", "JeFy", "80")]
+        [InlineData("RENDAVANSRTJ_ABM", "dtKS", "dtJZ", "btnCX", "Dept", "销售部", "JeSr", "180")]
+        [InlineData("RENDAVANSRTJ_AMC", "dtKS", "dtJZ", "btnCX", "KmMc", "维修", "Je", "180")]
+        [InlineData("RENDAVANSRTJ_AZY", "dtKS", "dtJZ", "btnCX", "Jsr", "张三", "JeSr", "60")]
+        [InlineData("KFYWFKJXCTJ", "dtks", "dtjs", "button2", "cpbh", "P001", "nqm", "1")]
+        [InlineData("ZCFXZCCX", null, null, "btncx", "名称", "资金总额", "金额", "5300")]
+        [InlineData("ZCFXZJZHCX", null, null, "button3", "Jc", "工行", "Je", "5000", null, "cmblx", "银行")]
+        public void Each_cashier_screen_shows_its_rows_from_the_notes(string id, string from, string to, string button, string key, string value, string col, string expected,
+            string grid = null, string filter = null, string filterText = null)
+        {
+            using (Form f = Screen.Open(id))
+            {
+                if (f.Controls.Find("dtrq", true).Length == 1) f.Find<DateTimePicker>("dtrq").Value = To;
+                if (filter != null) f.Find<ComboBox>(filter).Text = filterText;
+                Assert.Equal(expected, Cell(Query(f, from, to, button, grid), key, value, col));
+            }
+        }
+
+        [Fact]
+        public void A_supplier_is_paid_then_settled_and_unequal_totals_are_refused()
+        {
+            using (Form f = Screen.Open("CNYWJHFKJS"))
+            {
+                f.Find<RadioButton>("radioButton3").Checked = true;
+                DataTable t = Query(f, null, null, "button3");
+                Assert.Equal(("1000", "400", "600"), (Cell(t, "jc", "供应商甲", "jerk"), Cell(t, "jc", "供应商甲", "jefk"), Cell(t, "jc", "供应商甲", "yfk")));
+                f.Find<MyFlexCell>("myFlexCell1").Cell(1, 2).SetFocus();
+
+                // Settling now: 1000 received against 400 paid is refused.
+                var shown = new List<string>();
+                Dialogs.Inspect<CRM_Winform.W_CNYW.FKJSDRR>(() => f.Find<Button>("button1").PerformClick(), d => shown.Add(d.Settle()));
+                Assert.StartsWith("进货额 1000", shown.Single());
+
+                // 付 款 the rest, then settle.
+                Dialogs.Inspect<CRM_Winform.W_CNYW.FKDFK>(() => f.Find<Button>("button2").PerformClick(), d => { d.txtje.Text = "600"; shown.Add(d.Save() ?? "saved"); });
+                Assert.Equal("saved", shown.Last());
+                Assert.Equal(600m, SQLHelp.GetOne("select JeFk from Fkd where Lx = '往来付款' and JeFk = 600 and DwID = 1").CDecimal());
+                Dialogs.Inspect<CRM_Winform.W_CNYW.FKJSDRR>(() => f.Find<Button>("button1").PerformClick(), d => shown.Add(d.Settle() ?? "settled"));
+                Assert.Equal("settled", shown.Last());
+                Assert.Equal(1, SQLHelp.Count("select * from RkdT where Js = 1 and JeJs = 1000"));
+                Assert.Equal(0, SQLHelp.Count("select * from Fkd where Js = 0"));
+                Assert.Equal(3, SQLHelp.Count("select * from JsdB"));
+            }
+        }
+
+        [Fact]
+        public void An_income_note_is_voided_once_and_a_settled_one_is_refused()
+        {
+            SQLHelp.ExecuteSql("update Srd set Js = 1 where BH = 'SR002'");
+            using (Form f = Screen.Open("GARBERIODRSRD"))
+            {
+                f.Find<DateTimePicker>("dtrq").Value = To;
+                DataTable t = Query(f, null, null, "btncx");
+                var grid = f.Find<MyFlexCell>("myFlexCell1");
+                var shown = new List<string>();
+                grid.Cell(1, 1).SetFocus();
+                Dialogs.Answer(() => { f.Find<Button>("button4").PerformClick(); return 0; }, shown);
+                Assert.Empty(shown);
+                Assert.Equal(0, SQLHelp.GetOne("select Cn from Srd where BH = 'SR001'").CInt());
+                Assert.Equal(new[] { "SR002" }, grid.MyDataTable.AsEnumerable().Select(r => (string)r["bh"]));
+                grid.Cell(1, 1).SetFocus();
+                Dialogs.Answer(() => { f.Find<Button>("button4").PerformClick(); return 0; }, shown);
+                Assert.Equal("收入单 SR002 已结算, 不能作废", shown.Single());
+            }
+        }
+
+        [Fact]
+        public void The_daily_assets_drill_down_to_stock_funds_and_partners()
+        {
+            using (Form f = Screen.Open("ZCFXZCCX"))
+            {
+                f.Find<DateTimePicker>("dtrq").Value = To;
+                Query(f, null, null, "btncx");
+                string[] stock = null, funds = null, partners = null;
+                Dialogs.Inspect<CRM_Winform.JLCX.MRKCCX>(() => f.Find<Button>("btnkcsp").PerformClick(), d => stock = Rows(d.myFlexCell1, "cpbh", "n"));
+                Dialogs.Inspect<CRM_Winform.JLCX.MRZJCX>(() => f.Find<Button>("btnzjzh").PerformClick(), d => funds = Rows(d.myFlexCell1, "jc", "je"));
+                Dialogs.Inspect<CRM_Winform.JLCX.MRYSYFCX>(() => f.Find<Button>("btnysyf").PerformClick(), d => partners = Rows(d.myFlexCell1, "jc", "je"));
+                Assert.Equal(new[] { "P001=1" }, stock);
+                Assert.Equal(new[] { "现金=700", "工行=4600" }, funds);
+                Assert.Equal(new[] { "供应商甲=-600", "华东电子=200" }, partners);
+            }
+        }
+
+        static string[] Rows(MyFlexCell g, string a, string b)
+        {
+            return g.MyDataTable.AsEnumerable().Select(r => r[a].CString() + "=" + r[b].CString()).ToArray();
+        }
+
+        [Fact]
+        public void The_overdue_warning_lists_only_the_notes_the_user_handled_past_the_days()
+        {
+            SQLHelp.ExecuteSql("update Sys set RqE = '2026-12-13'");
+            SQLHelp.ExecuteSql("update Bas_JxDw set Ysk = 900 where ID = 2");
+            SQLHelp.ExecuteSql("insert into CkdT (BH, Lx, RqE, DwID, Bm, Kf, DepID, EmpID, Ck, JeXs) values ('CK002', '销售', '2026-12-11', 2, '总店', '总店', 3, 2, 1, 300)");
+            CommonPara.UserInfo = new UserInfo { UserID = 2, Name = "张三", DepartmentID = 3, Department = "销售部" };
+            using (var f = new CRM_Winform.Common.SKDJG { Days = 5 })
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { "CK001=9" }, Rows(f.Find<MyFlexCell>("myFlexCell1"), "BH", "Nday"));
+            }
+            CommonPara.UserInfo = new UserInfo { UserID = 1, Name = "admin", IsAdmin = true, Store = "总店" };
+            using (var f = new CRM_Winform.Common.SKDJG { Days = 5, checks = true })
+            {
+                // Nothing overdue for this user: the gate passes without showing.
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+        }
+    }
+}
