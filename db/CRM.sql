@@ -105,7 +105,7 @@ CREATE TABLE Bas_Kf (
   ID int IDENTITY(1,1) PRIMARY KEY,
   BH varchar(10),
   Mc varchar(30) NOT NULL,
-  Jz varchar(30),
+  Jz bit NOT NULL DEFAULT 0,
   Lx varchar(10),
   TF bit NOT NULL DEFAULT 1
 )
@@ -307,14 +307,6 @@ BEGIN
   SELECT CpBH, Mc, Gg, Xh, JlDw, LbMc, DjCb, num, Km FROM VB_CpBm WHERE TF = 1 AND (CpBH = @BH OR Xh = @XH)
 END
 GO
--- Products matching a code, name or model pattern (sales: in the given store's stock).
-CREATE PROCEDURE Q_GetCpFm;1 @EmpID int, @CpBH varchar(30), @Kf varchar(30) AS
-BEGIN
-  SELECT CpBH, Mc, Gg, Xh, JlDw, LbMc, num FROM VB_CpBm
-  WHERE TF = 1 AND (CpBH LIKE @CpBH OR Mc LIKE @CpBH OR ISNULL(Xh, '') LIKE @CpBH OR ISNULL(DM, '') LIKE @CpBH)
-  ORDER BY CpBH
-END
-GO
 -- Products matching a pattern, for purchasing.
 CREATE PROCEDURE Q_GetCpFmJH;1 @EmpID int, @CpBH varchar(30), @Kf varchar(30) AS
 BEGIN
@@ -406,7 +398,7 @@ CREATE TABLE CkdT (
   KfID int,
   DepID int,
   EmpID int,
-  Kd varchar(10),
+  Kd bit NOT NULL DEFAULT 1,
   Ck bit NOT NULL DEFAULT 0,
   Fp bit NOT NULL DEFAULT 0,
   Js bit NOT NULL DEFAULT 0,
@@ -845,7 +837,7 @@ CREATE TABLE RkdT (
   Kf varchar(30),
   DepID int,
   EmpID int,
-  Kd varchar(10),
+  Kd bit NOT NULL DEFAULT 1,
   Rk bit NOT NULL DEFAULT 0,
   Js bit NOT NULL DEFAULT 0,
   JeRk decimal(18,2) NOT NULL DEFAULT 0,
@@ -1055,6 +1047,320 @@ BEGIN
   END
   UPDATE Srd SET Cn = 0, TP = TP + 1 WHERE BH = @BH
   SET @Rest = N'已作废'
+  RETURN 0
+END
+GO
+-- ==== Stock: opening stock, lend and borrow, transfers, orders, code tables ====
+-- Opening stock of the branch stores, and goods borrowed in from partners (on hand until returned or bought).
+CREATE TABLE Acc_CpFk (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  Bm varchar(30) NOT NULL,
+  CpBH varchar(20) NOT NULL,
+  N decimal(18,4) NOT NULL DEFAULT 0,
+  RqE datetime
+)
+GO
+CREATE TABLE Acc_CpJr (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  Bm varchar(30) NOT NULL,
+  DwID int NOT NULL,
+  CpBH varchar(20) NOT NULL,
+  N decimal(18,4) NOT NULL DEFAULT 0,
+  Ph varchar(50),
+  Sm varchar(200)
+)
+GO
+-- Lend-out notes (Nr: quantity returned) and return-out notes (borrowed goods given back).
+CREATE TABLE JcdT (
+  BH varchar(20) PRIMARY KEY,
+  Lx varchar(20),
+  Rq datetime,
+  RqB datetime,
+  DwID int,
+  FdID int,
+  Kf varchar(30),
+  EmpID int,
+  SysEmp varchar(10),
+  Kd bit NOT NULL DEFAULT 1,
+  Ck bit NOT NULL DEFAULT 0,
+  Cancel bit NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200),
+  TP int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE JcdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  Num int NOT NULL DEFAULT 0,
+  CpBH varchar(20) NOT NULL,
+  Nc decimal(18,4) NOT NULL DEFAULT 0,
+  Nr decimal(18,4) NOT NULL DEFAULT 0,
+  DjCb decimal(18,4) NOT NULL DEFAULT 0,
+  DjXs decimal(18,4) NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE JfdT (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  Lx varchar(20),
+  Rq datetime,
+  DwID int,
+  Kf varchar(30),
+  EmpID int,
+  SysEmp varchar(10),
+  Kd bit NOT NULL DEFAULT 1,
+  Ck bit NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200),
+  TP int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE JfdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20),
+  Num int NOT NULL DEFAULT 0,
+  CpBH varchar(20) NOT NULL,
+  Nc decimal(18,4) NOT NULL DEFAULT 0,
+  DjRk decimal(18,4) NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+-- Transfer notes between stores (DcDw: the store sending).
+CREATE TABLE DbdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  DcDw varchar(30),
+  DrDw varchar(30),
+  Kd bit NOT NULL DEFAULT 1,
+  Ck bit NOT NULL DEFAULT 0,
+  Cancel bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE DbdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  CpBH varchar(20) NOT NULL,
+  Nd decimal(18,4) NOT NULL DEFAULT 0
+)
+GO
+-- Purchase orders.
+CREATE TABLE JhdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  DwID int,
+  Kf varchar(30),
+  EmpID int,
+  SysEmp varchar(10),
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE JhdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  Num int NOT NULL DEFAULT 0,
+  CpBH varchar(20) NOT NULL,
+  Nd decimal(18,4) NOT NULL DEFAULT 0,
+  DjJh decimal(18,4) NOT NULL DEFAULT 0
+)
+GO
+-- Serial numbers received on a receipt note's lines.
+CREATE TABLE RkdD (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  CpBH varchar(20) NOT NULL,
+  Ph varchar(50),
+  N decimal(18,4) NOT NULL DEFAULT 1
+)
+GO
+-- Bad parts ledger: opening, in, out and balance per movement.
+CREATE TABLE WlBad (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  CpBH varchar(20) NOT NULL,
+  Rq datetime,
+  lx varchar(20),
+  bh varchar(20),
+  nqc decimal(18,4) NOT NULL DEFAULT 0,
+  nr decimal(18,4) NOT NULL DEFAULT 0,
+  nc decimal(18,4) NOT NULL DEFAULT 0,
+  ny decimal(18,4) NOT NULL DEFAULT 0
+)
+GO
+-- Code tables: fault causes and repair results.
+CREATE TABLE Bas_Err (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  Num int,
+  Dm varchar(10),
+  Mc varchar(50)
+)
+GO
+CREATE TABLE Bas_Result (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  Num int,
+  Dm varchar(10),
+  Mc varchar(50)
+)
+GO
+-- Stock per store: opening stock, goods in, less goods out and lent out not yet returned.
+CREATE VIEW VA_CpKc AS
+SELECT Bm, CpBH, SUM(N) AS N FROM (
+  SELECT Bm, CpBH, N FROM Acc_CpFk
+  UNION ALL SELECT T.Kf, B.CpBH, B.Nr FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE T.Rk = 1
+  UNION ALL SELECT T.Kf, B.CpBH, -B.Nc FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE T.Ck = 1
+  UNION ALL SELECT T.Kf, B.CpBH, B.Nr - B.Nc FROM JcdB AS B INNER JOIN JcdT AS T ON T.BH = B.BH WHERE T.Ck = 1 AND T.Cancel = 0
+  UNION ALL SELECT T.DcDw, B.CpBH, -B.Nd FROM DbdB AS B INNER JOIN DbdT AS T ON T.BH = B.BH WHERE T.Ck = 1 AND T.Cancel = 0
+  UNION ALL SELECT T.DrDw, B.CpBH, B.Nd FROM DbdB AS B INNER JOIN DbdT AS T ON T.BH = B.BH WHERE T.Ck = 1 AND T.Cancel = 0
+) AS X
+GROUP BY Bm, CpBH
+GO
+CREATE VIEW VA_CpFk AS
+SELECT Fk.ED, Fk.Bm, Fk.CpBH, CpBm.LbMc, CpBm.Tm, CpBm.XL, CpBm.Xh, CpBm.JlDw, CpBm.DjCb, CpBm.DM AS Dm, CpBm.Mc AS CpMc,
+       Fk.N * CpBm.DjCb AS JeCb, CpBm.TF, CpBm.Km, Fk.N AS n
+FROM Acc_CpFk AS Fk INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = Fk.CpBH
+GO
+CREATE VIEW VA_WbKc AS
+SELECT Jr.ED, Jr.Bm, Jr.CpBH, CpBm.Mc AS CpMc, CpBm.LbID, CpBm.LbMc, CpBm.JlDw, CpBm.Tm, CpBm.XL, CpBm.Xh, CpBm.DjCb,
+       Jr.N, Jr.Ph, Jr.DwID, Dw.Jc AS WlDw, Jr.Sm
+FROM Acc_CpJr AS Jr
+INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = Jr.CpBH
+INNER JOIN Bas_JxDw AS Dw ON Dw.ID = Jr.DwID
+GO
+CREATE VIEW VA_CpBx AS
+SELECT CpBH, SUM(nr - nc) AS NBad FROM WlBad GROUP BY CpBH
+GO
+CREATE VIEW VD_JcdT AS
+SELECT T.BH, T.Lx AS lx, T.Rq AS rq, T.RqB AS rqb, T.DwID, T.FdID AS fdid, T.Kf AS kf, T.Kd, T.Ck, T.Cancel, T.prn, T.Sm AS sm, T.TP,
+       T.SysEmp, Dw.Jc AS wldw, Emp.Mc AS jsr
+FROM JcdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW VD_JcdB AS
+SELECT B.ED, B.BH, B.Num, B.CpBH AS cpbh, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, B.Nc AS nc, B.Nr AS nr, B.DjCb AS djcb, B.Nc * B.DjXs AS jexs, B.Sm
+FROM JcdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_JfdT AS
+SELECT T.ED, T.BH, T.Lx, T.Rq, T.DwID, T.Kf, T.Kd, T.Ck, T.prn, T.Sm, T.TP, T.SysEmp, Dw.Jc AS WlDw, Emp.Mc AS Jsr
+FROM JfdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW VD_JfdB AS
+SELECT B.ED, B.BH, B.Num, B.CpBH AS cpbh, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, B.Nc AS nc, B.DjRk AS djrk, B.Sm AS sm
+FROM JfdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_JhdB AS
+SELECT B.ED, B.BH, B.Num, B.CpBH AS cpbh, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, B.Nd AS nd, B.DjJh AS djjh, B.Nd * B.DjJh AS jejh
+FROM JhdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+-- Products matching a code, name or model pattern, with their stock nfk in the given store.
+CREATE PROCEDURE Q_GetCpFm;1 @EmpID int, @CpBH varchar(30), @Kf varchar(30) AS
+BEGIN
+  SELECT CpBm.CpBH, CpBm.Mc, CpBm.Gg, CpBm.Xh, CpBm.JlDw, CpBm.LbMc, CpBm.num, ISNULL(Kc.N, 0) AS nfk
+  FROM VB_CpBm AS CpBm LEFT OUTER JOIN VA_CpKc AS Kc ON Kc.CpBH = CpBm.CpBH AND Kc.Bm = @Kf
+  WHERE CpBm.TF = 1 AND (CpBm.CpBH LIKE @CpBH OR CpBm.Mc LIKE @CpBH OR ISNULL(CpBm.Xh, '') LIKE @CpBH OR ISNULL(CpBm.DM, '') LIKE @CpBH)
+  ORDER BY CpBm.CpBH
+END
+GO
+-- A receipt note's head.
+CREATE PROCEDURE Q_RkdCx;1 @EmpID int, @BH varchar(20) AS
+BEGIN
+  SELECT T.BH, T.Lx AS lx, T.Rq AS rq, T.RqE AS rqe, T.RqM AS Rqm, T.DdBH AS ddbh, T.Kf AS kf, T.WlDw AS wldw, Dw.Mc AS dwmc,
+         T.Jsr AS jsr, E.SysEmp AS sysemp, NULL AS waypay, T.JeRk AS jerk, T.Rk AS rk, T.Js AS js, NULL AS rqjs, 0 AS kp, 0 AS cancel,
+         0 AS fp, T.prn, T.Sm AS sm
+  FROM VD_RkdT AS T
+  LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+  LEFT OUTER JOIN (SELECT ID, Mc AS SysEmp FROM Bas_Emp) AS E ON E.ID = T.EmpID
+  WHERE T.BH = @BH
+END
+GO
+-- A purchase order's head.
+CREATE PROCEDURE Q_JhDdCx;1 @EmpID int, @BH varchar(20) AS
+BEGIN
+  SELECT T.BH, T.Rq AS rq, Dw.Jc AS wldw, T.Kf AS kf, Dw.Mc AS custmc, T.SysEmp AS sysemp, Emp.Mc AS jsr, T.Sm AS sm
+  FROM JhdT AS T
+  LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+  LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+  WHERE T.BH = @BH
+END
+GO
+-- Stock of the products in a store: on hand, borrowed in, lent out, transfers out waiting, sales waiting, free.
+CREATE PROCEDURE Q_KfFkKc;1 @EmpID int, @Kf varchar(30), @Dm varchar(30), @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT cpbh, cpmc, jidw, nkc + njr AS nt, nkc, njr, 0 AS nlk, nkc - nxs - njc - ndb AS nky, 0 AS nkd, ndb, nxs, 0 AS nd, njc, 0 AS nfx, 0 AS ng,
+         cplev, djcb AS djfd, djcb AS djpf, djcb AS djls, djcb AS djcf, djcb AS djcm, djcb, nkc * djcb AS jecb
+  FROM (
+    SELECT CpBm.CpBH AS cpbh, CpBm.Mc AS cpmc, CpBm.JlDw AS jidw, NULL AS cplev, CpBm.DjCb AS djcb,
+      (SELECT ISNULL(SUM(N), 0) FROM VA_CpKc WHERE VA_CpKc.CpBH = CpBm.CpBH AND VA_CpKc.Bm LIKE @Kf) AS nkc,
+      (SELECT ISNULL(SUM(N), 0) FROM Acc_CpJr WHERE Acc_CpJr.CpBH = CpBm.CpBH AND Acc_CpJr.Bm LIKE @Kf) AS njr,
+      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf LIKE @Kf AND T.Kd = 1 AND T.Ck = 0) AS nxs,
+      (SELECT ISNULL(SUM(B.Nc - B.Nr), 0) FROM JcdB AS B INNER JOIN JcdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf LIKE @Kf AND T.Kd = 1 AND T.Ck = 0 AND T.Cancel = 0) AS njc,
+      (SELECT ISNULL(SUM(B.Nd), 0) FROM DbdB AS B INNER JOIN DbdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.DcDw LIKE @Kf AND T.Kd = 1 AND T.Ck = 0 AND T.Cancel = 0) AS ndb
+    FROM VB_CpBm AS CpBm
+    WHERE CpBm.TF = 1 AND CpBm.Km = 0 AND (ISNULL(CpBm.DM, '') LIKE @Dm OR CpBm.Mc LIKE @Dm) AND ISNULL(CpBm.LbMc, '') LIKE @LbMc
+      AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND CpBm.CpBH LIKE @CpBH
+  ) AS X
+  WHERE nkc <> 0 OR njr <> 0 OR nxs <> 0 OR njc <> 0 OR ndb <> 0
+  ORDER BY cpbh
+END
+GO
+-- Goods lent out and not yet returned, per line.
+CREATE PROCEDURE Q_TjCpJcCm;1 @EmpID int, @JcLx varchar(20), @Kf varchar(30), @WlDw varchar(50), @Jsr varchar(10), @LbMc varchar(30),
+  @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT T.lx, T.rq, T.rqb AS rqe, T.wldw, B.cpbh, B.cpmc, B.jldw, B.nc - B.nr AS nc, (B.nc - B.nr) * B.djcb AS jecb, B.jexs, T.jsr
+  FROM VD_JcdT AS T
+  INNER JOIN VD_JcdB AS B ON B.BH = T.BH
+  LEFT OUTER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.cpbh
+  WHERE T.Ck = 1 AND T.Cancel = 0 AND B.nc > B.nr AND ISNULL(T.lx, '') LIKE @JcLx AND ISNULL(T.kf, '') LIKE @Kf
+    AND ISNULL(T.wldw, '') LIKE @WlDw AND ISNULL(T.jsr, '') LIKE @Jsr AND ISNULL(CpBm.LbMc, '') LIKE @LbMc
+    AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND B.cpbh LIKE @CpBH
+  ORDER BY T.rq, T.BH
+END
+GO
+-- Return-out notes made and not yet out.
+CREATE PROCEDURE Q_JfdKd;1 @EmpID int, @Lx varchar(20), @WlDw varchar(50), @Jsr varchar(10) AS
+BEGIN
+  SELECT Rq AS rq, BH AS bh, Lx AS lx, Kf AS kf, WlDw AS wldw, Jsr AS jsr, SysEmp AS sysemp, prn, Sm AS sm, ED AS ed, TP AS tp
+  FROM VD_JfdT
+  WHERE Kd = 1 AND Ck = 0 AND ISNULL(Lx, '') LIKE @Lx AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Jsr, '') LIKE @Jsr
+  ORDER BY Rq, BH
+END
+GO
+-- Voids a return-out note: refused when changed since it was read, or already out.
+CREATE PROCEDURE SP_JfdUd @EmpID int, @BH varchar(20), @TP int, @Rest varchar(80) OUTPUT AS
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM JfdT WHERE BH = @BH AND TP = @TP)
+  BEGIN
+    SET @Rest = N'还出单 ' + @BH + N' 已被修改, 请刷新后再操作'
+    RETURN -1
+  END
+  IF EXISTS (SELECT 1 FROM JfdT WHERE BH = @BH AND Ck = 1)
+  BEGIN
+    SET @Rest = N'还出单 ' + @BH + N' 已出库, 不能作废'
+    RETURN -2
+  END
+  UPDATE JfdT SET Kd = 0, TP = TP + 1 WHERE BH = @BH
+  SET @Rest = N'已作废'
+  RETURN 0
+END
+GO
+-- Confirms a store's opening stock; when no store is left, the sub-warehouse set-up is done.
+CREATE PROCEDURE SP_AccOkFk @EmpID int, @Kf varchar(30), @Rest varchar(80) OUTPUT AS
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM Bas_Kf WHERE Mc = @Kf AND Jz = 0)
+  BEGIN
+    SET @Rest = N'库房 ' + @Kf + N' 不需要建账'
+    RETURN -1
+  END
+  UPDATE Bas_Kf SET Jz = 1 WHERE Mc = @Kf
+  UPDATE Acc_CpFk SET RqE = (SELECT RqE FROM Sys) WHERE Bm = @Kf
+  IF NOT EXISTS (SELECT 1 FROM Bas_Kf WHERE (Lx = N'分店' OR Lx = N'分库') AND Jz = 0 AND TF = 1)
+    UPDATE Sys SET QcFk = 1
+  SET @Rest = N'库房 ' + @Kf + N' 期初库存已设定'
   RETURN 0
 END
 GO

@@ -55,10 +55,10 @@ namespace M_ZLWH
         {
             // One permission flag, looked up by this form's full type name, controls all four edit
             // buttons.
-            button5.Visible = M_MainPara.CommonPara.GetModelA(this.GetType().ToString()).A;
-            button2.Visible = M_MainPara.CommonPara.GetModelA(this.GetType().ToString()).A;
-            button3.Visible = M_MainPara.CommonPara.GetModelA(this.GetType().ToString()).A;
-            button4.Visible = M_MainPara.CommonPara.GetModelA(this.GetType().ToString()).A;
+            button5.Visible = CommonPara.GetModelA(this.GetType().ToString()).A;
+            button2.Visible = CommonPara.GetModelA(this.GetType().ToString()).A;
+            button3.Visible = CommonPara.GetModelA(this.GetType().ToString()).A;
+            button4.Visible = CommonPara.GetModelA(this.GetType().ToString()).A;
 
             //给控件赋值
             if ((FormTextName != "") && (FormTextName != null))

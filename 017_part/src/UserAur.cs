@@ -219,7 +219,7 @@ public class UserAur
         {
             if (obj.ContainsKey(name) || Contains(name))
             {
-                if (name.StartsWith("M_"))
+                if (!obj.ContainsKey(name))
                 {
                     return Getobj(name);
                 }

@@ -274,6 +274,7 @@ namespace SqlServer
             string sql;
             if (kind == "CREATE" && s.Toks.Count > 1 && s.Toks[1].Is("TABLE")) sql = tr.CreateTable(s.Toks);
             else if (kind == "TRUNCATE") sql = "DELETE FROM " + tr.Run(s.Toks, 2, s.Toks.Count);
+            else if (kind == "INSERT" && !s.Toks[1].Is("INTO")) sql = "INSERT INTO " + tr.Run(s.Toks, 1, s.Toks.Count);
             else sql = tr.Run(s.Toks);
             using (var cmd = Command(sql, tr, scope))
             {

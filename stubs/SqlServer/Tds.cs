@@ -451,6 +451,9 @@ namespace SqlServer
         void WriteResult(ResultSet rs)
         {
             int n = rs.Names.Length;
+            // strings go as nvarchar(4000) unless a value is longer (then nvarchar(max)): a max column can't be a key
+            bool[] plp = new bool[n];
+            for (int i = 0; i < n; i++) plp[i] = rs.Types[i] == "bin" || (rs.Types[i] == "str" && rs.Rows.Any(r => r[i] is string && ((string)r[i]).Length > 4000));
             B(0x81);
             U16(n);
             for (int i = 0; i < n; i++)
@@ -466,7 +469,7 @@ namespace SqlServer
                     case "float": B(0x6D); B(8); break;
                     case "date": B(0x6F); B(8); break;
                     case "bin": B(0xA5); U16(0xFFFF); break;
-                    default: B(0xE7); U16(0xFFFF); Bytes(Collation); break;
+                    default: B(0xE7); U16(plp[i] ? 0xFFFF : 8000); Bytes(Collation); break;
                 }
                 BVar(rs.Names[i]);
             }
@@ -493,7 +496,12 @@ namespace SqlServer
                         case "float": if (v == null) B(0); else { B(8); Bytes(BitConverter.GetBytes((double)v)); } break;
                         case "date": if (v == null) B(0); else { B(8); DateValue((DateTime)v); } break;
                         case "bin": Plp((byte[])v); break;
-                        default: Plp(v == null ? null : Encoding.Unicode.GetBytes((string)v)); break;
+                        default:
+                            byte[] text = v == null ? null : Encoding.Unicode.GetBytes((string)v);
+                            if (plp[i]) Plp(text);
+                            else if (text == null) U16(0xFFFF);
+                            else { U16(text.Length); Bytes(text); }
+                            break;
                     }
                 }
             }

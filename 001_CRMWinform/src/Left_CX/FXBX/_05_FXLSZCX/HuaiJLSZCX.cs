@@ -33,12 +33,12 @@ namespace CRM_Winform.Left_CX.FXBX._05_FXLSZCX
         /// The query button only assigns this string, so setting MySql is what reloads the grid.
         /// The strict '&gt;' leaves out rows whose Rq equals the picked start value exactly.
         /// </summary>
-        private void databin() => this.myFlexCell1.MySql = string.Format("\r\nexec sp_executesql N'Select *\r\nFrom WlBad\r\nWhere CpBH = @P1\r\n  and Rq > @P2\r\nOrder by ED\r\n',N'@P1 varchar(20),@P2 datetime','{0}','{1}'\r\n\r\n", (object)Expand.CSqlString((object)this.txtbh), (object)Expand.CSqlString((object)this.dtks));
+        private void databin() => this.myFlexCell1.MySql = string.Format("\r\nexec sp_executesql N'Select *\r\nFrom WlBad\r\nWhere CpBH = @P1\r\n  and Rq > @P2\r\nOrder by ED\r\n',N'@P1 varchar(20),@P2 datetime','{0}','{1}'\r\n\r\n", (object)Expand.CSqlString(this.txtbh), (object)Expand.CSqlString(this.dtks));
 
         private void HuaiJLSZCX_Load(object sender, EventArgs e)
         {
             Expand.MonthFirst(this.dtks);
-            Expand.AttributeS((Control)this.myFlexCell1);
+            Expand.AttributeS(this.myFlexCell1);
             this.myFlexCell1.Locked = true;
             this.myFlexCell1.SelectionMode = SelectionModeEnum.ByRow;
             FlexCol[] flexColArray = new FlexCol[7]
@@ -85,7 +85,7 @@ namespace CRM_Winform.Left_CX.FXBX._05_FXLSZCX
 
         private void btnCX_Click(object sender, EventArgs e) => this.databin();
 
-        private void button2_Click(object sender, EventArgs e) => Expand.ExportExcel((Grid)this.myFlexCell1, this.Text);
+        private void button2_Click(object sender, EventArgs e) => Expand.ExportExcel(this.myFlexCell1, this.Text);
 
         protected override void Dispose(bool disposing)
         {
@@ -243,7 +243,7 @@ namespace CRM_Winform.Left_CX.FXBX._05_FXLSZCX
             this.AutoScaleDimensions = new SizeF(8f, 15f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1541, 728);
-            this.Controls.Add((Control)this.myFlexCell1);
+            this.Controls.Add(this.myFlexCell1);
             this.Controls.Add((Control)this.panel1);
             this.Margin = new Padding(4);
             this.Name = "HuaiJLSZCX";

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Dapper;
+
+namespace CRM_Winform.JRYW
+{
+    /// <summary>
+    /// 转进货: 把从客商借入、尚未还出的商品转为进货入库
+    /// </summary>
+    public class ZJHKD : Form
+    {
+        /// <summary>
+        /// 客商 (往来单位简称)
+        /// </summary>
+        public string Dw;
+        public CloseMy OnCloseMy;
+        public MyFlexCell myFlexCell1 = new MyFlexCell { Dock = DockStyle.Fill, Name = "myFlexCell1" };
+        public Button btnok = new Button { Text = "转进货", Dock = DockStyle.Bottom, Name = "btnok" };
+
+        public ZJHKD()
+        {
+            Text = "借入转进货";
+            Size = new Size(720, 420);
+            StartPosition = FormStartPosition.CenterParent;
+            Controls.Add(myFlexCell1);
+            Controls.Add(btnok);
+            Load += (s, e) =>
+            {
+                Text = "借入转进货 - " + Dw;
+                myFlexCell1.MyCke = true;
+                myFlexCell1.AutoUpdate = false;
+                myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
+                myFlexCell1.MyShowCol = new FlexCol[]{
+                    new FlexCol{Name = "商品编码",Field = "CpBH",Lock = true},
+                    new FlexCol{Name = "商品名称",Field = "CpMc",Width = 160,Lock = true},
+                    new FlexCol{Name = "库房",Field = "Bm",Lock = true},
+                    new FlexCol{Name = "数量",Field = "N",Lock = true},
+                    new FlexCol{Name = "标识",Field = "ED",Keytype = KeyType.Main,Visiable = false},
+                };
+                DataTable dt = SQLHelp.Query(string.Format("select VA_WbKc.*, CAST(0 as bit) as ccc from VA_WbKc where WlDw = '{0}' order by CpBH", (Dw ?? "").Replace("'", "''"))).Tables[0];
+                dt.Columns["ccc"].ReadOnly = false;
+                myFlexCell1.BinData(dt);
+            };
+            btnok.Click += (s, e) =>
+            {
+                string msg = Convert();
+                if (msg != null) { MyMessageBox.Show(msg); return; }
+                if (OnCloseMy != null) OnCloseMy();
+                Close();
+            };
+        }
+
+        /// <summary>
+        /// 勾选的借入商品转为一张进货入库单; 返回拒绝的原因, 成功时返回 null
+        /// </summary>
+        public string Convert()
+        {
+            var rows = new List<DataRow>();
+            myFlexCell1.CheckedExec(a => rows.Add(a));
+            if (rows.Count == 0) return "请勾选要转进货的商品";
+            using (IDbConnection conn = CommonPara.Conn)
+            {
+                conn.Open();
+                using (IDbTransaction tr = conn.BeginTransaction())
+                {
+                    string bh = "RK" + OperTable.GetIdentity("RkdB").ToString("000000");
+                    decimal je = rows.Sum(a => a["N"].CDecimal() * a["DjCb"].CDecimal());
+                    conn.Execute("insert into RkdT (BH, Lx, RqE, DwID, Bm, Kf, EmpID, Rk, JeRk) values (@BH, '借入转进货', @Rq, @DwID, @Kf, @Kf, @EmpID, 1, @Je)",
+                        new { BH = bh, Rq = DateTime.Today, DwID = rows[0]["DwID"], Kf = rows[0]["Bm"], EmpID = CommonPara.UserInfo.UserID, Je = je }, tr);
+                    int num = 1;
+                    foreach (DataRow a in rows)
+                    {
+                        conn.Execute("insert into RkdB (BH, Num, CpBH, Nr, DjRk) values (@BH, @Num, @CpBH, @N, @Dj)",
+                            new { BH = bh, Num = num++, CpBH = a["CpBH"], N = a["N"], Dj = a["DjCb"] }, tr);
+                        conn.Execute("delete from Acc_CpJr where ED = @ED", new { ED = a["ED"] }, tr);
+                    }
+                    tr.Commit();
+                }
+            }
+            return null;
+        }
+    }
+}
