@@ -1146,8 +1146,8 @@ CREATE TABLE DbdB (
   Nd decimal(18,4) NOT NULL DEFAULT 0
 )
 GO
--- Purchase orders.
-CREATE TABLE JhdT (
+-- Purchase orders (Nr: quantity received so far).
+CREATE TABLE JhDdT (
   BH varchar(20) PRIMARY KEY,
   Rq datetime,
   DwID int,
@@ -1158,13 +1158,30 @@ CREATE TABLE JhdT (
   Sm varchar(200)
 )
 GO
-CREATE TABLE JhdB (
+CREATE TABLE JhDdB (
   ED int IDENTITY(1,1) PRIMARY KEY,
   BH varchar(20) NOT NULL,
   Num int NOT NULL DEFAULT 0,
   CpBH varchar(20) NOT NULL,
+  Bs decimal(18,4) NOT NULL DEFAULT 0,
   Nd decimal(18,4) NOT NULL DEFAULT 0,
-  DjJh decimal(18,4) NOT NULL DEFAULT 0
+  Nr decimal(18,4) NOT NULL DEFAULT 0,
+  Np decimal(18,4) NOT NULL DEFAULT 0,
+  DjRk decimal(18,4) NOT NULL DEFAULT 0,
+  DjCp decimal(18,4) NOT NULL DEFAULT 0,
+  DjCm decimal(18,4) NOT NULL DEFAULT 0,
+  YdBH varchar(20),
+  CpLev varchar(10),
+  Sm varchar(200)
+)
+GO
+-- Serial numbers given out on an outgoing note's lines.
+CREATE TABLE CkdD (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  CpBH varchar(20) NOT NULL,
+  Ph varchar(50),
+  N decimal(18,4) NOT NULL DEFAULT 1
 )
 GO
 -- Serial numbers received on a receipt note's lines.
@@ -1252,9 +1269,10 @@ CREATE VIEW VD_JfdB AS
 SELECT B.ED, B.BH, B.Num, B.CpBH AS cpbh, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, B.Nc AS nc, B.DjRk AS djrk, B.Sm AS sm
 FROM JfdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
-CREATE VIEW VD_JhdB AS
-SELECT B.ED, B.BH, B.Num, B.CpBH AS cpbh, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, B.Nd AS nd, B.DjJh AS djjh, B.Nd * B.DjJh AS jejh
-FROM JhdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+CREATE VIEW VD_JhDdB AS
+SELECT B.ED, B.Num, B.BH, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Bs, B.Nd, B.Nr, B.Np, B.DjRk, B.DjCp, B.DjCm,
+       B.Nd * B.DjRk AS JeDd, B.Nr * B.DjRk AS JeRk, B.Sm, B.YdBH, B.CpLev
+FROM JhDdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
 -- Products matching a code, name or model pattern, with their stock nfk in the given store.
 CREATE PROCEDURE Q_GetCpFm;1 @EmpID int, @CpBH varchar(30), @Kf varchar(30) AS
@@ -1281,9 +1299,20 @@ GO
 CREATE PROCEDURE Q_JhDdCx;1 @EmpID int, @BH varchar(20) AS
 BEGIN
   SELECT T.BH, T.Rq AS rq, Dw.Jc AS wldw, T.Kf AS kf, Dw.Mc AS custmc, T.SysEmp AS sysemp, Emp.Mc AS jsr, T.Sm AS sm
-  FROM JhdT AS T
+  FROM JhDdT AS T
   LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
   LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+  WHERE T.BH = @BH
+END
+GO
+-- An outgoing note's head.
+CREATE PROCEDURE Q_CkdCx;1 @EmpID int, @BH varchar(20) AS
+BEGIN
+  SELECT T.BH AS bh, T.Lx AS lx, T.Rq AS rq, T.RqE AS rqe, T.WlDw AS wldw, T.DwID AS dwid, T.Kf AS kf, T.KfID AS kfid,
+         Fd.ID AS fdid, NULL AS waypay, T.Jsr AS jsr, Kd.Mc AS sysemp, T.JeXs AS jexs, T.prn, T.Sm AS sm
+  FROM VD_CkdT AS T
+  LEFT OUTER JOIN Bas_Fd AS Fd ON Fd.Mc = T.Bm
+  LEFT OUTER JOIN Bas_Emp AS Kd ON Kd.ID = T.EmpID
   WHERE T.BH = @BH
 END
 GO

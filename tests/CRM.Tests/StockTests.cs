@@ -31,8 +31,8 @@ namespace CRM.Tests
                 "insert into JfdT (BH, Lx, Rq, DwID, Kf, EmpID) values ('HC001', '借入还出', '2026-12-05', 1, '总店', 1)",
                 "insert into JfdB (BH, Num, CpBH, Nc, DjRk) values ('HC001', 1, 'P002', 3, 50)",
                 "insert into WlBad (CpBH, Rq, lx, bh, nr, ny) values ('P001', '2026-12-04', '坏件入库', 'HJ001', 1, 1)",
-                "insert into JhdT (BH, Rq, DwID, Kf, Sm) values ('DD001', '2026-12-01', 1, '总店', '首批')",
-                "insert into JhdB (BH, Num, CpBH, Nd, DjJh) values ('DD001', 1, 'P001', 5, 300)",
+                "insert into JhDdT (BH, Rq, DwID, Kf, Sm) values ('DD001', '2026-12-01', 1, '总店', '首批')",
+                "insert into JhDdB (BH, Num, CpBH, Nd, DjRk) values ('DD001', 1, 'P001', 5, 300)",
                 "insert into Bas_Err (Num, Dm, Mc) values (1, 'BK', '不开机')",
             }) SQLHelp.ExecuteSql(sql);
         }
@@ -117,7 +117,7 @@ namespace CRM.Tests
                 Assert.Equal("P001", Rows(f, "myFlexCell1").Rows[0]["CpBH"]);
                 Assert.Equal("DD001", f.Find<TextBox>("txtddbh").Text);
                 string[] order = null;
-                Dialogs.Inspect<CRM_Winform.Common.JHD>(() => f.Find<Button>("button4").PerformClick(), d => order = d.myFlexCell1.MyDataTable.AsEnumerable().Select(r => r["cpbh"] + "x" + r["nd"].CString()).ToArray());
+                Dialogs.Inspect<CRM_Winform.Common.JHD>(() => f.Find<Button>("button4").PerformClick(), d => order = d.myFlexCell1.MyDataTable.AsEnumerable().Select(r => r["CpBH"] + "x" + r["Nd"].CString()).ToArray());
                 Assert.Equal(new[] { "P001x5" }, order);
             }
             using (var f = new CRM_Winform.Common.CX.JCD_CX { bh = "JC001" })

@@ -32,14 +32,15 @@ namespace CRM_Winform.Common
                 myFlexCell1.Locked = true;
                 myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
                 myFlexCell1.MyShowCol = new FlexCol[]{
-                    new FlexCol{Name = "商品编码",Field = "cpbh",Keytype = KeyType.Main},
-                    new FlexCol{Name = "商品名称",Field = "cpmc",Width = 160},
-                    new FlexCol{Name = "单位",Field = "jldw"},
-                    new FlexCol{Name = "订货数",Field = "nd"},
-                    new FlexCol{Name = "单价",Field = "djjh"},
-                    new FlexCol{Name = "金额",Field = "jejh"},
+                    new FlexCol{Name = "商品编码",Field = "CpBH",Keytype = KeyType.Main},
+                    new FlexCol{Name = "商品名称",Field = "CpMc",Width = 160},
+                    new FlexCol{Name = "单位",Field = "JlDw"},
+                    new FlexCol{Name = "订货数",Field = "Nd"},
+                    new FlexCol{Name = "已到货",Field = "Nr"},
+                    new FlexCol{Name = "单价",Field = "DjRk"},
+                    new FlexCol{Name = "金额",Field = "JeDd"},
                 };
-                myFlexCell1.MySql = string.Format("select * from VD_JhdB where BH = '{0}' order by Num, ED", key);
+                myFlexCell1.MySql = string.Format("select * from VD_JhDdB where BH = '{0}' order by Num, ED", key);
             };
         }
     }

@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CRM_Winform;
+using Xunit;
+
+namespace CRM.Tests
+{
+    public class PrintTests : IDisposable
+    {
+        readonly Db db = new Db();
+        public void Dispose() { db.Dispose(); }
+
+        public PrintTests()
+        {
+            foreach (string sql in new[]
+            {
+                "insert into Bas_JxDw (Jc, Mc, Lx, Addr, Tel) values ('华东电子', '华东电子有限公司', '客户', '南京路1号', '021-1')",
+                "insert into Bas_CpBm (CpBH, Mc, JlDw, DjCb) values ('P001', '显示器', '台', 300)",
+                "insert into CkdT (BH, Lx, RqE, Rq, DwID, Bm, Kf, EmpID, Ck, JeXs) values ('CK001', '销售出库', '2026-12-05', '2026-12-05', 1, '总店', '总店', 1, 1, 1000)",
+                "insert into CkdB (BH, Num, CpBH, Nc, Nd, DjXs) values ('CK001', 1, 'P001', 2, 2, 500)",
+                "insert into RkdT (BH, Lx, Rq, RqE, DwID, Bm, Kf, EmpID, Rk, JeRk) values ('RK001', '调拨入库', '2026-12-02', '2026-12-02', 1, '总店', '总店', 1, 1, 1500)",
+                "insert into RkdB (BH, Num, CpBH, Nr, DjRk) values ('RK001', 1, 'P001', 5, 300)",
+                "insert into JhDdT (BH, Rq, DwID, Kf, EmpID, Sm) values ('DD001', '2026-12-01', 1, '总店', 1, '首批')",
+                "insert into JhDdB (BH, Num, CpBH, Nd, DjRk) values ('DD001', 1, 'P001', 5, 300)",
+            }) SQLHelp.ExecuteSql(sql);
+        }
+
+        /// <summary>Prints as a screen does and reads the preview: the field values and the detail rows.</summary>
+        static (Dictionary<string, string> fields, DataTable rows) Preview(Action print)
+        {
+            Dictionary<string, string> fields = null;
+            DataTable rows = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(a => a.Text.StartsWith("打印预览"));
+                if (f == null) return;
+                timer.Stop();
+                fields = ((ListBox)f.Controls["fields"]).Items.Cast<string>().ToDictionary(a => a.Substring(0, a.IndexOf(':')), a => a.Substring(a.IndexOf(':') + 2));
+                rows = (DataTable)((DataGridView)f.Controls["rows"]).DataSource;
+                f.Close();
+            };
+            timer.Start();
+            try { print(); } finally { timer.Stop(); }
+            return (fields, rows);
+        }
+
+        [Theory]
+        [InlineData("销售出库单", "CK001", "wldw", "华东电子", "CpBH", "select prn from CkdT where BH = 'CK001'")]
+        [InlineData("入库单", "RK001", "dwmc", "华东电子有限公司", "CpBH", "select prn from RkdT where BH = 'RK001'")]
+        public void A_document_prints_its_fields_and_lines_and_is_marked_printed(string name, string bh, string field, string value, string lineCol, string printed)
+        {
+            RepData data = RepAll.GetRep(name, bh);
+            var (fields, rows) = Preview(() => PrintRep.Print(data));
+            Assert.Equal(value, fields[field]);
+            Assert.Equal("测试公司" + (name == "入库单" ? "入库单" : "出库单"), fields["title"]);
+            Assert.Equal("P001", rows.Rows[0][lineCol]);
+            Assert.True(SQLHelp.GetOne(printed).CBool());
+        }
+
+        [Fact]
+        public void The_purchase_order_prints_with_the_quantity_still_to_come()
+        {
+            var (fields, rows) = Preview(() => PrintRep.Print(RepAll.GetRep("进货订单", "DD001")));
+            Assert.Equal("首批", fields["sm"]);
+            Assert.Equal(5m, rows.Rows[0]["Ny"].CDecimal());
+        }
+
+        [Fact]
+        public void A_report_prints_the_screens_query_from_the_print_button()
+        {
+            SQLHelp.ExecuteSql("insert into DayRecAcc (Rq, JeZj) values ('2026-12-13', 5300)");
+            using (Form f = Screen.Open("ZCFXZCCX"))
+            {
+                f.Find<DateTimePicker>("dtrq").Value = new DateTime(2026, 12, 13);
+                f.Find<Button>("btncx").PerformClick();
+                var (fields, rows) = Preview(() => f.Find<Button>("btndy").PerformClick());
+                Assert.Equal(5300m, rows.AsEnumerable().Single(r => (string)r["名称"] == "资金总额")["金额"].CDecimal());
+            }
+        }
+
+        [Fact]
+        public void An_unknown_document_or_a_number_with_no_note_gives_nothing_to_print()
+        {
+            Assert.Null(RepAll.GetRep("不存在的单据", "CK001"));
+            Assert.Null(RepAll.GetRep("销售出库单", "CK999"));
+        }
+    }
+}
