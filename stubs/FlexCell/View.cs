@@ -10,7 +10,20 @@ namespace FlexCell
     {
         private readonly HScrollBar hbar = new HScrollBar { Visible = false };
         private readonly VScrollBar vbar = new VScrollBar { Visible = false };
-        private TextBox editor;
+        private EditBox editor;
+
+        /// <summary>The in-place editor: Enter goes to the grid first, then the edit ends.</summary>
+        private class EditBox : TextBox
+        {
+            public Action Done;
+            protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+            {
+                bool handled = base.ProcessCmdKey(ref msg, keyData);
+                if (keyData != Keys.Return) return handled;
+                Done();
+                return true;
+            }
+        }
         private int editRow = -1, editCol = -1;
 
         public bool HScrollbarVisible { get { return hbar.Visible; } }
@@ -241,7 +254,8 @@ namespace FlexCell
             if (rc.IsEmpty) return;
             if (editor == null)
             {
-                editor = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None, Visible = false };
+                editor = new EditBox { BorderStyle = System.Windows.Forms.BorderStyle.None, Visible = false };
+                editor.Done = () => { if (editRow >= 0) { EndCurrentEdit(); Focus(); } };
                 editor.TextChanged += (s, e) => { if (editRow >= 0) SetText(editRow, editCol, editor.Text); };
                 editor.KeyDown += (s, e) =>
                 {
@@ -258,7 +272,7 @@ namespace FlexCell
             editor.Text = start ?? GetText(row, col);
             editor.Visible = true;
             editor.Focus();
-            editor.SelectionStart = editor.Text.Length;
+            if (start == null) editor.SelectAll(); else editor.SelectionStart = editor.Text.Length;
         }
 
         /// <summary>Closes the editor; the edited value stays and CellChange is raised.</summary>
