@@ -1133,6 +1133,9 @@ CREATE TABLE DbdT (
   Rq datetime,
   DcDw varchar(30),
   DrDw varchar(30),
+  EmpID int,
+  SysEmp varchar(10),
+  prn bit NOT NULL DEFAULT 0,
   Kd bit NOT NULL DEFAULT 1,
   Ck bit NOT NULL DEFAULT 0,
   Cancel bit NOT NULL DEFAULT 0,
@@ -1142,6 +1145,7 @@ GO
 CREATE TABLE DbdB (
   ED int IDENTITY(1,1) PRIMARY KEY,
   BH varchar(20) NOT NULL,
+  Num int NOT NULL DEFAULT 0,
   CpBH varchar(20) NOT NULL,
   Nd decimal(18,4) NOT NULL DEFAULT 0
 )
@@ -1268,6 +1272,14 @@ GO
 CREATE VIEW VD_JfdB AS
 SELECT B.ED, B.BH, B.Num, B.CpBH AS cpbh, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, B.Nc AS nc, B.DjRk AS djrk, B.Sm AS sm
 FROM JfdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_DbdT AS
+SELECT T.BH, T.Rq AS rq, T.DcDw AS dcdw, T.DrDw AS drdw, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.Kd, T.Ck, T.Cancel, T.prn, T.Sm AS sm
+FROM DbdT AS T LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW VD_DbdB AS
+SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Nd
+FROM DbdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
 CREATE VIEW VD_JhDdB AS
 SELECT B.ED, B.Num, B.BH, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Bs, B.Nd, B.Nr, B.Np, B.DjRk, B.DjCp, B.DjCm,

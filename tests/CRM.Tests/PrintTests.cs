@@ -25,6 +25,16 @@ namespace CRM.Tests
                 "insert into RkdB (BH, Num, CpBH, Nr, DjRk) values ('RK001', 1, 'P001', 5, 300)",
                 "insert into JhDdT (BH, Rq, DwID, Kf, EmpID, Sm) values ('DD001', '2026-12-01', 1, '总店', 1, '首批')",
                 "insert into JhDdB (BH, Num, CpBH, Nd, DjRk) values ('DD001', 1, 'P001', 5, 300)",
+                "insert into Srd (BH, Lx, Rq, DwID, JeSr, Cn) values ('SR001', '维修收入', '2026-12-06', 1, 120, 1)",
+                "insert into Fyd (BH, Lx, Rq, DwID, JeFy) values ('FY001', '运费', '2026-12-06', 1, 80)",
+                "insert into Fkd (BH, Lx, Rq, DwID, JeFk, YdBH, Cn) values ('FK001', '往来付款', '2026-12-06', 1, 400, 'RK001', 1)",
+                "insert into Skd (BH, Lx, Rq, RqE, DwID, JeSk, YdBH, Cn) values ('SK001', '销售收款', '2026-12-06', '2026-12-06', 1, 1000, 'CK001', 1)",
+                "insert into JfdT (BH, Lx, Rq, DwID, Kf, EmpID) values ('HC001', '借入还出', '2026-12-06', 1, '总店', 1)",
+                "insert into JfdB (BH, Num, CpBH, Nc, DjRk) values ('HC001', 1, 'P001', 3, 300)",
+                "insert into JcdT (BH, Lx, Rq, DwID, FdID, Kf, EmpID) values ('JC001', '借用', '2026-12-06', 1, 1, '总店', 1)",
+                "insert into JcdB (BH, Num, CpBH, Nc, DjCb) values ('JC001', 1, 'P001', 2, 300)",
+                "insert into DbdT (BH, Rq, DcDw, DrDw, EmpID) values ('DB001', '2026-12-06', '总店', '分店一', 1)",
+                "insert into DbdB (BH, Num, CpBH, Nd) values ('DB001', 1, 'P001', 4)",
             }) SQLHelp.ExecuteSql(sql);
         }
 
@@ -59,6 +69,24 @@ namespace CRM.Tests
             Assert.Equal("测试公司" + (name == "入库单" ? "入库单" : "出库单"), fields["title"]);
             Assert.Equal("P001", rows.Rows[0][lineCol]);
             Assert.True(SQLHelp.GetOne(printed).CBool());
+        }
+
+        [Theory]
+        [InlineData("收入单", "SR001", "select prn from Srd where BH = 'SR001'")]
+        [InlineData("费用单", "FY001", "select prn from Fyd where BH = 'FY001'")]
+        [InlineData("付款单", "FK001", "select prn from Fkd where BH = 'FK001'")]
+        [InlineData("收款单", "SK001", "select prn from Skd where BH = 'SK001'")]
+        [InlineData("借入还出单", "HC001", "select prn from JfdT where BH = 'HC001'")]
+        [InlineData("借用借出单", "JC001", "select prn from JcdT where BH = 'JC001'")]
+        [InlineData("调拨单", "DB001", "select prn from DbdT where BH = 'DB001'")]
+        [InlineData("进货入库单", "RK001", "select prn from RkdT where BH = 'RK001'")]
+        public void The_other_documents_print_with_the_partner_and_are_marked_printed(string name, string bh, string printed)
+        {
+            RepData data = RepAll.GetRep(name, bh);
+            Assert.NotNull(data);
+            var (fields, rows) = Preview(() => PrintRep.Print(data));
+            Assert.Contains(bh, fields.Values);
+            Assert.True(SQLHelp.GetOne(printed).CBool(), string.Join(";", fields.Select(k => k.Key + "=" + k.Value)));
         }
 
         [Fact]
