@@ -166,6 +166,20 @@ CREATE TABLE Bas_JxDw (
   Qday int NOT NULL DEFAULT 0,
   JhQe decimal(18,2) NOT NULL DEFAULT 0,
   JhQday int NOT NULL DEFAULT 0,
+  YeSk decimal(18,2) NOT NULL DEFAULT 0,
+  YeFk decimal(18,2) NOT NULL DEFAULT 0,
+  JeRk decimal(18,2) NOT NULL DEFAULT 0,
+  JeXs decimal(18,2) NOT NULL DEFAULT 0,
+  JeSk decimal(18,2) NOT NULL DEFAULT 0,
+  JeFk decimal(18,2) NOT NULL DEFAULT 0,
+  JeFy decimal(18,2) NOT NULL DEFAULT 0,
+  JeSr decimal(18,2) NOT NULL DEFAULT 0,
+  JeCn decimal(18,2) NOT NULL DEFAULT 0,
+  RqS datetime,
+  RqE datetime,
+  TranWay varchar(20),
+  ForwarderID int,
+  IsAgencyFund bit NOT NULL DEFAULT 0,
   Sm varchar(200),
   TF bit NOT NULL DEFAULT 1
 )
@@ -365,6 +379,17 @@ BEGIN
 END
 GO
 -- ==== Sales: outgoing notes, settlements, expense and income notes ====
+CREATE TABLE Bas_Prov (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  Mc varchar(30) NOT NULL
+)
+GO
+CREATE TABLE Bas_City (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  ProvID int,
+  Mc varchar(30) NOT NULL
+)
+GO
 CREATE TABLE Bac_CkLx (
   Mc varchar(20) PRIMARY KEY,
   Num int NOT NULL DEFAULT 0
@@ -410,7 +435,43 @@ CREATE TABLE CkdT (
   RqCn datetime,
   prn bit NOT NULL DEFAULT 0,
   Sm varchar(200),
-  TP int NOT NULL DEFAULT 0
+  TP int NOT NULL DEFAULT 0,
+  -- delivery (送货单)
+  ED int,
+  YdBH varchar(20),
+  CustID int,
+  WayPay varchar(20),
+  WayTh varchar(20),
+  Nsum decimal(18,4) NOT NULL DEFAULT 0,
+  TranLxr varchar(20),
+  TranTel varchar(30),
+  TranAddr varchar(100),
+  TranWay varchar(20),
+  TranShr varchar(20),
+  TranRq datetime,
+  TranSm varchar(200),
+  IsAgencyFund bit NOT NULL DEFAULT 0,
+  ForwarderID int,
+  PsdBH varchar(20),
+  IsPsEnd bit NOT NULL DEFAULT 0,
+  TranCardNum varchar(30),
+  TranCardHolder varchar(20),
+  TranPackages int NOT NULL DEFAULT 0,
+  IsWePay bit NOT NULL DEFAULT 0,
+  JeFreight decimal(18,2) NOT NULL DEFAULT 0,
+  IsPsSMS bit NOT NULL DEFAULT 0,
+  PrnTran bit NOT NULL DEFAULT 0
+)
+GO
+-- Forwarders that deliver goods.
+CREATE TABLE Bas_Forwarder (
+  ID int IDENTITY(1,1) PRIMARY KEY,
+  Mc varchar(50) NOT NULL,
+  Qe decimal(18,2) NOT NULL DEFAULT 0,
+  Qday int NOT NULL DEFAULT 0,
+  Tel varchar(30),
+  Contact varchar(20),
+  Addr varchar(100)
 )
 GO
 -- Lines: sale price DjXs, cost DjCb, performance cost DjCm, estimated cost DjCp.
@@ -525,9 +586,16 @@ GO
 CREATE VIEW VD_CkdT AS
 SELECT T.BH, T.Lx, T.Rq, T.RqE, T.RqP, T.RqM, T.DwID, T.Bm, T.Kf, T.KfID, T.DepID, T.EmpID, T.Kd, T.Ck, T.Fp, T.Js,
        T.JsdID, T.JeXs, T.JeSk, T.JeJs, T.JeXs - T.JeSk AS Ysk, T.JeXs - T.JeJs AS JeWj, T.Cn, T.RqCn, T.prn, T.Sm, T.TP,
-       Dw.Jc AS WlDw, Dw.Mc AS DwMc, Dw.Tel AS DwTel, Dept.Mc AS Dept, Emp.Mc AS Jsr
+       T.ED, T.YdBH, T.CustID, T.WayPay, T.WayTh, T.Nsum, T.TranLxr, T.TranTel, T.TranAddr, T.TranWay, T.TranShr, T.TranRq,
+       T.TranSm, T.IsAgencyFund, T.ForwarderID, T.PsdBH, T.IsPsEnd, T.TranCardNum, T.TranCardHolder, T.TranPackages,
+       T.IsWePay, T.JeFreight, T.IsPsSMS, T.PrnTran,
+       Dw.Jc AS WlDw, Dw.Mc AS DwMc, Dw.Tel AS DwTel, City.Mc AS CityMc, Prov.Mc AS ProvMc,
+       Gr.Mc AS CustMc, Gr.Htel, Gr.Otel, Gr.Stel, Dept.Mc AS Dept, Emp.Mc AS Jsr
 FROM CkdT AS T
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_City AS City ON City.ID = Dw.CityID
+LEFT OUTER JOIN Bas_Prov AS Prov ON Prov.ID = City.ProvID
+LEFT OUTER JOIN Bas_WlGr AS Gr ON Gr.ID = T.CustID
 LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = T.DepID
 LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
 GO
@@ -1147,7 +1215,17 @@ CREATE TABLE DbdB (
   BH varchar(20) NOT NULL,
   Num int NOT NULL DEFAULT 0,
   CpBH varchar(20) NOT NULL,
-  Nd decimal(18,4) NOT NULL DEFAULT 0
+  Nd decimal(18,4) NOT NULL DEFAULT 0,
+  DjCb decimal(18,4) NOT NULL DEFAULT 0,
+  DjXs decimal(18,4) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE DbdD (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  CpBH varchar(20) NOT NULL,
+  Ph varchar(50),
+  N decimal(18,4) NOT NULL DEFAULT 1
 )
 GO
 -- Purchase orders (Nr: quantity received so far).
@@ -1320,8 +1398,8 @@ GO
 -- An outgoing note's head.
 CREATE PROCEDURE Q_CkdCx;1 @EmpID int, @BH varchar(20) AS
 BEGIN
-  SELECT T.BH AS bh, T.Lx AS lx, T.Rq AS rq, T.RqE AS rqe, T.WlDw AS wldw, T.DwID AS dwid, T.Kf AS kf, T.KfID AS kfid,
-         Fd.ID AS fdid, NULL AS waypay, T.Jsr AS jsr, Kd.Mc AS sysemp, T.JeXs AS jexs, T.prn, T.Sm AS sm
+  SELECT T.BH AS bh, T.Lx AS lx, T.Rq AS rq, T.RqE AS rqe, T.WlDw AS wldw, T.DwMc AS dwmc, T.DwID AS dwid, T.Kf AS kf, T.KfID AS kfid,
+         Fd.ID AS fdid, Fd.tel AS fdtel, Fd.addr AS fdaddr, NULL AS waypay, T.Jsr AS jsr, Kd.Mc AS sysemp, T.JeXs AS jexs, T.prn, T.Sm AS sm
   FROM VD_CkdT AS T
   LEFT OUTER JOIN Bas_Fd AS Fd ON Fd.Mc = T.Bm
   LEFT OUTER JOIN Bas_Emp AS Kd ON Kd.ID = T.EmpID
@@ -1403,6 +1481,309 @@ BEGIN
     UPDATE Sys SET QcFk = 1
   SET @Rest = N'库房 ' + @Kf + N' 期初库存已设定'
   RETURN 0
+END
+GO
+-- ==== Other documents: quotes, warranty, price adjustment, borrow-in, returns, repair, service, transfers ====
+-- Quotes.
+CREATE TABLE BjdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  DwID int,
+  EmpID int,
+  SysEmp varchar(10),
+  WayPay varchar(20),
+  WayTh varchar(20),
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE BjdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  Num int NOT NULL DEFAULT 0,
+  CpBH varchar(20) NOT NULL,
+  N decimal(18,4) NOT NULL DEFAULT 0,
+  Dj decimal(18,4) NOT NULL DEFAULT 0
+)
+GO
+-- Warranty notes (goods taken in for warranty) and their return-out notes.
+CREATE TABLE BxdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  RqE datetime,
+  DwID int,
+  CustMc varchar(50),
+  EmpID int,
+  SysEmp varchar(10),
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE BxdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  Num int NOT NULL DEFAULT 0,
+  CpBH varchar(20) NOT NULL,
+  Ph varchar(50),
+  N decimal(18,4) NOT NULL DEFAULT 1,
+  RqB datetime,
+  RqXs datetime,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE BbdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  DwID int,
+  CustMc varchar(50),
+  CustTel varchar(30),
+  TranAddr varchar(100),
+  TranTel varchar(30),
+  EmpID int,
+  SysEmp varchar(10),
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE BbdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  Num int NOT NULL DEFAULT 0,
+  YdBH varchar(20),
+  CpBH varchar(20) NOT NULL,
+  Ph varchar(50),
+  CpBH2 varchar(20),
+  Ph2 varchar(50),
+  Nc decimal(18,4) NOT NULL DEFAULT 1,
+  DjCb decimal(18,4) NOT NULL DEFAULT 0,
+  DjXs decimal(18,4) NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+-- Price adjustment notes.
+CREATE TABLE TjdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  RqE datetime,
+  DepID int,
+  EmpID int,
+  SysEmp varchar(10),
+  Kd bit NOT NULL DEFAULT 1,
+  Cn bit NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE TjdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  CpBH varchar(20) NOT NULL,
+  DjOld decimal(18,4) NOT NULL DEFAULT 0,
+  DjNew decimal(18,4) NOT NULL DEFAULT 0
+)
+GO
+-- Borrow-in notes, and returned-goods notes (goods lent out coming back, YdBH the lend-out note).
+CREATE TABLE JrdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  DwID int,
+  Kf varchar(30),
+  EmpID int,
+  SysEmp varchar(10),
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE JrdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  Num int NOT NULL DEFAULT 0,
+  CpBH varchar(20) NOT NULL,
+  Nr decimal(18,4) NOT NULL DEFAULT 0,
+  DjRk decimal(18,4) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE JbdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  DwID int,
+  Kf varchar(30),
+  YdBH varchar(20),
+  EmpID int,
+  SysEmp varchar(10),
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE JbdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  Num int NOT NULL DEFAULT 0,
+  CpBH varchar(20) NOT NULL,
+  Nr decimal(18,4) NOT NULL DEFAULT 0
+)
+GO
+-- Repair-send notes (goods sent to a repairer).
+CREATE TABLE FxdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  DwID int,
+  EmpID int,
+  SysEmp varchar(10),
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE FxdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  CpBH varchar(20) NOT NULL,
+  Ph varchar(50),
+  N decimal(18,4) NOT NULL DEFAULT 1,
+  Sm varchar(200)
+)
+GO
+-- Repair service notes.
+CREATE TABLE FwdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  Rq0 datetime,
+  Rq1 datetime,
+  RqB datetime,
+  RqS0 datetime,
+  RqS datetime,
+  Lx varchar(20),
+  DwID int,
+  GrID int,
+  CustMc varchar(50),
+  AddrFw varchar(100),
+  CpBH varchar(20),
+  Ph varchar(50),
+  Nf int NOT NULL DEFAULT 1,
+  Describ varchar(200),
+  Measure varchar(200),
+  Result varchar(200),
+  FlagSelf bit NOT NULL DEFAULT 0,
+  FlagSolve bit NOT NULL DEFAULT 0,
+  JeYj decimal(18,2) NOT NULL DEFAULT 0,
+  JeWx decimal(18,2) NOT NULL DEFAULT 0,
+  JeRj decimal(18,2) NOT NULL DEFAULT 0,
+  JeJt decimal(18,2) NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+-- Transfers between cash and bank accounts.
+CREATE TABLE Vire (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  Lx varchar(20),
+  SourceID int,
+  DestID int,
+  Je decimal(18,2) NOT NULL DEFAULT 0,
+  EmpID int,
+  SysEmp varchar(10),
+  Sm varchar(200)
+)
+GO
+CREATE VIEW VD_BjdB AS
+SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.N, B.Dj, B.N * B.Dj AS Je
+FROM BjdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_BxdT AS
+SELECT T.BH, T.Rq AS rq, T.RqE, Dw.Jc AS wldw, Dw.Tel AS dwtel, Emp.Mc AS jsr, T.CustMc AS custmc, T.SysEmp AS sysemp, T.prn, T.Sm AS sm
+FROM BxdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW BxdV AS
+SELECT ED, BH, Num, CpBH, Ph, N, RqB, RqXs, Sm FROM BxdB
+GO
+CREATE VIEW VD_BxdV AS
+SELECT V.ED, V.BH, V.Num, V.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, V.Ph, V.N, V.RqB, V.RqXs, V.Sm
+FROM BxdV AS V LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = V.CpBH
+GO
+CREATE VIEW VD_BxdB AS
+SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Ph, B.N, B.Sm
+FROM BxdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_BbdT AS
+SELECT T.BH, T.Rq AS rq, Dw.Jc AS wldw, T.CustMc AS custmc, T.CustTel AS custtel, T.TranAddr AS tranaddr, T.TranTel AS trantel,
+       Emp.Mc AS jsr, T.SysEmp AS sysemp, T.prn, T.Sm AS sm
+FROM BbdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW BbdV AS
+SELECT ED, BH, Num, YdBH, CpBH, Ph, CpBH2, Ph2, Nc, DjCb, DjXs, Sm FROM BbdB
+GO
+CREATE VIEW VD_TjdT AS
+SELECT T.BH, T.Rq AS rq, T.RqE, Dept.Mc AS dept, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.Kd, T.Cn, T.prn, T.Sm AS sm
+FROM TjdT AS T
+LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = T.DepID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW VD_TjdB AS
+SELECT B.ED, B.BH, B.CpBH, CpBm.Mc AS CpMc, B.DjOld, B.DjNew
+FROM TjdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_JrdT AS
+SELECT T.BH, T.Rq AS rq, Dw.Jc AS wldw, T.Kf AS kf, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.prn, T.Sm AS sm
+FROM JrdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW VD_JrdB AS
+SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Nr, B.DjRk, B.Nr * B.DjRk AS JeRk
+FROM JrdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_JbdT AS
+SELECT T.BH, T.Rq AS rq, Dw.Jc AS wldw, T.Kf AS kf, T.YdBH AS ydbh, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.prn, T.Sm AS sm
+FROM JbdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW VD_JbdB AS
+SELECT B.ED, B.BH, B.Num, B.CpBH AS cpbh, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, B.Nr AS nr
+FROM JbdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_FxdT AS
+SELECT T.BH, T.Rq AS rq, T.DwID AS dwid, Dw.Jc AS wldw, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.prn, T.Sm AS sm
+FROM FxdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW VD_FxdV AS
+SELECT B.ED, B.BH, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Ph, B.N, B.Sm
+FROM FxdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_Fwd AS
+SELECT T.BH, T.Rq AS rq, T.Rq0 AS rq0, T.Rq1 AS rq1, T.RqB AS rqb, T.RqS0 AS rqs0, T.RqS AS rqs, T.Lx AS lx, Dw.Jc AS wldw, Dw.Addr AS addrdw, Dw.Tel AS tel, Gr.Mc AS wlgr, Gr.Htel AS grtel,
+       T.CustMc AS custmc, T.AddrFw AS addrfw, T.CpBH AS cpbh, CpBm.Mc AS cpmc, T.Ph AS ph, T.Nf AS nf, T.Describ AS describ,
+       T.Measure, T.Result, T.FlagSelf, T.FlagSolve, T.JeYj AS jeyj, T.JeWx AS jewx, T.JeRj AS jerj, T.JeJt AS jejt,
+       T.JeWx + T.JeRj + T.JeJt AS jeall, T.prn, T.Sm AS sm
+FROM FwdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_WlGr AS Gr ON Gr.ID = T.GrID
+LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = T.CpBH
+GO
+CREATE VIEW VD_Vire AS
+SELECT V.BH, V.Rq AS rq, V.Lx AS lx, S.Jc AS sourcejc, S.Khh AS sourcemc, D.Jc AS destjc, D.Khh AS destmc, V.Je AS je,
+       Emp.Mc AS jsr, V.SysEmp AS sysemp, V.Sm AS sm
+FROM Vire AS V
+LEFT OUTER JOIN Bas_Bank AS S ON S.ID = V.SourceID
+LEFT OUTER JOIN Bas_Bank AS D ON D.ID = V.DestID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = V.EmpID
+GO
+-- A quote's head.
+CREATE PROCEDURE Q_BjdCx;1 @EmpID int, @BH varchar(20) AS
+BEGIN
+  SELECT T.BH AS bh, T.Rq AS rq, Dw.Jc AS wldw, Dw.Mc AS dwmc, Dw.Tel AS dwtel, Emp.Mc AS jsr, T.SysEmp AS sysemp,
+         T.WayPay AS waypay, T.WayTh AS wayth, T.Sm AS sm
+  FROM BjdT AS T
+  LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+  LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+  WHERE T.BH = @BH
 END
 GO
 -- Seed: one store, one department, the administrator (login admin, password admin) holding every

@@ -114,7 +114,7 @@ Order by JhDdB.Num, JhDdB.ED
                 repData.EndExec = () =>
                 {
                     SQLHelp.Query(string.Format(@"
-             update rkdt set prn=1 where Bh='{0}'
+             update JhDdT set prn=1 where Bh='{0}'
             ", SqlText(bh)));
                     return;
                 };
@@ -166,7 +166,7 @@ Order by JhDdB.Num, JhDdB.ED
                 repData.EndExec = () =>
                 {
                     SQLHelp.Query(string.Format(@"
-             update rkdt set prn=1 where Bh='{0}'
+             update JhDdT set prn=1 where Bh='{0}'
             ", SqlText(bh)));
                     return;
                 };
@@ -727,7 +727,7 @@ Order By BbdV.ED
                 rd.EndExec = () =>
                 {
                     SQLHelp.Query(string.Format(@"
-update  BxdT   set prn=1 where bh='{0}'
+update  BbdT   set prn=1 where bh='{0}'
 ", SqlText(bh)));
                     return;
                 };

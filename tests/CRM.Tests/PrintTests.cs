@@ -35,6 +35,23 @@ namespace CRM.Tests
                 "insert into JcdB (BH, Num, CpBH, Nc, DjCb) values ('JC001', 1, 'P001', 2, 300)",
                 "insert into DbdT (BH, Rq, DcDw, DrDw, EmpID) values ('DB001', '2026-12-06', '总店', '分店一', 1)",
                 "insert into DbdB (BH, Num, CpBH, Nd) values ('DB001', 1, 'P001', 4)",
+                "insert into BjdT (BH, Rq, DwID, EmpID) values ('BJ001', '2026-12-06', 1, 1)",
+                "insert into BjdB (BH, Num, CpBH, N, Dj) values ('BJ001', 1, 'P001', 1, 520)",
+                "insert into BxdT (BH, Rq, DwID, EmpID) values ('BX001', '2026-12-06', 1, 1)",
+                "insert into BxdB (BH, Num, CpBH, Ph) values ('BX001', 1, 'P001', 'SN-1')",
+                "insert into BbdT (BH, Rq, DwID, EmpID) values ('BB001', '2026-12-06', 1, 1)",
+                "insert into BbdB (BH, Num, YdBH, CpBH, Ph, Nc, DjXs) values ('BB001', 1, 'BX001', 'P001', 'SN-1', 1, 50)",
+                "insert into TjdT (BH, Rq, DepID, EmpID) values ('TJ001', '2026-12-06', 1, 1)",
+                "insert into TjdB (BH, CpBH, DjOld, DjNew) values ('TJ001', 'P001', 500, 480)",
+                "insert into JrdT (BH, Rq, DwID, EmpID) values ('JR001', '2026-12-06', 1, 1)",
+                "insert into JrdB (BH, Num, CpBH, Nr, DjRk) values ('JR001', 1, 'P001', 1, 300)",
+                "insert into JbdT (BH, Rq, DwID, YdBH, EmpID) values ('JB001', '2026-12-06', 1, 'JC001', 1)",
+                "insert into JbdB (BH, Num, CpBH, Nr) values ('JB001', 1, 'P001', 1)",
+                "insert into FxdT (BH, Rq, DwID, EmpID) values ('FX001', '2026-12-06', 1, 1)",
+                "insert into FxdB (BH, CpBH, Ph) values ('FX001', 'P001', 'SN-2')",
+                "insert into FwdT (BH, Rq, DwID, CpBH, JeWx) values ('FW001', '2026-12-06', 1, 'P001', 60)",
+                "insert into Bas_Bank (Jc, Lx) values ('工行', '银行')",
+                "insert into Vire (BH, Rq, Lx, SourceID, DestID, Je, EmpID) values ('ZZ001', '2026-12-06', '存现', 1, 1, 100, 1)",
             }) SQLHelp.ExecuteSql(sql);
         }
 
@@ -80,13 +97,27 @@ namespace CRM.Tests
         [InlineData("借用借出单", "JC001", "select prn from JcdT where BH = 'JC001'")]
         [InlineData("调拨单", "DB001", "select prn from DbdT where BH = 'DB001'")]
         [InlineData("进货入库单", "RK001", "select prn from RkdT where BH = 'RK001'")]
+        [InlineData("进货退货单", "DD001", "select prn from JhDdT where BH = 'DD001'")]
+        [InlineData("销售退货单", "CK001", "select prn from CkdT where BH = 'CK001'")]
+        [InlineData("报价单", "BJ001", "select prn from BjdT where BH = 'BJ001'")]
+        [InlineData("保修单", "BX001", "select prn from BxdT where BH = 'BX001'")]
+        [InlineData("明细保修单", "BX001", "select prn from BxdT where BH = 'BX001'")]
+        [InlineData("保修还出单", "BB001", "select prn from BbdT where BH = 'BB001'")]
+        [InlineData("调拨单2", "DB001", "select prn from DbdT where BH = 'DB001'")]
+        [InlineData("调价单", "TJ001", "select prn from TjdT where BH = 'TJ001'")]
+        [InlineData("还回单", "JB001", "select prn from JbdT where BH = 'JB001'")]
+        [InlineData("借入单", "JR001", "select prn from JrdT where BH = 'JR001'")]
+        [InlineData("商品返修单", "FX001", "select prn from FxdT where BH = 'FX001'")]
+        [InlineData("维修服务单", "FW001", "select prn from FwdT where BH = 'FW001'")]
+        [InlineData("转账单", "ZZ001", null)]
         public void The_other_documents_print_with_the_partner_and_are_marked_printed(string name, string bh, string printed)
         {
             RepData data = RepAll.GetRep(name, bh);
             Assert.NotNull(data);
             var (fields, rows) = Preview(() => PrintRep.Print(data));
             Assert.Contains(bh, fields.Values);
-            Assert.True(SQLHelp.GetOne(printed).CBool(), string.Join(";", fields.Select(k => k.Key + "=" + k.Value)));
+            // 转账单 marks nothing.
+            if (printed != null) Assert.True(SQLHelp.GetOne(printed).CBool(), string.Join(";", fields.Select(k => k.Key + "=" + k.Value)));
         }
 
         [Fact]
@@ -95,6 +126,7 @@ namespace CRM.Tests
             var (fields, rows) = Preview(() => PrintRep.Print(RepAll.GetRep("进货订单", "DD001")));
             Assert.Equal("首批", fields["sm"]);
             Assert.Equal(5m, rows.Rows[0]["Ny"].CDecimal());
+            Assert.True(SQLHelp.GetOne("select prn from JhDdT where BH = 'DD001'").CBool());
         }
 
         [Fact]
@@ -107,6 +139,42 @@ namespace CRM.Tests
                 f.Find<Button>("btncx").PerformClick();
                 var (fields, rows) = Preview(() => f.Find<Button>("btndy").PerformClick());
                 Assert.Equal(5300m, rows.AsEnumerable().Single(r => (string)r["名称"] == "资金总额")["金额"].CDecimal());
+            }
+        }
+
+        [Fact]
+        public void The_delivery_note_and_the_purchase_payment_report_print()
+        {
+            SQLHelp.ExecuteSql("insert into Bas_WlGr (Mc, Htel) values ('李四', '555')");
+            SQLHelp.ExecuteSql("update CkdT set CustID = 1 where BH = 'CK001'");
+            var (fields, rows) = Preview(() => PrintRep.Print(RepAll.SHD("CK001")));
+            Assert.Equal(("李四", "555"), (fields["custmc"], fields["htel"]));
+            Assert.Equal(2, rows.Rows[0]["N"].CInt());
+            SQLHelp.ExecuteSql("insert into Fkd (BH, Lx, Rq, DwID, JeFk, YdBH, Cn) values ('FK009', '订货付款', '2026-12-03', 1, 600, 'RK001', 1)");
+            (fields, rows) = Preview(() => PrintRep.Print(RepAll.JHFKD_Data(new DateTime(2026, 12, 1), new DateTime(2026, 12, 13))));
+            Assert.Equal(900m, rows.Rows[0]["未付金额"].CDecimal());
+        }
+
+        [Fact]
+        public void The_screens_print_buttons_print_the_selected_note()
+        {
+            using (Form f = Screen.Open("JRJCHCKD"))
+            {
+                f.Find<MyFlexCell>("myFlexCell1").Cell(1, 1).SetFocus();
+                var (fields, rows) = Preview(() => f.Find<Button>("btnDY").PerformClick());
+                Assert.Equal("HC001", fields["bh"]);
+                Assert.True(SQLHelp.GetOne("select prn from JfdT where BH = 'HC001'").CBool());
+            }
+            using (Form f = Screen.Open("GARBERIODRSRD"))
+            {
+                SQLHelp.ExecuteSql("update Srd set Rq = '2026-12-13', SysEmp = 'admin', Bm = '总店'");
+                f.Find<DateTimePicker>("dtrq").Value = new DateTime(2026, 12, 13);
+                f.Find<Button>("btncx").PerformClick();
+                Assert.Equal(1, f.Find<MyFlexCell>("myFlexCell1").MyDataTable.Rows.Count);
+                f.Find<MyFlexCell>("myFlexCell1").Cell(1, 1).SetFocus();
+                var (fields, rows) = Preview(() => f.Find<Button>("button5").PerformClick());
+                Assert.Equal(("SR001", "120"), (fields["Bh"], fields["Tx5"]));
+                Assert.True(SQLHelp.GetOne("select prn from Srd where BH = 'SR001'").CBool());
             }
         }
 
