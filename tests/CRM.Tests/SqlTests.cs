@@ -101,6 +101,9 @@ namespace CRM.Tests
             Assert.Equal(3, SQLHelp.Query(oper.KS(1, "客户", "")).Tables[0].Rows.Count);
             Assert.Equal(new[] { "供应商甲", "华东电子" }, SQLHelp.Query(oper.KS(2, "客户", "")).Tables[0].AsEnumerable().Select(r => (string)r["Jc"]).OrderBy(a => a));
             Assert.Equal(new[] { "供应商甲" }, SQLHelp.Query(oper.KS(2, "客商", "gy")).Tables[0].AsEnumerable().Select(r => (string)r["Jc"]));
+            // A quote in an argument stays one literal inside the builder's SQL.
+            SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx) values ('O''Neil', 'ON', '客商')");
+            Assert.Equal(new[] { "O'Neil" }, SQLHelp.Query(oper.KS(2, "客商", "o'n")).Tables[0].AsEnumerable().Select(r => (string)r["Jc"]));
             DataTable dt = SQLHelp.Query(@"exec sp_executesql N'declare @a varchar(10)
 set @a = IsNull(@P1, ''无'') + ''!''
 if len(@a) > 1 begin select @a as a, getdate() - 1 as b end else select ''short'' as a', N'@P1 varchar(10)', null").Tables[0];
