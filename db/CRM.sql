@@ -606,6 +606,16 @@ SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, CpBm.LbID,
        B.Nc * (B.DjXs - B.DjCp) AS jelp, B.Nc * (B.DjXs - B.DjCb) AS jelz
 FROM CkdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
+-- Lines of the outgoing notes with their head (sales query of the service desk).
+CREATE VIEW VD_CkdS AS
+SELECT T.BH, T.Lx, T.WlDw, T.CustID, T.CustMc, T.Jsr, T.Rq, T.RqE, B.CpBH, B.cpmc AS CpMc, B.jldw AS JlDw, B.nd AS Nd, B.nc AS Nc, T.DwID
+FROM VD_CkdB AS B INNER JOIN VD_CkdT AS T ON T.BH = B.BH
+GO
+-- Outgoing notes of a day for the daily sales report: Rq is the note's date.
+CREATE VIEW VP_RepCkd AS
+SELECT T.BH, T.Lx, DATEADD(day, DATEDIFF(day, 0, T.RqE), 0) AS Rq, T.Bm, T.Kf, T.WayPay, T.WlDw, T.Jsr, T.JeXs, T.JeSk, T.Ck
+FROM VD_CkdT AS T
+GO
 CREATE VIEW VD_Fyd AS
 SELECT F.ED, F.BH, F.YdBH, F.Lx, F.Rq, F.RqFh, F.DwID, F.KmID, Km.Mc AS KmMc, F.CwID, Cw.Mc AS CwDw, F.Bm, F.DepID, F.JeFy, F.JeFk,
        F.Js, F.Cn, F.prn, F.Sm, F.TP, F.SysEmp, Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr, F.EmpID
@@ -1229,16 +1239,37 @@ CREATE TABLE DbdD (
 )
 GO
 -- Purchase orders (Nr: quantity received so far).
+-- Purchase orders: Rk = 1 once the goods are in, JeRk the amount received, Jeyf the amount paid ahead.
 CREATE TABLE JhDdT (
   BH varchar(20) PRIMARY KEY,
   Rq datetime,
+  RqD datetime,
+  RqM datetime,
   DwID int,
+  Bm varchar(30),
   Kf varchar(30),
   EmpID int,
   SysEmp varchar(10),
+  YdBH varchar(20),
+  HtBH varchar(30),
+  Kd bit NOT NULL DEFAULT 1,
+  Rk bit NOT NULL DEFAULT 0,
+  Chk bit NOT NULL DEFAULT 0,
+  Cn bit NOT NULL DEFAULT 0,
+  Js bit NOT NULL DEFAULT 0,
+  Cancel bit NOT NULL DEFAULT 0,
+  JeRk decimal(18,2) NOT NULL DEFAULT 0,
+  Jeyf decimal(18,2) NOT NULL DEFAULT 0,
   prn bit NOT NULL DEFAULT 0,
   Sm varchar(200)
 )
+GO
+CREATE VIEW VD_JhDdT AS
+SELECT T.BH, T.Rq, T.RqD, T.RqM, T.DwID, T.Bm, T.Kf, T.YdBH, T.HtBH, T.Kd, T.Rk, T.Chk, T.Cn, T.Js, T.Cancel,
+       T.JeRk, T.Jeyf, T.Sm, Dw.Jc AS WlDw, Emp.Mc AS Jsr
+FROM JhDdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
 GO
 CREATE TABLE JhDdB (
   ED int IDENTITY(1,1) PRIMARY KEY,

@@ -163,6 +163,17 @@ namespace CRM.Tests
         }
 
         [Fact]
+        public void The_sales_builders_give_the_lines_of_a_customer_and_the_notes_of_a_day()
+        {
+            DataTable lines = SQLHelp.Query(new Look.SHFW.XSCX().load1("2026-12-01", "2026-12-14", "", "华东电子", "", "", "%")).Tables[0];
+            Assert.Equal(new[] { "P001/2", "P002/1" }, lines.AsEnumerable().Select(r => r["CpBH"] + "/" + ((decimal)r["Nc"]).ToString("0")).OrderBy(a => a));
+            // The daily report matches the day whatever the note's time, and filters by store.
+            var day = new Look.CWYW.CKRB();
+            Assert.Equal("CK001", SQLHelp.Query(day.load1("2026-12-05", "总店%", "%", "%")).Tables[0].AsEnumerable().Single()["BH"]);
+            Assert.Empty(SQLHelp.Query(day.load1("2026-12-13", "总店%", "%", "%")).Tables[0].Rows);
+        }
+
+        [Fact]
         public void A_user_sees_only_the_notes_of_his_stores()
         {
             var rights = new System.Collections.Generic.Dictionary<string, ModelAur> { ["XSBBXSLRCX"] = new ModelAur { R = true } };

@@ -211,6 +211,21 @@ namespace CRM.Tests
         }
 
         [Fact]
+        public void The_order_builders_list_the_orders_still_waiting_for_their_goods()
+        {
+            SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Lx) values ('供应商乙', '客商')");
+            SQLHelp.ExecuteSql("insert into JhDdT (BH, Rq, DwID, Kf, HtBH, Rk) values ('DD002', '2026-12-02', 2, '总店', 'HT-7', 1)");
+            SQLHelp.ExecuteSql("insert into JhDdT (BH, Rq, DwID, Kf, HtBH, Cancel) values ('DD003', '2026-12-03', 2, '总店', 'HT-8', 0)");
+            SQLHelp.ExecuteSql("insert into JhDdT (BH, Rq, DwID, Kf, Cancel) values ('DD004', '2026-12-03', 2, '总店', 1)");
+            var dd = new Look.KFYW.DD();
+            Assert.Equal(new[] { "DD001", "DD003" }, SQLHelp.Query(dd.load1("总店", "", "%")).Tables[0].AsEnumerable().Select(r => (string)r["BH"]).OrderBy(a => a));
+            // Found by the contract number too, and only in the store asked for.
+            Assert.Equal("供应商乙", SQLHelp.Query(dd.load1("总店", "HT-8", "%")).Tables[0].AsEnumerable().Single()["WlDw"]);
+            Assert.Empty(SQLHelp.Query(dd.load1("分店一", "", "%")).Tables[0].Rows);
+            Assert.Equal(new[] { "供应商乙", "供应商甲" }.OrderBy(a => a), SQLHelp.Query(new Look.JHYW.DHYW().load4()).Tables[0].AsEnumerable().Select(r => (string)r["Mc"]).OrderBy(a => a));
+        }
+
+        [Fact]
         public void A_user_with_a_right_keyed_by_menu_id_opens_a_screen_that_checks_its_type_name()
         {
             var rights = new Dictionary<string, ModelAur> { ["QCJZQCFDKC"] = new ModelAur { Path = "CRM_Winform.CQ.QCFDKC", R = true, A = false } };
