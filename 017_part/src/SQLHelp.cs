@@ -12,11 +12,22 @@ public static class SQLHelp
     /// </summary>
     public static DataSet Query(string sql)
     {
+        return Query(sql, null);
+    }
+
+    /// <summary>
+    /// 带参数的查询: param 的每个属性作为同名参数 (@属性名) 传入
+    /// </summary>
+    public static DataSet Query(string sql, object param)
+    {
         DataSet ds = new DataSet("ds");
         using (SqlConnection conn = new SqlConnection(CommonPara.ConnStr))
         using (SqlDataAdapter da = new SqlDataAdapter(sql, conn))
         {
             da.SelectCommand.CommandTimeout = 300;
+            if (param != null)
+                foreach (var p in param.GetType().GetProperties())
+                    da.SelectCommand.Parameters.AddWithValue("@" + p.Name, p.GetValue(param, null) ?? System.DBNull.Value);
             da.Fill(ds);
         }
         Match m = Regex.Match(sql, @"\bfrom\s+(?:dbo\.|\[dbo\]\.)?\[?(\w+)\]?", RegexOptions.IgnoreCase);
@@ -32,7 +43,15 @@ public static class SQLHelp
     /// </summary>
     public static void QueryExecRow(string sql, ExecDataRow exec)
     {
-        foreach (DataRow dr in Query(sql).Tables[0].Rows)
+        QueryExecRow(sql, null, exec);
+    }
+
+    /// <summary>
+    /// 带参数查询并对每一行执行 exec
+    /// </summary>
+    public static void QueryExecRow(string sql, object param, ExecDataRow exec)
+    {
+        foreach (DataRow dr in Query(sql, param).Tables[0].Rows)
         {
             exec(dr);
         }

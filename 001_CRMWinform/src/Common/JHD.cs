@@ -25,7 +25,7 @@ namespace CRM_Winform.Common
             Load += (s, e) =>
             {
                 string key = (DataID ?? "").Replace("'", "''");
-                SQLHelp.QueryExecRow(string.Format("exec Q_JhDdCx;1 {0},'{1}'", CommonPara.UserInfo.UserID, key), a =>
+                SQLHelp.QueryExecRow("exec Q_JhDdCx;1 @EmpID, @BH", new { EmpID = CommonPara.UserInfo.UserID, BH = DataID ?? "" }, a =>
                 {
                     labHead.Text = string.Format("订单编号: {0}    日期: {1}    供应商: {2}    库房: {3}\r\n经手人: {4}    说明: {5}", DataID, a["rq"].Cdate(), a["wldw"], a["kf"], a["jsr"], a["sm"]);
                 });

@@ -73,7 +73,7 @@ namespace CRM_Winform.JRYW
                 new FlexCol{Name = "单价",Field = "DjRk"},
                 new FlexCol{Name = "说明",Field = "Sm"},
             };
-            myFlexCell1.BinData(SQLHelp.Query(string.Format("select B.*, CpBm.Mc as cpmc from JfdB as B left join Bas_CpBm as CpBm on CpBm.CpBH = B.CpBH where B.BH = '{0}' order by B.Num", (bh ?? "").Replace("'", "''"))).Tables[0]);
+            myFlexCell1.BinData(SQLHelp.Query("select B.*, CpBm.Mc as cpmc from JfdB as B left join Bas_CpBm as CpBm on CpBm.CpBH = B.CpBH where B.BH = @BH order by B.Num", new { BH = bh ?? "" }).Tables[0]);
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace CRM_Winform.JRYW
                     new FlexCol{Name = "数量",Field = "N",Lock = true},
                     new FlexCol{Name = "标识",Field = "ED",Keytype = KeyType.Main,Visiable = false},
                 };
-                DataTable dt = SQLHelp.Query(string.Format("select VA_WbKc.*, CAST(0 as bit) as ccc from VA_WbKc where WlDw = '{0}' order by CpBH", (Dw ?? "").Replace("'", "''"))).Tables[0];
+                DataTable dt = SQLHelp.Query("select VA_WbKc.*, CAST(0 as bit) as ccc from VA_WbKc where WlDw = @Dw order by CpBH", new { Dw = Dw ?? "" }).Tables[0];
                 dt.Columns["ccc"].ReadOnly = false;
                 myFlexCell1.BinData(dt);
             };

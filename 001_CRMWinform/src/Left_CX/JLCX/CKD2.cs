@@ -30,7 +30,7 @@ namespace CRM_Winform.Left_CX.JLCX
         private void CKD2_Load(object sender, EventArgs e)
         {
             string key = (bh ?? "").Replace("'", "''");
-            SQLHelp.QueryExecRow(string.Format("select * from VD_CkdT where BH = '{0}'", key), a =>
+            SQLHelp.QueryExecRow("select * from VD_CkdT where BH = @BH", new { BH = bh ?? "" }, a =>
             {
                 labHead.Text = string.Format("单号: {0}    类型: {1}    出库日期: {2}    往来单位: {3}\r\n部门: {4}    经手人: {5}    库房: {6}    金额: {7}",
                     a["BH"], a["Lx"], a["RqE"].Cdate(), a["WlDw"], a["Dept"], a["Jsr"], a["Kf"], a["JeXs"].CString());
