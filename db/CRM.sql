@@ -551,6 +551,7 @@ CREATE TABLE Fyd (
   SysEmp varchar(10),
   JeFy decimal(18,2) NOT NULL DEFAULT 0,
   JeFk decimal(18,2) NOT NULL DEFAULT 0,
+  Chk bit NOT NULL DEFAULT 0,
   Js bit NOT NULL DEFAULT 0,
   Cn bit NOT NULL DEFAULT 0,
   prn bit NOT NULL DEFAULT 0,
@@ -618,7 +619,7 @@ FROM VD_CkdT AS T
 GO
 CREATE VIEW VD_Fyd AS
 SELECT F.ED, F.BH, F.YdBH, F.Lx, F.Rq, F.RqFh, F.DwID, F.KmID, Km.Mc AS KmMc, F.CwID, Cw.Mc AS CwDw, F.Bm, F.DepID, F.JeFy, F.JeFk,
-       F.Js, F.Cn, F.prn, F.Sm, F.TP, F.SysEmp, Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr, F.EmpID
+       F.Chk, F.Js, F.Cn, F.prn, F.Sm, F.TP, F.SysEmp, Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr, F.EmpID
 FROM Fyd AS F
 LEFT OUTER JOIN Bas_CwKm AS Km ON Km.ID = F.KmID
 LEFT OUTER JOIN Bas_Emp AS Cw ON Cw.ID = F.CwID
@@ -894,6 +895,11 @@ CREATE TABLE Fkd (
   JeJs decimal(18,2) NOT NULL DEFAULT 0,
   WayPay varchar(20),
   BankID int,
+  RqM datetime,
+  JsdID int,
+  Kd bit NOT NULL DEFAULT 1,
+  Chk bit NOT NULL DEFAULT 0,
+  UnChk bit NOT NULL DEFAULT 0,
   Cn bit NOT NULL DEFAULT 0,
   Js bit NOT NULL DEFAULT 0,
   Cancel bit NOT NULL DEFAULT 0,
@@ -1538,16 +1544,29 @@ CREATE TABLE BjdB (
 )
 GO
 -- Warranty notes (goods taken in for warranty) and their return-out notes.
+-- Stock: our own goods (not a customer's); Rk: taken in; Ck: given back; IsReplace: given back as other goods.
 CREATE TABLE BxdT (
   BH varchar(20) PRIMARY KEY,
+  ED int,
+  Lx varchar(20),
   Rq datetime,
   RqE datetime,
+  RqF datetime,
   DwID int,
+  CustID int,
   CustMc varchar(50),
   EmpID int,
   SysEmp varchar(10),
+  Stock bit NOT NULL DEFAULT 0,
+  Bad bit NOT NULL DEFAULT 0,
+  Qc bit NOT NULL DEFAULT 0,
+  Kd bit NOT NULL DEFAULT 1,
+  Rk bit NOT NULL DEFAULT 0,
+  Ck bit NOT NULL DEFAULT 0,
+  IsReplace bit NOT NULL DEFAULT 0,
   prn bit NOT NULL DEFAULT 0,
-  Sm varchar(200)
+  Sm varchar(200),
+  TP int NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE BxdB (
@@ -1557,16 +1576,37 @@ CREATE TABLE BxdB (
   CpBH varchar(20) NOT NULL,
   Ph varchar(50),
   N decimal(18,4) NOT NULL DEFAULT 1,
+  Nr decimal(18,4) NOT NULL DEFAULT 0,
+  Nc decimal(18,4) NOT NULL DEFAULT 0,
   RqB datetime,
   RqXs datetime,
-  Sm varchar(200)
+  DwID int,
+  EmpID int,
+  CpCxd varchar(50),
+  CpStatus varchar(50),
+  IdeaCl varchar(50),
+  IsCharge bit NOT NULL DEFAULT 0,
+  JeCharge decimal(18,2) NOT NULL DEFAULT 0,
+  TestInfo varchar(200),
+  Sm varchar(200),
+  Sm1 varchar(200),
+  Sm2 varchar(200)
 )
 GO
 CREATE TABLE BbdT (
   BH varchar(20) PRIMARY KEY,
+  ED int,
   Rq datetime,
+  RqE datetime,
   DwID int,
+  CustID int,
   CustMc varchar(50),
+  Stock bit NOT NULL DEFAULT 0,
+  FlagBad bit NOT NULL DEFAULT 0,
+  FlagTh bit NOT NULL DEFAULT 0,
+  FlagXsTh bit NOT NULL DEFAULT 0,
+  Kd bit NOT NULL DEFAULT 1,
+  Ck bit NOT NULL DEFAULT 0,
   CustTel varchar(30),
   TranAddr varchar(100),
   TranTel varchar(30),
@@ -1621,6 +1661,8 @@ CREATE TABLE JrdT (
   Kf varchar(30),
   EmpID int,
   SysEmp varchar(10),
+  Kd bit NOT NULL DEFAULT 1,
+  Rk bit NOT NULL DEFAULT 0,
   prn bit NOT NULL DEFAULT 0,
   Sm varchar(200)
 )
@@ -1642,6 +1684,8 @@ CREATE TABLE JbdT (
   YdBH varchar(20),
   EmpID int,
   SysEmp varchar(10),
+  Kd bit NOT NULL DEFAULT 1,
+  Rk bit NOT NULL DEFAULT 0,
   prn bit NOT NULL DEFAULT 0,
   Sm varchar(200)
 )
@@ -1661,6 +1705,8 @@ CREATE TABLE FxdT (
   DwID int,
   EmpID int,
   SysEmp varchar(10),
+  Kd bit NOT NULL DEFAULT 1,
+  Ck bit NOT NULL DEFAULT 0,
   prn bit NOT NULL DEFAULT 0,
   Sm varchar(200)
 )
@@ -1668,6 +1714,7 @@ GO
 CREATE TABLE FxdB (
   ED int IDENTITY(1,1) PRIMARY KEY,
   BH varchar(20) NOT NULL,
+  VED int,
   CpBH varchar(20) NOT NULL,
   Ph varchar(50),
   N decimal(18,4) NOT NULL DEFAULT 1,
@@ -1696,6 +1743,9 @@ CREATE TABLE FwdT (
   Result varchar(200),
   FlagSelf bit NOT NULL DEFAULT 0,
   FlagSolve bit NOT NULL DEFAULT 0,
+  SysEmp varchar(10),
+  Kd bit NOT NULL DEFAULT 1,
+  Cancel bit NOT NULL DEFAULT 0,
   JeYj decimal(18,2) NOT NULL DEFAULT 0,
   JeWx decimal(18,2) NOT NULL DEFAULT 0,
   JeRj decimal(18,2) NOT NULL DEFAULT 0,
@@ -1722,17 +1772,21 @@ SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.N, B.Dj, B.N * B
 FROM BjdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
 CREATE VIEW VD_BxdT AS
-SELECT T.BH, T.Rq AS rq, T.RqE, Dw.Jc AS wldw, Dw.Tel AS dwtel, Emp.Mc AS jsr, T.CustMc AS custmc, T.SysEmp AS sysemp, T.prn, T.Sm AS sm
+SELECT T.BH, T.Rq AS rq, T.RqE, Dw.Jc AS wldw, Dw.Tel AS dwtel, Emp.Mc AS jsr, T.CustMc AS custmc, T.SysEmp AS sysemp, T.prn, T.Sm AS sm,
+       T.TP, T.ED, T.Lx, T.DwID, T.CustID, T.EmpID, T.Stock, T.Bad, T.Qc, T.Kd, T.Rk, T.Ck, T.IsReplace, T.RqF
 FROM BxdT AS T
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
 LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
 GO
 CREATE VIEW BxdV AS
-SELECT ED, BH, Num, CpBH, Ph, N, RqB, RqXs, Sm FROM BxdB
+SELECT ED, BH, Num, CpBH, Ph, N, Nr, Nc, RqB, RqXs, DwID, Sm, Sm1, Sm2 FROM BxdB
 GO
 CREATE VIEW VD_BxdV AS
-SELECT V.ED, V.BH, V.Num, V.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, V.Ph, V.N, V.RqB, V.RqXs, V.Sm
-FROM BxdV AS V LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = V.CpBH
+SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Ph, B.N, B.Nr, B.Nc, B.RqB, B.RqXs, B.Sm, Emp.Mc AS EmpMc,
+       B.CpCxd, B.CpStatus, B.IdeaCl, B.IsCharge, B.JeCharge, B.TestInfo
+FROM BxdB AS B
+LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = B.EmpID
 GO
 CREATE VIEW VD_BxdB AS
 SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Ph, B.N, B.Sm
@@ -1740,7 +1794,8 @@ FROM BxdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
 CREATE VIEW VD_BbdT AS
 SELECT T.BH, T.Rq AS rq, Dw.Jc AS wldw, T.CustMc AS custmc, T.CustTel AS custtel, T.TranAddr AS tranaddr, T.TranTel AS trantel,
-       Emp.Mc AS jsr, T.SysEmp AS sysemp, T.prn, T.Sm AS sm
+       Emp.Mc AS jsr, T.SysEmp AS sysemp, T.prn, T.Sm AS sm,
+       T.ED, T.RqE, T.DwID, T.CustID, T.EmpID, T.Stock, T.FlagBad, T.FlagTh, T.FlagXsTh, T.Kd, T.Ck
 FROM BbdT AS T
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
 LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
@@ -1759,7 +1814,7 @@ SELECT B.ED, B.BH, B.CpBH, CpBm.Mc AS CpMc, B.DjOld, B.DjNew
 FROM TjdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
 CREATE VIEW VD_JrdT AS
-SELECT T.BH, T.Rq AS rq, Dw.Jc AS wldw, T.Kf AS kf, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.prn, T.Sm AS sm
+SELECT T.BH, T.Rq AS rq, Dw.Jc AS wldw, T.Kf AS kf, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.Kd, T.Rk, T.prn, T.Sm AS sm
 FROM JrdT AS T
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
 LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
@@ -1769,7 +1824,7 @@ SELECT B.ED, B.BH, B.Num, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Nr, B.DjRk, B.Nr
 FROM JrdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
 CREATE VIEW VD_JbdT AS
-SELECT T.BH, T.Rq AS rq, Dw.Jc AS wldw, T.Kf AS kf, T.YdBH AS ydbh, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.prn, T.Sm AS sm
+SELECT T.BH, T.Rq AS rq, Dw.Jc AS wldw, T.Kf AS kf, T.YdBH AS ydbh, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.Kd, T.Rk, T.prn, T.Sm AS sm
 FROM JbdT AS T
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
 LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
@@ -1779,7 +1834,7 @@ SELECT B.ED, B.BH, B.Num, B.CpBH AS cpbh, CpBm.Mc AS cpmc, CpBm.JlDw AS jldw, B.
 FROM JbdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
 CREATE VIEW VD_FxdT AS
-SELECT T.BH, T.Rq AS rq, T.DwID AS dwid, Dw.Jc AS wldw, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.prn, T.Sm AS sm
+SELECT T.BH, T.Rq AS rq, T.DwID AS dwid, Dw.Jc AS wldw, Emp.Mc AS jsr, T.SysEmp AS sysemp, T.prn, T.Sm AS sm, T.Kd, T.Ck
 FROM FxdT AS T
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
 LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
@@ -1792,7 +1847,7 @@ CREATE VIEW VD_Fwd AS
 SELECT T.BH, T.Rq AS rq, T.Rq0 AS rq0, T.Rq1 AS rq1, T.RqB AS rqb, T.RqS0 AS rqs0, T.RqS AS rqs, T.Lx AS lx, Dw.Jc AS wldw, Dw.Addr AS addrdw, Dw.Tel AS tel, Gr.Mc AS wlgr, Gr.Htel AS grtel,
        T.CustMc AS custmc, T.AddrFw AS addrfw, T.CpBH AS cpbh, CpBm.Mc AS cpmc, T.Ph AS ph, T.Nf AS nf, T.Describ AS describ,
        T.Measure, T.Result, T.FlagSelf, T.FlagSolve, T.JeYj AS jeyj, T.JeWx AS jewx, T.JeRj AS jerj, T.JeJt AS jejt,
-       T.JeWx + T.JeRj + T.JeJt AS jeall, T.prn, T.Sm AS sm
+       T.JeWx + T.JeRj + T.JeJt AS jeall, T.prn, T.Sm AS sm, T.SysEmp, T.Kd, T.Cancel, Dw.BH AS DwBH
 FROM FwdT AS T
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
 LEFT OUTER JOIN Bas_WlGr AS Gr ON Gr.ID = T.GrID
@@ -1815,6 +1870,614 @@ BEGIN
   LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
   LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
   WHERE T.BH = @BH
+END
+GO
+-- ==== The store's work lists (003_Look KFYW): notes made and waiting for the goods to go out or come in ====
+-- Outgoing notes of a store, out (@Ck = 1) or still to go out (@Ck = 0).
+CREATE PROCEDURE Q_CkdCk;1 @EmpID int, @Ck bit, @WlDw varchar(50), @Kf varchar(30), @BH varchar(20) AS
+BEGIN
+  SELECT BH, Lx, Rq, WlDw, Kf, Jsr, JeXs, Sm, TP
+  FROM VD_CkdT
+  WHERE Kd = 1 AND Ck = @Ck AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Kf, '') LIKE @Kf AND BH LIKE @BH
+  ORDER BY Rq, BH
+END
+GO
+-- Transfer notes a store has to send.
+CREATE PROCEDURE Q_DbdKf;1 @EmpID int, @DrDw varchar(30), @DcDw varchar(30), @BH varchar(20) AS
+BEGIN
+  SELECT BH, rq, dcdw, drdw, jsr, sysemp, sm
+  FROM VD_DbdT
+  WHERE Kd = 1 AND Ck = 0 AND Cancel = 0 AND ISNULL(drdw, '') LIKE @DrDw AND ISNULL(dcdw, '') LIKE @DcDw AND BH LIKE @BH
+  ORDER BY rq, BH
+END
+GO
+-- Return-out notes a store has to send.
+CREATE PROCEDURE Q_JfdCk;1 @EmpID int, @WlDw varchar(50), @Kf varchar(30), @BH varchar(20) AS
+BEGIN
+  SELECT BH, Lx, Rq, WlDw, Kf, Jsr, SysEmp, Sm
+  FROM VD_JfdT
+  WHERE Kd = 1 AND Ck = 0 AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Kf, '') LIKE @Kf AND BH LIKE @BH
+  ORDER BY Rq, BH
+END
+GO
+-- Returned-goods notes a store has to take in.
+CREATE PROCEDURE Q_JbdRk;1 @EmpID int, @WlDw varchar(50), @Kf varchar(30), @BH varchar(20) AS
+BEGIN
+  SELECT BH, rq, wldw, kf, ydbh, jsr, sysemp, sm
+  FROM VD_JbdT
+  WHERE Kd = 1 AND Rk = 0 AND ISNULL(wldw, '') LIKE @WlDw AND ISNULL(kf, '') LIKE @Kf AND BH LIKE @BH
+  ORDER BY rq, BH
+END
+GO
+-- Lend-out notes a store has to send.
+CREATE PROCEDURE Q_JcdCk;1 @EmpID int, @WlDw varchar(50), @Kf varchar(30), @BH varchar(20) AS
+BEGIN
+  SELECT BH, lx, rq, rqb, wldw, kf, jsr, SysEmp, sm
+  FROM VD_JcdT
+  WHERE Kd = 1 AND Ck = 0 AND Cancel = 0 AND ISNULL(wldw, '') LIKE @WlDw AND ISNULL(kf, '') LIKE @Kf AND BH LIKE @BH
+  ORDER BY rq, BH
+END
+GO
+-- Borrow-in notes a store has to take in.
+CREATE PROCEDURE Q_JrdRk;1 @EmpID int, @WlDw varchar(50), @Kf varchar(30), @BH varchar(20) AS
+BEGIN
+  SELECT BH, rq, wldw, kf, jsr, sysemp, sm
+  FROM VD_JrdT
+  WHERE Kd = 1 AND Rk = 0 AND ISNULL(wldw, '') LIKE @WlDw AND ISNULL(kf, '') LIKE @Kf AND BH LIKE @BH
+  ORDER BY rq, BH
+END
+GO
+-- Receipt notes a store has to take in.
+CREATE PROCEDURE Q_RkdRk;1 @EmpID int, @WlDw varchar(50), @Kf varchar(30), @BH varchar(20) AS
+BEGIN
+  SELECT BH, Lx, DdBH, Rq, WlDw, Kf, Jsr, JeRk, Sm, TP
+  FROM VD_RkdT
+  WHERE Kd = 1 AND Rk = 0 AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Kf, '') LIKE @Kf AND BH LIKE @BH
+  ORDER BY Rq, BH
+END
+GO
+-- ==== Payment requests and their checking, and the cashier's lists (003_Look JHYW.FKSQ, YWSH, CNYW) ====
+-- Payment notes as requests: JeFm the amount asked, Yfk what is owed to the unit.
+CREATE VIEW VD_Fkm AS
+SELECT F.DepID, F.TP, F.ED, F.BH, F.JsdID, F.DwID, Dw.Jc AS WlDw, F.Rq, F.JeFk AS JeFm, F.Chk, F.Kd, F.UnChk, F.Sm, F.Lx, F.Cn, F.Js,
+       F.Cancel, F.Bm, F.RqM, F.WayPay, Dept.Mc AS Dept, Emp.Mc AS Jsr, F.JeFk,
+       Dw.QcYf + (SELECT ISNULL(SUM(JeRk), 0) FROM RkdT WHERE RkdT.DwID = F.DwID AND RkdT.Rk = 1)
+               - (SELECT ISNULL(SUM(P.JeFk), 0) FROM Fkd AS P WHERE P.DwID = F.DwID AND P.Cn = 1 AND P.Cancel = 0) AS Yfk,
+       F.BankID, Bank.Jc AS BankJc, Bank.Khh AS BankMc
+FROM Fkd AS F
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = F.DwID
+LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = F.DepID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = F.EmpID
+LEFT OUTER JOIN Bas_Bank AS Bank ON Bank.ID = F.BankID
+GO
+-- Departments whose purchase payment requests a user may see: all for the super user, else his own.
+CREATE FUNCTION Func_RightRkdTb (@EmpID int) RETURNS TABLE AS
+RETURN (
+  SELECT ID AS DepID FROM Bas_Dept
+  WHERE EXISTS (SELECT 1 FROM Bas_Emp WHERE Bas_Emp.ID = @EmpID AND (Bas_Emp.Sup = 1 OR Bas_Emp.DepID = Bas_Dept.ID))
+)
+GO
+-- The cashier sees every partner unit when he is the super user; else a unit as Func_RightWlDw allows.
+CREATE FUNCTION Func_CxDwCn (@EmpID int) RETURNS bit AS
+BEGIN
+  RETURN (SELECT ISNULL(MAX(CAST(Sup AS int)), 0) FROM Bas_Emp WHERE ID = @EmpID)
+END
+GO
+CREATE FUNCTION Func_RightWlDwCn (@EmpID int, @DwID int) RETURNS bit AS
+BEGIN
+  RETURN (SELECT COUNT(*) FROM Bas_JxDw WHERE ID = @DwID AND (Private = 0 OR Jsr = (SELECT Mc FROM Bas_Emp WHERE ID = @EmpID)))
+END
+GO
+-- Receipt notes of a unit not yet paid in full, to ask payment for.
+CREATE PROCEDURE Q_RkdFk;1 @EmpID int, @Lx varchar(20), @Kf varchar(30), @WlDw varchar(50), @BH varchar(20) AS
+BEGIN
+  SELECT T.BH, T.Lx, T.DdBH, T.Rq, T.RqM, T.WlDw, T.Kf, T.Jsr, T.JeRk, T.JeJs, T.JeRk - T.JeJs AS JeWj, T.Sm
+  FROM VD_RkdT AS T
+  INNER JOIN Func_RightRkdTb(@EmpID) AS QxDept ON QxDept.DepID = T.DepID
+  WHERE T.Rk = 1 AND T.Js = 0 AND T.JeRk <> T.JeJs AND ISNULL(T.Lx, '') LIKE @Lx AND ISNULL(T.Kf, '') LIKE @Kf
+    AND ISNULL(T.WlDw, '') LIKE @WlDw AND T.BH LIKE @BH
+  ORDER BY T.RqM, T.BH
+END
+GO
+-- Payment requests waiting for their check (@Chk = 0) or checked (@Chk = 1).
+CREATE PROCEDURE Q_FkdChk;1 @EmpID int, @Chk bit, @Bm varchar(30), @WlDw varchar(50) AS
+BEGIN
+  SELECT TP, ED, BH, Rq, RqM, Bm, Lx, WayPay, WlDw, Dept, Jsr, JeFm, Yfk, Chk, UnChk, Sm
+  FROM VD_Fkm
+  WHERE Kd = 1 AND Cn = 0 AND Cancel = 0 AND Chk = @Chk AND ISNULL(Bm, '') LIKE @Bm AND ISNULL(WlDw, '') LIKE @WlDw
+  ORDER BY BH
+END
+GO
+-- Expense notes waiting for their check (@Chk = 0) or checked (@Chk = 1), not yet paid.
+CREATE PROCEDURE Q_FymChk;1 @EmpID int, @Chk bit, @Bm varchar(30), @Lx varchar(20), @Dept varchar(30) AS
+BEGIN
+  SELECT TP, ED, BH, Rq, Bm, Lx, KmMc, WlDw, Dept, Jsr, JeFy, JeFk, Chk, Sm
+  FROM VD_Fyd
+  WHERE Cn = 0 AND Chk = @Chk AND ISNULL(Bm, '') LIKE @Bm AND ISNULL(Lx, '') LIKE @Lx AND ISNULL(Dept, '') LIKE @Dept
+  ORDER BY BH
+END
+GO
+-- Checked expense notes the cashier has to pay (@Cn = 0) or has paid (@Cn = 1).
+CREATE PROCEDURE Q_FymCn;1 @EmpID int, @Cn bit, @Lx varchar(20) AS
+BEGIN
+  SELECT TP, ED, BH, Rq, Bm, Lx, KmMc, WlDw, Dept, Jsr, JeFy, JeFk, JeFy - JeFk AS JeWf, Sm
+  FROM VD_Fyd
+  WHERE Chk = 1 AND Cn = @Cn AND ISNULL(Lx, '') LIKE @Lx
+  ORDER BY Rq, BH
+END
+GO
+-- Partner units with receivables and payables. Mode 0: needs clearing (unsettled sales and receipts, or
+-- purchases and payments), 1: has a balance, 2: has unsettled business, 3: all.
+CREATE PROCEDURE Q_WjDw;1 @EmpID int, @Mode int, @Dm varchar(30), @Jsr varchar(10), @Lx varchar(20) AS
+BEGIN
+  SELECT ID, jc, lx, jsr, QcYs + jexs - jesk AS ysk, QcYf + jerk - jefk AS yfk, jexs, jesk, jerk, jefk, wjck, wjsk, wjrk, wjfk
+  FROM (
+    SELECT Dw.ID, Dw.Jc AS jc, Dw.Lx AS lx, Dw.Jsr AS jsr, Dw.QcYs, Dw.QcYf,
+           (SELECT ISNULL(SUM(JeXs), 0) FROM CkdT WHERE CkdT.DwID = Dw.ID AND CkdT.Ck = 1) AS jexs,
+           (SELECT ISNULL(SUM(JeSk), 0) FROM Skd WHERE Skd.DwID = Dw.ID AND Skd.Cn = 1 AND Skd.Cancel = 0) AS jesk,
+           (SELECT ISNULL(SUM(JeRk), 0) FROM RkdT WHERE RkdT.DwID = Dw.ID AND RkdT.Rk = 1) AS jerk,
+           (SELECT ISNULL(SUM(JeFk), 0) FROM Fkd WHERE Fkd.DwID = Dw.ID AND Fkd.Cn = 1 AND Fkd.Cancel = 0) AS jefk,
+           (SELECT COUNT(*) FROM CkdT WHERE CkdT.DwID = Dw.ID AND CkdT.Ck = 1 AND CkdT.Js = 0) AS wjck,
+           (SELECT COUNT(*) FROM Skd WHERE Skd.DwID = Dw.ID AND Skd.Cn = 1 AND Skd.Cancel = 0 AND Skd.Js = 0) AS wjsk,
+           (SELECT COUNT(*) FROM RkdT WHERE RkdT.DwID = Dw.ID AND RkdT.Rk = 1 AND RkdT.Js = 0) AS wjrk,
+           (SELECT COUNT(*) FROM Fkd WHERE Fkd.DwID = Dw.ID AND Fkd.Cn = 1 AND Fkd.Cancel = 0 AND Fkd.Js = 0) AS wjfk
+    FROM Bas_JxDw AS Dw
+    WHERE Dw.TF = 1 AND (Dw.Dm LIKE @Dm OR Dw.Jc LIKE @Dm) AND ISNULL(Dw.Jsr, '') LIKE @Jsr AND ISNULL(Dw.Lx, '') LIKE @Lx
+      AND (dbo.Func_CxDwCn(@EmpID) = 1 OR dbo.Func_RightWlDwCn(@EmpID, Dw.ID) = 1)
+  ) AS X
+  WHERE @Mode = 3 OR (@Mode = 0 AND ((wjck > 0 AND wjsk > 0) OR (wjrk > 0 AND wjfk > 0)))
+     OR (@Mode = 1 AND (QcYs + jexs - jesk <> 0 OR QcYf + jerk - jefk <> 0)) OR (@Mode = 2 AND wjck + wjsk + wjrk + wjfk > 0)
+  ORDER BY jc
+END
+GO
+-- ==== Purchase work lists (003_Look JHYW) ====
+-- Stock against the lower limit (num) for buying: on hand, on order and still to buy; @Lx = 1 only those to buy.
+CREATE PROCEDURE Q_KcZdJh;1 @EmpID int, @Kf varchar(30), @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30),
+  @CpBH varchar(30), @CpMc varchar(50), @Lx int AS
+BEGIN
+  SELECT CpBH, CpMc, JlDw, LbMc, Tm, XL, Xh, num, nkc, nd, CASE WHEN num > nkc + nd THEN num - nkc - nd ELSE 0 END AS njh, DjCb
+  FROM (
+    SELECT CpBm.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, CpBm.Tm, CpBm.XL, CpBm.Xh, CpBm.num, CpBm.DjCb,
+      (SELECT ISNULL(SUM(N), 0) FROM VA_CpKc WHERE VA_CpKc.CpBH = CpBm.CpBH AND VA_CpKc.Bm LIKE @Kf) AS nkc,
+      (SELECT ISNULL(SUM(B.Nd - B.Nr), 0) FROM JhDdB AS B INNER JOIN JhDdT AS T ON T.BH = B.BH
+        WHERE B.CpBH = CpBm.CpBH AND T.Kf LIKE @Kf AND T.Kd = 1 AND T.Rk = 0 AND T.Cancel = 0) AS nd
+    FROM VB_CpBm AS CpBm
+    WHERE CpBm.TF = 1 AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL
+      AND ISNULL(CpBm.Xh, '') LIKE @Xh AND (CpBm.CpBH LIKE @CpBH OR CpBm.Mc LIKE @CpMc)
+  ) AS X
+  WHERE @Lx = 0 OR num > nkc + nd
+  ORDER BY LbMc, CpBH
+END
+GO
+-- Purchase orders made and waiting for their goods.
+CREATE PROCEDURE Q_JhDdKd;1 @EmpID int, @Bm varchar(30), @Kf varchar(30), @WlDw varchar(50), @BH varchar(20) AS
+BEGIN
+  SELECT BH, Rq, RqD, WlDw, Kf, Jsr, YdBH, HtBH, Chk, Cn, Jeyf, Sm
+  FROM VD_JhDdT
+  WHERE Kd = 1 AND Rk = 0 AND Cancel = 0 AND ISNULL(Bm, '') LIKE @Bm AND ISNULL(Kf, '') LIKE @Kf AND ISNULL(WlDw, '') LIKE @WlDw AND BH LIKE @BH
+  ORDER BY Rq, BH
+END
+GO
+-- Receipt notes made from a purchase order.
+CREATE PROCEDURE Q_RkdDd;1 @EmpID int, @Kf varchar(30), @WlDw varchar(50), @Jsr varchar(10), @DdBH varchar(20) AS
+BEGIN
+  SELECT BH, Lx, DdBH, Rq, WlDw, Kf, Jsr, Rk, JeRk, Sm
+  FROM VD_RkdT
+  WHERE Kd = 1 AND ISNULL(DdBH, '') <> '' AND ISNULL(Kf, '') LIKE @Kf AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Jsr, '') LIKE @Jsr
+    AND DdBH LIKE @DdBH
+  ORDER BY Rq, BH
+END
+GO
+-- Receipt notes made and not yet in.
+CREATE PROCEDURE Q_RkdKd;1 @EmpID int, @Lx varchar(20), @WlDw varchar(50), @Kf varchar(30), @BH varchar(20) AS
+BEGIN
+  SELECT BH, Lx, DdBH, Rq, WlDw, Kf, Jsr, JeRk, Sm, TP
+  FROM VD_RkdT
+  WHERE Kd = 1 AND Rk = 0 AND ISNULL(Lx, '') LIKE @Lx AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Kf, '') LIKE @Kf AND BH LIKE @BH
+  ORDER BY Rq, BH
+END
+GO
+-- Internal receipt notes (内部入库) made and not yet in.
+CREATE PROCEDURE Q_RkdNd;1 @EmpID int, @Bm varchar(30), @Kf varchar(30), @Jsr varchar(10), @WlDw varchar(50), @BH varchar(20) AS
+BEGIN
+  SELECT BH, Lx, Rq, Bm, Kf, WlDw, Dept, Jsr, JeRk, Sm, TP
+  FROM VD_RkdT
+  WHERE Kd = 1 AND Rk = 0 AND Lx = N'内部入库' AND ISNULL(Bm, '') LIKE @Bm AND ISNULL(Kf, '') LIKE @Kf AND ISNULL(Jsr, '') LIKE @Jsr
+    AND ISNULL(WlDw, '') LIKE @WlDw AND BH LIKE @BH
+  ORDER BY Rq, BH
+END
+GO
+-- ==== Sales work lists (003_Look XSYW, SKT, SHFW) ====
+-- Products with their stock in a store (free: less what sales and transfers made still take).
+CREATE PROCEDURE Q_GetCpBm;1 @EmpID int, @Kf varchar(30), @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30),
+  @CpBH varchar(30), @CpMc varchar(50) AS
+BEGIN
+  SELECT CpBH, CpMc, Gg, JlDw, LbMc, Tm, XL, Xh, DjCb, nkc, nkc - nxs - ndb AS nky
+  FROM (
+    SELECT CpBm.CpBH, CpBm.Mc AS CpMc, CpBm.Gg, CpBm.JlDw, CpBm.LbMc, CpBm.Tm, CpBm.XL, CpBm.Xh, CpBm.DjCb,
+      (SELECT ISNULL(SUM(N), 0) FROM VA_CpKc WHERE VA_CpKc.CpBH = CpBm.CpBH AND VA_CpKc.Bm LIKE @Kf) AS nkc,
+      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf LIKE @Kf AND T.Kd = 1 AND T.Ck = 0) AS nxs,
+      (SELECT ISNULL(SUM(B.Nd), 0) FROM DbdB AS B INNER JOIN DbdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.DcDw LIKE @Kf AND T.Kd = 1 AND T.Ck = 0 AND T.Cancel = 0) AS ndb
+    FROM VB_CpBm AS CpBm
+    WHERE CpBm.TF = 1 AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL
+      AND ISNULL(CpBm.Xh, '') LIKE @Xh AND (CpBm.CpBH LIKE @CpBH OR ISNULL(CpBm.DM, '') LIKE @CpBH) AND CpBm.Mc LIKE @CpMc
+  ) AS X
+  ORDER BY LbMc, CpBH
+END
+GO
+-- Products to buy, with their stock and the last price paid to the supplier.
+CREATE PROCEDURE Q_GetCpBmJh2;1 @EmpID int, @Kf varchar(30), @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30),
+  @CpBH varchar(30), @CpMc varchar(50), @WlDw varchar(50) AS
+BEGIN
+  SELECT CpBm.CpBH, CpBm.Mc AS CpMc, CpBm.Gg, CpBm.JlDw, CpBm.LbMc, CpBm.Tm, CpBm.XL, CpBm.Xh, CpBm.DjCb,
+    (SELECT ISNULL(SUM(N), 0) FROM VA_CpKc WHERE VA_CpKc.CpBH = CpBm.CpBH AND VA_CpKc.Bm LIKE @Kf) AS nkc,
+    ISNULL((SELECT TOP 1 B.DjRk FROM RkdB AS B INNER JOIN VD_RkdT AS T ON T.BH = B.BH
+            WHERE B.CpBH = CpBm.CpBH AND T.Rk = 1 AND ISNULL(T.WlDw, '') LIKE @WlDw ORDER BY T.Rq DESC), CpBm.DjCb) AS DjRk
+  FROM VB_CpBm AS CpBm
+  WHERE CpBm.TF = 1 AND CpBm.Km = 0 AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL
+    AND ISNULL(CpBm.Xh, '') LIKE @Xh AND (CpBm.CpBH LIKE @CpBH OR ISNULL(CpBm.DM, '') LIKE @CpBH) AND CpBm.Mc LIKE @CpMc
+  ORDER BY CpBm.LbMc, CpBm.CpBH
+END
+GO
+-- Product prices: cost and the last sale price, with the stock in the stores asked.
+CREATE PROCEDURE Q_CpBj2;1 @EmpID int, @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30),
+  @CpMc varchar(50), @Kf varchar(30) AS
+BEGIN
+  SELECT CpBm.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, CpBm.Tm, CpBm.XL, CpBm.Xh, CpBm.DjCb,
+    (SELECT TOP 1 B.DjXs FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Ck = 1 ORDER BY T.Rq DESC) AS DjXs,
+    (SELECT ISNULL(SUM(N), 0) FROM VA_CpKc WHERE VA_CpKc.CpBH = CpBm.CpBH AND VA_CpKc.Bm LIKE @Kf) AS nkc
+  FROM VB_CpBm AS CpBm
+  WHERE CpBm.TF = 1 AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL
+    AND ISNULL(CpBm.Xh, '') LIKE @Xh AND (CpBm.CpBH LIKE @CpBH OR ISNULL(CpBm.DM, '') LIKE @CpBH) AND CpBm.Mc LIKE @CpMc
+  ORDER BY CpBm.LbMc, CpBm.CpBH
+END
+GO
+-- Quotes of a unit (@DwID NULL: any), with their amount.
+CREATE PROCEDURE Q_BjdKd;1 @EmpID int, @DwID int, @WlDw varchar(50), @Jsr varchar(10), @BH varchar(20) AS
+BEGIN
+  SELECT T.BH, T.Rq, Dw.Jc AS WlDw, Emp.Mc AS Jsr, T.SysEmp, T.WayPay, T.WayTh,
+         (SELECT ISNULL(SUM(B.N * B.Dj), 0) FROM BjdB AS B WHERE B.BH = T.BH) AS Je, T.Sm
+  FROM BjdT AS T
+  LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+  LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+  WHERE (@DwID IS NULL OR T.DwID = @DwID) AND ISNULL(Dw.Jc, '') LIKE @WlDw AND ISNULL(Emp.Mc, '') LIKE @Jsr AND T.BH LIKE @BH
+  ORDER BY T.Rq, T.BH
+END
+GO
+-- Sales notes made and not yet out.
+CREATE PROCEDURE Q_CkdKd;1 @EmpID int, @Lx varchar(20), @Bm varchar(30), @Kf varchar(30), @WlDw varchar(50), @Jsr varchar(10) AS
+BEGIN
+  SELECT BH, Lx, Rq, Bm, Kf, WlDw, CustMc, Jsr, JeXs, JeSk, Sm, TP
+  FROM VD_CkdT
+  WHERE Kd = 1 AND Ck = 0 AND Lx <> N'内部出库' AND ISNULL(Lx, '') LIKE @Lx AND ISNULL(Bm, '') LIKE @Bm AND ISNULL(Kf, '') LIKE @Kf
+    AND ISNULL(WlDw, '') LIKE @WlDw AND ISNULL(Jsr, '') LIKE @Jsr
+  ORDER BY Rq, BH
+END
+GO
+-- Internal outgoing notes (内部出库) made and not yet out.
+CREATE PROCEDURE Q_CkdNd;1 @EmpID int, @Dept varchar(30), @Bm varchar(30), @Kf varchar(30), @Jsr varchar(10) AS
+BEGIN
+  SELECT BH, Lx, Rq, Bm, Kf, Dept, Jsr, JeXs, Sm, TP
+  FROM VD_CkdT
+  WHERE Kd = 1 AND Ck = 0 AND Lx = N'内部出库' AND ISNULL(Dept, '') LIKE @Dept AND ISNULL(Bm, '') LIKE @Bm AND ISNULL(Kf, '') LIKE @Kf
+    AND ISNULL(Jsr, '') LIKE @Jsr
+  ORDER BY Rq, BH
+END
+GO
+-- Sales notes made between the dates.
+CREATE PROCEDURE Q_CkdXsCd;1 @EmpID int, @RqS datetime, @RqE datetime, @Bm varchar(30), @Kf varchar(30), @Lx varchar(20),
+  @WlDw varchar(50), @Jsr varchar(10), @BH varchar(20), @Sm varchar(200) AS
+BEGIN
+  SELECT T.BH, T.Lx, T.Rq, T.RqE, T.Bm, T.Kf, T.WlDw, T.CustMc, T.Jsr, T.Ck, T.Js, T.JeXs, T.JeSk, T.Ysk, T.Sm
+  FROM VD_CkdT AS T
+  INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = ISNULL(T.Bm, '')
+  WHERE T.Kd = 1 AND T.Rq >= @RqS AND T.Rq < DATEADD(day, 1, @RqE) AND ISNULL(T.Bm, '') LIKE @Bm AND ISNULL(T.Kf, '') LIKE @Kf
+    AND ISNULL(T.Lx, '') LIKE @Lx AND ISNULL(T.WlDw, '') LIKE @WlDw AND ISNULL(T.Jsr, '') LIKE @Jsr AND T.BH LIKE @BH AND ISNULL(T.Sm, '') LIKE @Sm
+  ORDER BY T.Rq, T.BH
+END
+GO
+-- Goods out per day between the dates: notes, sales and money taken.
+CREATE PROCEDURE Q_DayRepCkd;1 @EmpID int, @RqS datetime, @RqE datetime, @Bm varchar(30), @Kf varchar(30), @Jsr varchar(10) AS
+BEGIN
+  SELECT R.Rq, R.Bm, COUNT(*) AS Nd, SUM(R.JeXs) AS JeXs, SUM(R.JeSk) AS JeSk, SUM(R.JeXs - R.JeSk) AS JeWs
+  FROM VP_RepCkd AS R
+  INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = ISNULL(R.Bm, '')
+  WHERE R.Ck = 1 AND R.Rq >= @RqS AND R.Rq <= @RqE AND ISNULL(R.Bm, '') LIKE @Bm AND ISNULL(R.Kf, '') LIKE @Kf AND ISNULL(R.Jsr, '') LIKE @Jsr
+  GROUP BY R.Rq, R.Bm
+  ORDER BY R.Rq, R.Bm
+END
+GO
+-- Sales notes of a store the cash desk has still to take the money for.
+CREATE PROCEDURE Q_CkdCn;1 @EmpID int, @Bm varchar(30), @WlDw varchar(50) AS
+BEGIN
+  SELECT BH, Lx, Rq, Bm, WlDw, CustMc, Jsr, JeXs, JeSk, Ysk, Sm, TP
+  FROM VD_CkdT
+  WHERE Kd = 1 AND Cn = 0 AND Lx <> N'内部出库' AND ISNULL(Bm, '') LIKE @Bm AND ISNULL(WlDw, '') LIKE @WlDw
+  ORDER BY Rq, BH
+END
+GO
+-- Serial numbers sold: the note, its unit and the product.
+CREATE PROCEDURE Q_CkdPh;1 @EmpID int, @Ph varchar(50) AS
+BEGIN
+  SELECT T.BH, T.Lx, T.Rq, T.WlDw, T.CustMc, T.Jsr, D.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, D.Ph, D.N
+  FROM CkdD AS D
+  INNER JOIN VD_CkdT AS T ON T.BH = D.BH
+  LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = D.CpBH
+  WHERE T.Ck = 1 AND ISNULL(D.Ph, '') LIKE @Ph
+  ORDER BY T.Rq, T.BH
+END
+GO
+-- Units a service note can be made for.
+CREATE PROCEDURE Q_FwdDw;1 @Dm varchar(50) AS
+BEGIN
+  SELECT ID, BH, Dm, Jc, Mc, Lx, Lxr, Tel, Addr
+  FROM Bas_JxDw
+  WHERE TF = 1 AND (ISNULL(Dm, '') LIKE @Dm OR Jc LIKE @Dm OR ISNULL(Mc, '') LIKE @Dm OR ISNULL(Tel, '') LIKE @Dm)
+  ORDER BY Jc
+END
+GO
+-- ==== Transfers between stores (003_Look NBDB) ====
+-- Transfer notes made between the dates (sent or not).
+CREATE PROCEDURE Q_DbdCd;1 @BH varchar(20), @RqS datetime, @RqE datetime, @DcDw varchar(30), @DrDw varchar(30), @Jsr varchar(10), @EmpID int AS
+BEGIN
+  SELECT T.BH, T.rq, T.dcdw, T.drdw, T.jsr, T.sysemp, T.Ck, T.sm,
+         (SELECT ISNULL(SUM(B.Nd), 0) FROM DbdB AS B WHERE B.BH = T.BH) AS Nd,
+         (SELECT ISNULL(SUM(B.Nd * B.DjCb), 0) FROM DbdB AS B WHERE B.BH = T.BH) AS JeCb
+  FROM VD_DbdT AS T
+  WHERE T.Kd = 1 AND T.Cancel = 0 AND T.BH LIKE @BH AND T.rq >= @RqS AND T.rq < DATEADD(day, 1, @RqE) AND ISNULL(T.dcdw, '') LIKE @DcDw
+    AND ISNULL(T.drdw, '') LIKE @DrDw AND ISNULL(T.jsr, '') LIKE @Jsr
+  ORDER BY T.rq, T.BH
+END
+GO
+-- Transfer notes made and not yet sent.
+CREATE PROCEDURE Q_DbdKd;1 @EmpID int, @DcDw varchar(30), @DrDw varchar(30), @Jsr varchar(10) AS
+BEGIN
+  SELECT BH, rq, dcdw, drdw, jsr, sysemp, sm
+  FROM VD_DbdT
+  WHERE Kd = 1 AND Ck = 0 AND Cancel = 0 AND ISNULL(dcdw, '') LIKE @DcDw AND ISNULL(drdw, '') LIKE @DrDw AND ISNULL(jsr, '') LIKE @Jsr
+  ORDER BY rq, BH
+END
+GO
+-- Lines of the transfer notes between the dates (@Ck NULL: sent or not).
+CREATE PROCEDURE Q_DbdCpDb1;1 @EmpID int, @RqS datetime, @RqE datetime, @DcDw varchar(30), @DrDw varchar(30), @BH varchar(20), @Ck bit,
+  @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT T.BH, T.rq, T.dcdw, T.drdw, T.jsr, T.Ck, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Nd, B.DjCb, B.Nd * B.DjCb AS JeCb
+  FROM DbdB AS B
+  INNER JOIN VD_DbdT AS T ON T.BH = B.BH
+  INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+  WHERE T.Kd = 1 AND T.Cancel = 0 AND (@Ck IS NULL OR T.Ck = @Ck) AND T.rq >= @RqS AND T.rq < DATEADD(day, 1, @RqE)
+    AND ISNULL(T.dcdw, '') LIKE @DcDw AND ISNULL(T.drdw, '') LIKE @DrDw AND T.BH LIKE @BH AND ISNULL(CpBm.LbMc, '') LIKE @LbMc
+    AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND B.CpBH LIKE @CpBH
+  ORDER BY T.rq, T.BH, B.Num
+END
+GO
+-- Serial numbers moved by the transfer notes between the dates (@Ck NULL: sent or not).
+CREATE PROCEDURE Q_DbdCpPh;1 @EmpID int, @RqS datetime, @RqE datetime, @DcDw varchar(30), @DrDw varchar(30), @BH varchar(20), @Ck bit,
+  @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30), @Ph varchar(50), @CpMc varchar(50) AS
+BEGIN
+  SELECT T.BH, T.rq, T.dcdw, T.drdw, T.jsr, T.Ck, D.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, D.Ph, D.N
+  FROM DbdD AS D
+  INNER JOIN VD_DbdT AS T ON T.BH = D.BH
+  INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = D.CpBH
+  WHERE T.Kd = 1 AND T.Cancel = 0 AND (@Ck IS NULL OR T.Ck = @Ck) AND T.rq >= @RqS AND T.rq < DATEADD(day, 1, @RqE)
+    AND ISNULL(T.dcdw, '') LIKE @DcDw AND ISNULL(T.drdw, '') LIKE @DrDw AND T.BH LIKE @BH AND ISNULL(CpBm.LbMc, '') LIKE @LbMc
+    AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND D.CpBH LIKE @CpBH
+    AND ISNULL(D.Ph, '') LIKE @Ph AND CpBm.Mc LIKE @CpMc
+  ORDER BY T.rq, T.BH, D.Ph
+END
+GO
+-- Stock of the products in every store, to transfer from.
+CREATE PROCEDURE Q_KcDb;1 @EmpID int, @CpBH varchar(30), @CpMc varchar(50), @LbMc varchar(30), @Tm varchar(30), @XL varchar(30),
+  @Xh varchar(30), @Kf varchar(30) AS
+BEGIN
+  SELECT Kc.Bm AS Kf, CpBm.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, CpBm.Tm, CpBm.XL, CpBm.Xh, Kc.N, CpBm.DjCb
+  FROM VA_CpKc AS Kc
+  INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = Kc.CpBH
+  WHERE Kc.N <> 0 AND (CpBm.CpBH LIKE @CpBH OR CpBm.Mc LIKE @CpMc) AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.Tm, '') LIKE @Tm
+    AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND Kc.Bm LIKE @Kf
+  ORDER BY CpBm.LbMc, CpBm.CpBH, Kc.Bm
+END
+GO
+-- Products of the transfers made, per product: sent (@Ck = '1') or still to send.
+CREATE PROCEDURE Q_DbdCpCm;1 @EmpID int, @Ck varchar(1), @DcDw varchar(30), @DrDw varchar(30), @Jsr varchar(10), @LbMc varchar(30),
+  @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, SUM(B.Nd) AS Nd, SUM(B.Nd * B.DjCb) AS JeCb
+  FROM DbdB AS B
+  INNER JOIN VD_DbdT AS T ON T.BH = B.BH
+  INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+  WHERE T.Kd = 1 AND T.Cancel = 0 AND T.Ck = CAST(@Ck AS int) AND ISNULL(T.dcdw, '') LIKE @DcDw AND ISNULL(T.drdw, '') LIKE @DrDw
+    AND ISNULL(T.jsr, '') LIKE @Jsr AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL
+    AND ISNULL(CpBm.Xh, '') LIKE @Xh AND B.CpBH LIKE @CpBH
+  GROUP BY B.CpBH, CpBm.Mc, CpBm.JlDw, CpBm.LbMc
+  ORDER BY CpBm.LbMc, B.CpBH
+END
+GO
+-- ==== Cost of the goods (003_Look CWYW.SPCB): in stock, lent out, at the repairer, in transfers made ====
+CREATE PROCEDURE Q_TjKcCb;1 @EmpID int, @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpMc varchar(50),
+  @Bm varchar(30), @Kf varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT Kc.Bm, CpBm.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, Kc.N, CpBm.DjCb, Kc.N * CpBm.DjCb AS JeCb
+  FROM VA_CpKc AS Kc
+  INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = Kc.Bm
+  INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = Kc.CpBH
+  WHERE Kc.N <> 0 AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL
+    AND ISNULL(CpBm.Xh, '') LIKE @Xh AND CpBm.Mc LIKE @CpMc AND Kc.Bm LIKE @Bm AND Kc.Bm LIKE @Kf AND CpBm.CpBH LIKE @CpBH
+  ORDER BY Kc.Bm, CpBm.LbMc, CpBm.CpBH
+END
+GO
+CREATE PROCEDURE Q_TjJcCb;1 @EmpID int, @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpMc varchar(50),
+  @Bm varchar(30), @Kf varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT T.kf AS Bm, T.wldw, B.cpbh AS CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, SUM(B.nc - B.nr) AS N, B.djcb AS DjCb,
+         SUM((B.nc - B.nr) * B.djcb) AS JeCb
+  FROM VD_JcdB AS B
+  INNER JOIN VD_JcdT AS T ON T.BH = B.BH
+  INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = ISNULL(T.kf, '')
+  INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.cpbh
+  WHERE T.Ck = 1 AND T.Cancel = 0 AND B.nc > B.nr AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.Tm, '') LIKE @Tm
+    AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND CpBm.Mc LIKE @CpMc AND T.kf LIKE @Bm AND T.kf LIKE @Kf
+    AND B.cpbh LIKE @CpBH
+  GROUP BY T.kf, T.wldw, B.cpbh, CpBm.Mc, CpBm.JlDw, CpBm.LbMc, B.djcb
+  ORDER BY T.kf, T.wldw, B.cpbh
+END
+GO
+CREATE PROCEDURE Q_TjFxCb;1 @EmpID int, @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpMc varchar(50),
+  @Bm varchar(30), @Kf varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT V.WlDw, V.CpBH, V.CpMc, V.JlDw, V.LbMc, SUM(V.Nx) AS N, CpBm.DjCb, SUM(V.Nx * CpBm.DjCb) AS JeCb
+  FROM VA_CpFxdV AS V
+  INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = V.CpBH
+  WHERE V.Nx <> 0 AND ISNULL(V.LbMc, '') LIKE @LbMc AND ISNULL(V.Tm, '') LIKE @Tm AND ISNULL(V.XL, '') LIKE @XL AND ISNULL(V.Xh, '') LIKE @Xh
+    AND V.CpMc LIKE @CpMc AND V.CpBH LIKE @CpBH
+  GROUP BY V.WlDw, V.CpBH, V.CpMc, V.JlDw, V.LbMc, CpBm.DjCb
+  ORDER BY V.WlDw, V.CpBH
+END
+GO
+CREATE PROCEDURE Q_TjDbCb;1 @EmpID int, @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpMc varchar(50),
+  @Bm varchar(30), @Kf varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT T.dcdw AS Bm, T.drdw, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, SUM(B.Nd) AS N, B.DjCb, SUM(B.Nd * B.DjCb) AS JeCb
+  FROM DbdB AS B
+  INNER JOIN VD_DbdT AS T ON T.BH = B.BH
+  INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = ISNULL(T.dcdw, '')
+  INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+  WHERE T.Kd = 1 AND T.Ck = 0 AND T.Cancel = 0 AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.Tm, '') LIKE @Tm
+    AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND CpBm.Mc LIKE @CpMc AND T.dcdw LIKE @Bm AND T.dcdw LIKE @Kf
+    AND B.CpBH LIKE @CpBH
+  GROUP BY T.dcdw, T.drdw, B.CpBH, CpBm.Mc, CpBm.JlDw, CpBm.LbMc, B.DjCb
+  ORDER BY T.dcdw, B.CpBH
+END
+GO
+-- All the cost per product: in stock, lent out, at the repairer and in transfers made; @Km = 1 takes the
+-- products kept without stock (Km) too.
+CREATE PROCEDURE Q_TjCwCb;1 @EmpID int, @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpMc varchar(50),
+  @Bm varchar(30), @Km int, @Kf varchar(30), @CpBH varchar(30) AS
+BEGIN
+  SELECT CpBH, CpMc, JlDw, LbMc, DjCb, nkc, njc, nfx, nkc + njc + nfx AS N, (nkc + njc + nfx) * DjCb AS JeCb
+  FROM (
+    SELECT CpBm.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, CpBm.DjCb,
+      (SELECT ISNULL(SUM(Kc.N), 0) FROM VA_CpKc AS Kc INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = Kc.Bm
+        WHERE Kc.CpBH = CpBm.CpBH AND Kc.Bm LIKE @Bm AND Kc.Bm LIKE @Kf) AS nkc,
+      (SELECT ISNULL(SUM(B.Nc - B.Nr), 0) FROM JcdB AS B INNER JOIN JcdT AS T ON T.BH = B.BH
+        WHERE B.CpBH = CpBm.CpBH AND T.Ck = 1 AND T.Cancel = 0 AND T.Kf LIKE @Bm AND T.Kf LIKE @Kf) AS njc,
+      (SELECT ISNULL(SUM(V.Nx), 0) FROM VA_CpFxdV AS V WHERE V.CpBH = CpBm.CpBH) AS nfx
+    FROM VB_CpBm AS CpBm
+    WHERE (CpBm.Km = 0 OR @Km = 1) AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL
+      AND ISNULL(CpBm.Xh, '') LIKE @Xh AND CpBm.Mc LIKE @CpMc AND CpBm.CpBH LIKE @CpBH
+  ) AS X
+  WHERE nkc <> 0 OR njc <> 0 OR nfx <> 0
+  ORDER BY LbMc, CpBH
+END
+GO
+-- ==== Warranty, repair and bad parts (003_Look FXYW) ====
+-- Return notes from the repairer (goods sent for repair coming back; Rk: taken in). FbdB.VED: the repair-send line.
+CREATE TABLE FbdT (
+  BH varchar(20) PRIMARY KEY,
+  Rq datetime,
+  DwID int,
+  EmpID int,
+  SysEmp varchar(10),
+  Kd bit NOT NULL DEFAULT 1,
+  Rk bit NOT NULL DEFAULT 0,
+  prn bit NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE TABLE FbdB (
+  ED int IDENTITY(1,1) PRIMARY KEY,
+  BH varchar(20) NOT NULL,
+  VED int,
+  CpBH varchar(20) NOT NULL,
+  Ph varchar(50),
+  N decimal(18,4) NOT NULL DEFAULT 1,
+  DjCb decimal(18,4) NOT NULL DEFAULT 0,
+  Sm varchar(200)
+)
+GO
+CREATE VIEW VD_FbdT AS
+SELECT T.BH, T.Rq, T.DwID, Dw.Jc AS WlDw, Emp.Mc AS Jsr, T.SysEmp, T.Kd, T.Rk, T.prn, T.Sm
+FROM FbdT AS T
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
+GO
+CREATE VIEW VD_FbdB AS
+SELECT B.ED, B.BH, B.VED, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, B.Ph, B.N, B.DjCb, B.Sm
+FROM FbdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+GO
+CREATE VIEW VD_FbdV AS
+SELECT ED, BH, VED, CpBH, CpMc, JlDw, Ph, N, DjCb, N * DjCb AS JeCb, Sm FROM VD_FbdB
+GO
+-- Partner units with their city.
+CREATE VIEW VB_JxDw AS
+SELECT Dw.ID, Dw.BH, Dw.Dm, Dw.Mc, Dw.Jc, Dw.Lx, Dw.Hy, Dw.Dq, Dw.Jsr, Dw.Lxr, Dw.Tel, Dw.Addr, Dw.TF, City.Mc AS CityMc
+FROM Bas_JxDw AS Dw LEFT OUTER JOIN Bas_City AS City ON City.ID = Dw.CityID
+GO
+-- Warranty lines taken in and not yet given back.
+CREATE VIEW VA_CpBxdV AS
+SELECT B.ED, T.BH, T.Rq, T.DwID, Dw.Jc AS WlDw, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, CpBm.Tm, CpBm.XL, CpBm.Xh, B.Ph,
+       B.Nr - B.Nc AS N, B.Sm, T.IsReplace, CAST(T.Stock AS varchar(2)) AS Stock, BB.CpBH2, BB.Ph2
+FROM BxdB AS B
+INNER JOIN BxdT AS T ON T.BH = B.BH
+INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+LEFT OUTER JOIN BbdB AS BB ON BB.YdBH = T.BH AND BB.CpBH = B.CpBH AND ISNULL(BB.Ph, '') = ISNULL(B.Ph, '')
+WHERE T.Kd = 1 AND T.Rk = 1 AND B.Nr > B.Nc
+GO
+-- Good serial numbers in stock, to give in place of a faulty one.
+CREATE VIEW VA_CpWk AS
+SELECT Ph.cpbh AS CpBH, CpBm.LbID, CpBm.LbMc, CpBm.Mc AS CpMc, Ph.ph AS Ph
+FROM Acc_CpPh AS Ph INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = Ph.cpbh
+GO
+-- Warranty goods taken in and waiting for repair (Nwx: not yet sent to the repairer, DwID: the repairer
+-- chosen), with the bad parts of the product in the ledger (Nbad).
+CREATE VIEW VA_CpDx AS
+SELECT B.ED, T.TP, B.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, CpBm.Tm, CpBm.XL, CpBm.Xh, B.Ph,
+       B.Nr - B.Nc - (SELECT ISNULL(SUM(F.N), 0) FROM FxdB AS F INNER JOIN FxdT AS FT ON FT.BH = F.BH WHERE F.VED = B.ED AND FT.Kd = 1) AS Nwx,
+       Bx.NBad AS Nbad, B.DwID, Dw.Jc AS WlDw, B.Sm
+FROM BxdB AS B
+INNER JOIN BxdT AS T ON T.BH = B.BH
+INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = B.DwID
+LEFT OUTER JOIN VA_CpBx AS Bx ON Bx.CpBH = B.CpBH
+WHERE T.Kd = 1 AND T.Rk = 1
+GO
+-- Goods sent to the repairer and not yet back (Nx); VED the warranty line, ED the repair-send line.
+CREATE VIEW VA_CpFxdV AS
+SELECT F.VED, F.ED, T.BH, F.CpBH, CpBm.Mc AS CpMc, CpBm.JlDw, CpBm.LbMc, CpBm.Tm, CpBm.XL, CpBm.Xh, F.Ph,
+       F.N - (SELECT ISNULL(SUM(R.N), 0) FROM FbdB AS R INNER JOIN FbdT AS RT ON RT.BH = R.BH WHERE R.VED = F.ED AND RT.Kd = 1) AS Nx,
+       T.Rq AS RqE, F.Sm, T.DwID, Dw.Jc AS WlDw
+FROM FxdB AS F
+INNER JOIN FxdT AS T ON T.BH = F.BH
+INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = F.CpBH
+LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
+WHERE T.Kd = 1 AND T.Ck = 1
+GO
+-- Warranty return-out lines, with the product given in place (CpMc2).
+CREATE VIEW VD_BbdV AS
+SELECT B.ED, B.BH, B.Num, B.YdBH, B.CpBH, B.Ph, B.Nc, B.CpBH2, CpBm2.Mc AS CpMc2, B.Ph2, B.DjCb, B.DjXs, B.Sm
+FROM BbdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm2 ON CpBm2.CpBH = B.CpBH2
+GO
+-- Lines sold between the dates, filtered by the note, its unit and the product.
+CREATE PROCEDURE Q_CkdCpXs;1 @EmpID int, @RqS datetime, @RqE datetime, @CpMc varchar(50), @Bm varchar(30), @WlDw varchar(50),
+  @CustMc varchar(50), @Kf varchar(30), @Lx varchar(20), @Jsr varchar(10), @Dept varchar(30), @LbMc varchar(30), @DlMc varchar(30),
+  @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30), @BH varchar(20), @CityMc varchar(30), @ProvMc varchar(30),
+  @Sm varchar(200), @DwTel varchar(30) AS
+BEGIN
+  SELECT T.BH, T.Lx, T.Rq, T.RqE, T.Bm, T.Kf, T.WlDw, T.CustMc, T.Jsr, B.CpBH, B.cpmc AS CpMc, B.jldw AS JlDw, B.nc AS Nc,
+         B.djxs AS DjXs, B.jexs AS JeXs, B.djcb AS DjCb, B.jelr AS JeLr, B.sm AS Sm
+  FROM VD_CkdB AS B
+  INNER JOIN VD_CkdT AS T ON T.BH = B.BH
+  INNER JOIN Func_RightFdTb(@EmpID) AS QxFd ON QxFd.Bm = ISNULL(T.Bm, '')
+  INNER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+  WHERE T.Ck = 1 AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE) AND B.cpmc LIKE @CpMc AND ISNULL(T.Bm, '') LIKE @Bm
+    AND ISNULL(T.WlDw, '') LIKE @WlDw AND ISNULL(T.CustMc, '') LIKE @CustMc AND ISNULL(T.Kf, '') LIKE @Kf AND ISNULL(T.Lx, '') LIKE @Lx
+    AND ISNULL(T.Jsr, '') LIKE @Jsr AND ISNULL(T.Dept, '') LIKE @Dept AND ISNULL(CpBm.LbMc, '') LIKE @LbMc AND ISNULL(CpBm.DlMc, '') LIKE @DlMc
+    AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND B.CpBH LIKE @CpBH
+    AND T.BH LIKE @BH AND ISNULL(T.CityMc, '') LIKE @CityMc AND ISNULL(T.ProvMc, '') LIKE @ProvMc AND ISNULL(B.sm, '') LIKE @Sm
+    AND ISNULL(T.DwTel, '') LIKE @DwTel
+  ORDER BY T.RqE, T.BH, B.Num
 END
 GO
 -- Seed: one store, one department, the administrator (login admin, password admin) holding every

@@ -17,7 +17,7 @@ Where Nwx > 0
   and IsNULL(CpBH, '''') like @P6
   and IsNULL(Ph, '''') like @P7
 
-',N'@P1 varchar(24),@P2 varchar(24),@P3 varchar(12),@P4 varchar(16),@P5 varchar(16),@P6 varchar(20),@P7 varchar(50)','%','{2}','{4}','{5}','{7}','{6}','%{3}%'
+',N'@P1 varchar(24),@P2 varchar(24),@P3 varchar(12),@P4 varchar(16),@P5 varchar(16),@P6 varchar(20),@P7 varchar(50)','{0}','{2}','{4}','{5}','{7}','{6}','%{3}%'
 
 ", SqlText.EscapeAll(obj));
         }

@@ -36,7 +36,7 @@ order by BxdT.Rq
        BbdV.YdBH, BbdV.CpBH, CpBm.Mc as CpMc, CpBm.JlDw, BbdV.Ph, BbdV.Nc, BbdV.CpBH2, BbdV.CpMc2, BbdV.Ph2, BbdV.Sm,
        IsNULL(BbdV.DjCb, BbdB.DjCb) as DjCb, IsNULL(BbdV.DjXs, BbdB.DjXs) as DjXs,  BxdT.Rq AS RqBx,
        BbdV.Nc*IsNULL(BbdV.DjCb, BbdB.DjCb) as JeCb, BbdV.Nc*IsNULL(BbdV.DjXs, BbdB.DjXs) as JeXs, 
-      (BbdV.Nc*IsNULL(BbdV.DjCb, BbdB.DjCb) , BbdV.Nc*IsNULL(BbdV.DjXs, BbdB.DjXs)) as JeLr,  
+      (BbdV.Nc*IsNULL(BbdV.DjCb, BbdB.DjCb) - BbdV.Nc*IsNULL(BbdV.DjXs, BbdB.DjXs)) as JeLr,  
        BbdT.Stock, BbdT.FlagBad, BbdT.FlagTh, BbdT.FlagXsTh, BbdT.Kd, BbdT.Ck, BbdT.RqE, BbdT.SysEmp
 from VD_BbdT as BbdT
 inner join VD_BbdV as BbdV on BbdT.BH = BbdV.BH
