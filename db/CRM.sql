@@ -1952,20 +1952,17 @@ LEFT OUTER JOIN Bas_Bank AS Bank ON Bank.ID = F.BankID
 GO
 -- Departments whose purchase payment requests a user may see: all for the super user, else his own.
 CREATE FUNCTION Func_RightRkdTb (@EmpID int) RETURNS TABLE AS
-RETURN (
-  SELECT ID AS DepID FROM Bas_Dept
-  WHERE EXISTS (SELECT 1 FROM Bas_Emp WHERE Bas_Emp.ID = @EmpID AND (Bas_Emp.Sup = 1 OR Bas_Emp.DepID = Bas_Dept.ID))
-)
+RETURN (SELECT DepID FROM Func_RightFydTb(@EmpID))
 GO
--- The cashier sees every partner unit when he is the super user; else a unit as Func_RightWlDw allows.
+-- The cashier sees the partner units as Func_CxDwWl and Func_RightWlDw allow.
 CREATE FUNCTION Func_CxDwCn (@EmpID int) RETURNS bit AS
 BEGIN
-  RETURN (SELECT ISNULL(MAX(CAST(Sup AS int)), 0) FROM Bas_Emp WHERE ID = @EmpID)
+  RETURN dbo.Func_CxDwWl(@EmpID)
 END
 GO
 CREATE FUNCTION Func_RightWlDwCn (@EmpID int, @DwID int) RETURNS bit AS
 BEGIN
-  RETURN (SELECT COUNT(*) FROM Bas_JxDw WHERE ID = @DwID AND (Private = 0 OR Jsr = (SELECT Mc FROM Bas_Emp WHERE ID = @EmpID)))
+  RETURN dbo.Func_RightWlDw(@EmpID, @DwID)
 END
 GO
 -- Receipt notes of a unit not yet paid in full, to ask payment for.
