@@ -1467,7 +1467,7 @@ GO
 CREATE PROCEDURE Q_TjCpJcCm;1 @EmpID int, @JcLx varchar(20), @Kf varchar(30), @WlDw varchar(50), @Jsr varchar(10), @LbMc varchar(30),
   @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
 BEGIN
-  SELECT T.lx, T.rq, T.rqb AS rqe, T.wldw, B.cpbh, B.cpmc, B.jldw, B.nc - B.nr AS nc, (B.nc - B.nr) * B.djcb AS jecb, B.jexs, T.jsr
+  SELECT T.BH AS bh, T.lx, T.rq, T.rqb AS rqe, T.wldw, B.cpbh, B.cpmc, B.jldw, B.nc - B.nr AS nc, (B.nc - B.nr) * B.djcb AS jecb, B.jexs, T.jsr
   FROM VD_JcdT AS T
   INNER JOIN VD_JcdB AS B ON B.BH = T.BH
   LEFT OUTER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.cpbh

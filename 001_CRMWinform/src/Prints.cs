@@ -10,10 +10,12 @@ namespace CRM_Winform
         private static GridppReport report;
         private static RepData Data;
         /// <summary>
-        /// 打印: 加载 rep 目录下的模板, 按 RepData 预览或直接打印
+        /// 打印: 加载 rep 目录下的模板, 按 RepData 预览或直接打印; 空的 RepData 不打印
         /// </summary>
         public static void Print(RepData data)
         {
+            if (data == null)
+                return;
             Data = data;
             report = new GridppReport();
             report.LoadFromFile(MyFun.RepPath(data.RepFname));

@@ -68,7 +68,7 @@ namespace M_DJCX
             loaddata();
             myFlexCell1.Locked = true;
             myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
-            this.myFlexCell1.MyShowCol = new FlexCol[11] { 
+            this.myFlexCell1.MyShowCol = new FlexCol[12] { 
                  new FlexCol{Name="借出类型",Field="lx",Width=44 },
                  new FlexCol{Name="借出日期",Field="rqe",Width=70 },
                  new FlexCol{Name="往来单位",Field="wldw",Width=99 },
@@ -80,6 +80,7 @@ namespace M_DJCX
                 new FlexCol{Name="借出金额",Field="jexs",Width=111,Length=0 },
                  new FlexCol{Name="预计还回期",Field="rq",Width=88,Length=0 },
                  new FlexCol{Name="经手人",Field="jsr",Width=65},                 
+                 new FlexCol{Name="借出单号",Field="bh",Keytype=KeyType.Main,Visiable=false},
              };
             //合计方法 当数值为0时不合计！
             this.myFlexCell1.CountMy(new ColCount[] { 
@@ -183,6 +184,18 @@ namespace M_DJCX
             //绑定商品类型
             Expand.Bincmbsplx(cmbsplx, txtdm);
         }
+        /// <summary>
+        /// 查询单据: 打开所选行的借出单
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void 查询单据ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            myFlexCell1.GetSelectionExec(a =>
+            {
+                new CRM_Winform.Common.CX.JCD_CX { bh = a["bh"].CString(2) }.ShowDialog();
+            }, null);
+        }
         #region Windows 窗体设计器生成的代码
 
         private System.ComponentModel.IContainer components = null;
@@ -202,7 +215,10 @@ namespace M_DJCX
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.myFlexCell1 = new MyFlexCell();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.查询单据ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jsr = new System.Windows.Forms.ComboBox();
             this.cmbjclx = new System.Windows.Forms.ComboBox();
             this.button1 = new System.Windows.Forms.Button();
@@ -227,6 +243,7 @@ namespace M_DJCX
             this.label11 = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
             this.cmbdw = new CRM_Winform.AutoComboBox();
+            this.contextMenuStrip1.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -235,6 +252,7 @@ namespace M_DJCX
             this.myFlexCell1.AllowUserSort = true;
             this.myFlexCell1.AutoUpdate = true;
             this.myFlexCell1.CheckedImage = null;
+            this.myFlexCell1.ContextMenuStrip = this.contextMenuStrip1;
             this.myFlexCell1.DefaultFont = new System.Drawing.Font("宋体", 9F);
             this.myFlexCell1.DisplayRowNumber = true;
             this.myFlexCell1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -251,6 +269,20 @@ namespace M_DJCX
             this.myFlexCell1.Size = new System.Drawing.Size(1103, 530);
             this.myFlexCell1.TabIndex = 101;
             this.myFlexCell1.UncheckedImage = null;
+            // 
+            // contextMenuStrip1
+            // 
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.查询单据ToolStripMenuItem});
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.contextMenuStrip1.Size = new System.Drawing.Size(125, 26);
+            // 
+            // 查询单据ToolStripMenuItem
+            // 
+            this.查询单据ToolStripMenuItem.Name = "查询单据ToolStripMenuItem";
+            this.查询单据ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.查询单据ToolStripMenuItem.Text = "查询单据";
+            this.查询单据ToolStripMenuItem.Click += new System.EventHandler(this.查询单据ToolStripMenuItem_Click);
             // 
             // jsr
             // 
@@ -523,6 +555,7 @@ namespace M_DJCX
             this.Name = "JCSPCX";
             this.Text = "调拨商品查询";
             this.Load += new System.EventHandler(this.JHDDCX_Load);
+            this.contextMenuStrip1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);
@@ -558,6 +591,8 @@ namespace M_DJCX
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Panel panel1;
         private CRM_Winform.AutoComboBox cmbdw;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem 查询单据ToolStripMenuItem;
         #endregion
     }
 }

@@ -100,15 +100,15 @@ namespace CRM.Tests
 
                 // Settling now: 1000 received against 400 paid is refused.
                 var shown = new List<string>();
-                Dialogs.Inspect<CRM_Winform.W_CNYW.FKJSDRR>(() => f.Find<Button>("button1").PerformClick(), d => shown.Add(d.Settle()));
+                Dialogs.Inspect<CRM_Winform.W_CNYW.FKJSDRR>(() => f.Find<Button>("button1").PerformClick(), d => Dialogs.Answer(() => { d.Find<Button>("btnjs").PerformClick(); return 0; }, shown));
                 Assert.StartsWith("进货额 1000", shown.Single());
 
                 // 付 款 the rest, then settle.
                 Dialogs.Inspect<CRM_Winform.W_CNYW.FKDFK>(() => f.Find<Button>("button2").PerformClick(), d => { d.txtje.Text = "600"; shown.Add(d.Save() ?? "saved"); });
                 Assert.Equal("saved", shown.Last());
                 Assert.Equal(600m, SQLHelp.GetOne("select JeFk from Fkd where Lx = '往来付款' and JeFk = 600 and DwID = 1").CDecimal());
-                Dialogs.Inspect<CRM_Winform.W_CNYW.FKJSDRR>(() => f.Find<Button>("button1").PerformClick(), d => shown.Add(d.Settle() ?? "settled"));
-                Assert.Equal("settled", shown.Last());
+                Dialogs.Inspect<CRM_Winform.W_CNYW.FKJSDRR>(() => f.Find<Button>("button1").PerformClick(), d => Dialogs.Answer(() => { d.Find<Button>("btnjs").PerformClick(); return 0; }, shown));
+                Assert.Equal("saved", shown.Last());
                 Assert.Equal(1, SQLHelp.Count("select * from RkdT where Js = 1 and JeJs = 1000"));
                 Assert.Equal(0, SQLHelp.Count("select * from Fkd where Js = 0"));
                 Assert.Equal(3, SQLHelp.Count("select * from JsdB"));

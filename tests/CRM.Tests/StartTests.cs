@@ -86,13 +86,16 @@ namespace CRM.Tests
             Assert.Null(MyAPP.GetObject("JRJCJCKD"));
 
             Assert.Null(Login.Enter("admin", "admin", "总店"));
+            OpenForm open = MyAPP.FormOpen;
             using (var main = new MainForm())
             {
-                Assert.Equal(MyAPP.MyModel.Values.Select(m => m[2]), main.menu.Items.Cast<ToolStripMenuItem>().Select(i => i.Text));
-                var jrjc = (ToolStripMenuItem)main.menu.Items["M_JRJC"];
+                main.Show();
+                Assert.Equal(MyAPP.MyModel.Values.Select(m => m[2]), main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Select(i => i.Text));
+                var jrjc = (ToolStripMenuItem)main.MainMenuStrip.Items["M_JRJC"];
                 jrjc.DropDownItems[0].PerformClick();
-                Assert.Contains(main.MdiChildren, f => f is M_JRJC.Main);
+                Assert.IsType<M_JRJC.Main>(main.Find<Panel>("panel1").Controls.Cast<Control>().Single());
             }
+            MyAPP.FormOpen = open;
         }
     }
 }

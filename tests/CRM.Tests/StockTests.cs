@@ -120,17 +120,17 @@ namespace CRM.Tests
                 Dialogs.Inspect<CRM_Winform.Common.JHD>(() => f.Find<Button>("button4").PerformClick(), d => order = d.myFlexCell1.MyDataTable.AsEnumerable().Select(r => r["CpBH"] + "x" + r["Nd"].CString()).ToArray());
                 Assert.Equal(new[] { "P001x5" }, order);
             }
-            using (var f = new CRM_Winform.Common.CX.JCD_CX { bh = "JC001" })
-            {
-                f.Show();
-                Application.DoEvents();
-                Assert.Equal("2", Rows(f, "myFlexCell1").Rows[0]["nc"].CString());
-            }
             using (Form f = Screen.Open("DJCXJCSPCX"))
             {
                 f.Find<Button>("cx").PerformClick();
                 DataRow r = Rows(f, "myFlexCell1").Rows.Cast<DataRow>().Single();
                 Assert.Equal(("P001", "2", "600"), (r["cpbh"].CString(), r["nc"].CString(), r["jecb"].CString()));
+                // 查询单据 opens the row's lend-out note.
+                var g = f.Find<MyFlexCell>("myFlexCell1");
+                g.Cell(1, 1).SetFocus();
+                string lent = null;
+                Dialogs.Inspect<CRM_Winform.Common.CX.JCD_CX>(() => g.ContextMenuStrip.Items["查询单据ToolStripMenuItem"].PerformClick(), d => lent = d.Find<TextBox>("txtbh").Text + "/" + Rows(d, "myFlexCell1").Rows[0]["nc"].CString());
+                Assert.Equal("JC001/2", lent);
             }
             using (Form f = Screen.Open("KFYWFKSPZHTJ"))
             {
@@ -150,10 +150,16 @@ namespace CRM.Tests
         }
 
         [Fact]
-        public void Return_out_notes_are_made_voided_and_borrowed_goods_bought()
+        public void Return_out_notes_are_made_in_the_main_window_voided_and_borrowed_goods_bought()
         {
-            using (Form f = Screen.Open("JRJCHCKD"))
+            OpenForm open = MyAPP.FormOpen;
+            using (var main = new MainForm())
             {
+                main.Show();
+                ((ToolStripMenuItem)main.MainMenuStrip.Items["M_JRJC"]).DropDownItems["JRJCHCKD"].PerformClick();
+                Application.DoEvents();
+                Panel box = main.Find<Panel>("panel1");
+                Form f = box.Controls.OfType<M_JRJC.HCKD>().Single();
                 DataTable t = Rows(f, "myFlexCell1");
                 Assert.Equal("HC001", t.Rows.Cast<DataRow>().Single()["bh"]);
                 f.Find<MyFlexCell>("myFlexCell1").Cell(1, 1).SetFocus();
@@ -165,17 +171,22 @@ namespace CRM.Tests
                 Assert.Empty(shown);
                 Assert.Equal(0, SQLHelp.GetOne("select Kd from JfdT where BH = 'HC001'").CInt());
                 Assert.Empty(Rows(f, "myFlexCell1").Rows);
-            }
 
-            // A new note through the editor.
-            var ed = new CRM_Winform.JRYW.HCDKD();
-            ed.Show();
-            Application.DoEvents();
-            ed.cmbdw.Text = "供应商甲";
-            ed.Add("P002");
-            Assert.Null(ed.Save());
-            ed.Dispose();
-            Assert.Equal(1, SQLHelp.Count("select * from JfdB inner join JfdT on JfdT.BH = JfdB.BH where JfdT.Kd = 1 and JfdB.CpBH = 'P002'"));
+                // 还 出: the editor takes HCKD's place in the main window; saving brings HCKD back with the new note.
+                f.Find<Button>("btnKD").PerformClick();
+                Application.DoEvents();
+                Form ed = box.Controls.OfType<CRM_Winform.JRYW.HCDKD>().Single();
+                Assert.True(ed.Visible && !f.Visible);
+                ed.Find<ComboBox>("cmbdw").Text = "供应商甲";
+                ed.Find<TextBox>("txtcp").Text = "P002";
+                ed.Find<Button>("btnadd").PerformClick();
+                ed.Find<Button>("btnsave").PerformClick();
+                Application.DoEvents();
+                Assert.True(f.Visible);
+                Assert.Equal(1, SQLHelp.Count("select * from JfdB inner join JfdT on JfdT.BH = JfdB.BH where JfdT.Kd = 1 and JfdB.CpBH = 'P002'"));
+                Assert.Equal("供应商甲", Rows(f, "myFlexCell1").Rows.Cast<DataRow>().Single()["wldw"]);
+            }
+            MyAPP.FormOpen = open;
 
             // 转进货: the borrowed keyboards become a purchase.
             var zj = new CRM_Winform.JRYW.ZJHKD { Dw = "供应商甲" };

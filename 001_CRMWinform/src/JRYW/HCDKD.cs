@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Dapper;
@@ -10,45 +9,18 @@ namespace CRM_Winform.JRYW
     /// <summary>
     /// 还出单开单: 把借入的商品还给客商 (新单或修改 Bin_Tid 指定的单据)
     /// </summary>
-    public class HCDKD : Form
+    public partial class HCDKD : Form
     {
         /// <summary>
         /// 修改的还出单 (JfdT.ED), 0 为新单
         /// </summary>
         public int Bin_Tid;
         public CloseMy OnCloseMy;
-        public ComboBox cmblx = new ComboBox { Location = new Point(80, 12), Width = 140, Name = "cmblx", Text = "借入还出" };
-        public AutoComboBox cmbdw = new AutoComboBox { Location = new Point(300, 12), Width = 160, Name = "cmbdw" };
-        public ComboBox cmbkf = new ComboBox { Location = new Point(540, 12), Width = 120, Name = "cmbkf" };
-        public TextBox txtsm = new TextBox { Location = new Point(80, 44), Width = 380, Name = "txtsm" };
-        public TextBox txtcp = new TextBox { Location = new Point(540, 44), Width = 120, Name = "txtcp" };
-        public Button btnadd = new Button { Text = "添加商品", Location = new Point(670, 42), Name = "btnadd" };
-        public Button btnsave = new Button { Text = "保 存", Location = new Point(770, 10), Name = "btnsave" };
-        public Button btnclose = new Button { Text = "关 闭", Location = new Point(770, 42), Name = "btnclose" };
-        public MyFlexCell myFlexCell1 = new MyFlexCell { Dock = DockStyle.Fill, Name = "myFlexCell1" };
         private string bh;
 
         public HCDKD()
         {
-            Text = "还出单";
-            Size = new Size(880, 480);
-            Panel top = new Panel { Dock = DockStyle.Top, Height = 76 };
-            string[] labels = { "类型", "客商", "库房" };
-            for (int i = 0; i < labels.Length; i++) top.Controls.Add(new Label { Text = labels[i], Location = new Point(20 + 240 * i, 15), AutoSize = true });
-            top.Controls.Add(new Label { Text = "说明", Location = new Point(20, 47), AutoSize = true });
-            top.Controls.AddRange(new Control[] { cmblx, cmbdw, cmbkf, txtsm, txtcp, btnadd, btnsave, btnclose });
-            Controls.Add(myFlexCell1);
-            Controls.Add(top);
-            Load += HCDKD_Load;
-            btnadd.Click += (s, e) => Add(txtcp.Text.Trim());
-            btnsave.Click += (s, e) =>
-            {
-                string msg = Save();
-                if (msg != null) MyMessageBox.Show(msg);
-                else Close();
-            };
-            btnclose.Click += (s, e) => Close();
-            FormClosed += (s, e) => { if (OnCloseMy != null) OnCloseMy(); };
+            InitializeComponent();
         }
 
         private void HCDKD_Load(object sender, EventArgs e)
@@ -56,7 +28,7 @@ namespace CRM_Winform.JRYW
             cmbdw.Wldw("客商");
             cmbkf.BinKF_fk("Mc", CommonPara.UserInfo.Store);
             if (Bin_Tid > 0)
-                SQLHelp.QueryExecRow("select * from VD_JfdT where ED = " + Bin_Tid, a =>
+                SQLHelp.QueryExecRow("select * from VD_JfdT where ED = @ED", new { ED = Bin_Tid }, a =>
                 {
                     bh = a["BH"].CString();
                     cmblx.Text = a["Lx"].CString();
@@ -79,9 +51,9 @@ namespace CRM_Winform.JRYW
         /// <summary>
         /// 按编码添加一行商品 (数量 1, 单价为成本价)
         /// </summary>
-        public void Add(string code)
+        private void btnadd_Click(object sender, EventArgs e)
         {
-            DataTable cp = KFGL.CpJH(code);
+            DataTable cp = KFGL.CpJH(txtcp.Text.Trim());
             if (cp == null) return;
             DataTable dt = myFlexCell1.MyDataTable;
             DataRow r = dt.NewRow();
@@ -95,17 +67,25 @@ namespace CRM_Winform.JRYW
         }
 
         /// <summary>
-        /// 保存单据; 返回拒绝的原因, 成功时返回 null
+        /// 保存单据后关闭
         /// </summary>
-        public string Save()
+        private void btnsave_Click(object sender, EventArgs e)
         {
             myFlexCell1.EndCurrentEdit();
             DataTable dt = myFlexCell1.MyDataTable;
-            if (dt.AsEnumerable().Count(a => a.RowState != DataRowState.Deleted) == 0) return "请添加商品";
+            if (dt.AsEnumerable().Count(a => a.RowState != DataRowState.Deleted) == 0)
+            {
+                MyMessageBox.Show("请添加商品");
+                return;
+            }
             using (IDbConnection conn = CommonPara.Conn)
             {
                 object dw = conn.ExecuteScalar("select ID from Bas_JxDw where Jc = @Jc", new { Jc = cmbdw.Text.Trim() });
-                if (dw == null) return "请选择客商";
+                if (dw == null)
+                {
+                    MyMessageBox.Show("请选择客商");
+                    return;
+                }
                 var p = new { BH = bh ?? "HC" + OperTable.GetIdentity("JfdT").ToString("000000"), Lx = cmblx.Text.Trim(), DwID = dw, Kf = cmbkf.Text.Trim(), Sm = txtsm.Text,
                     EmpID = CommonPara.UserInfo.UserID, SysEmp = CommonPara.UserInfo.Name, Rq = DateTime.Today, ED = Bin_Tid };
                 conn.Execute(bh == null
@@ -115,7 +95,17 @@ namespace CRM_Winform.JRYW
             }
             foreach (DataRow r in dt.Rows) if (r.RowState != DataRowState.Deleted) r["BH"] = bh;
             dt.UpdateData();
-            return null;
+            this.Close();
+        }
+
+        private void btnclose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void HCDKD_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (OnCloseMy != null) OnCloseMy();
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Dapper;
@@ -10,44 +9,32 @@ namespace CRM_Winform.W_CNYW
     /// <summary>
     /// 付款结算: 往来单位未结算的进货入库单与付款单相互核销
     /// </summary>
-    public class FKJSDRR : Form
+    public partial class FKJSDRR : Form
     {
         public int DwID;
         public CloseMy OncloseMy;
-        public MyFlexCell myFlexCell1 = new MyFlexCell { Dock = DockStyle.Fill, Name = "myFlexCell1" };
-        public Button btnjs = new Button { Text = "结 算", Dock = DockStyle.Bottom, Name = "btnjs" };
 
         public FKJSDRR()
         {
-            Text = "付款结算";
-            Size = new Size(700, 420);
-            StartPosition = FormStartPosition.CenterParent;
-            Controls.Add(myFlexCell1);
-            Controls.Add(btnjs);
-            Load += (s, e) =>
-            {
-                myFlexCell1.Locked = true;
-                myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
-                myFlexCell1.MyShowCol = new FlexCol[]{
-                    new FlexCol{Name = "单据类型",Field = "lx"},
-                    new FlexCol{Name = "单据编号",Field = "bh",Keytype = KeyType.Main},
-                    new FlexCol{Name = "日期",Field = "rq"},
-                    new FlexCol{Name = "进货金额",Field = "jerk"},
-                    new FlexCol{Name = "付款金额",Field = "jefk"},
-                };
-                databin();
-                myFlexCell1.CountMy(new ColCount[] { new ColCount { Meth = Met.Count, Name = "bh" }, new ColCount { Meth = Met.Sum, Name = "jerk" }, new ColCount { Meth = Met.Sum, Name = "jefk" } }, true);
-            };
-            btnjs.Click += (s, e) =>
-            {
-                string msg = Settle();
-                if (msg != null) { MyMessageBox.Show(msg); return; }
-                if (OncloseMy != null) OncloseMy();
-                Close();
-            };
+            InitializeComponent();
         }
 
-        void databin()
+        private void FKJSDRR_Load(object sender, EventArgs e)
+        {
+            myFlexCell1.Locked = true;
+            myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
+            myFlexCell1.MyShowCol = new FlexCol[]{
+                new FlexCol{Name = "单据类型",Field = "lx"},
+                new FlexCol{Name = "单据编号",Field = "bh",Keytype = KeyType.Main},
+                new FlexCol{Name = "日期",Field = "rq"},
+                new FlexCol{Name = "进货金额",Field = "jerk"},
+                new FlexCol{Name = "付款金额",Field = "jefk"},
+            };
+            databin();
+            myFlexCell1.CountMy(new ColCount[] { new ColCount { Meth = Met.Count, Name = "bh" }, new ColCount { Meth = Met.Sum, Name = "jerk" }, new ColCount { Meth = Met.Sum, Name = "jefk" } }, true);
+        }
+
+        private void databin()
         {
             myFlexCell1.MySql = string.Format(@"
 select '入库单' as lx, BH as bh, RqE as rq, JeRk as jerk, 0 as jefk from RkdT where DwID = {0} and Rk = 1 and Js = 0
@@ -57,14 +44,22 @@ order by rq", DwID);
         }
 
         /// <summary>
-        /// 结算全部列出的单据: 进货额与付款额相等时才结算; 返回拒绝的原因, 成功时返回 null
+        /// 结算全部列出的单据: 进货额与付款额相等时才结算
         /// </summary>
-        public string Settle()
+        private void btnjs_Click(object sender, EventArgs e)
         {
             DataTable dt = myFlexCell1.MyDataTable;
-            if (dt == null || dt.Rows.Count == 0) return "没有需要结算的单据";
+            if (dt == null || dt.Rows.Count == 0)
+            {
+                MyMessageBox.Show("没有需要结算的单据");
+                return;
+            }
             decimal jerk = dt.AsEnumerable().Sum(a => a["jerk"].CDecimal()), jefk = dt.AsEnumerable().Sum(a => a["jefk"].CDecimal());
-            if (jerk != jefk) return string.Format("进货额 {0} 与付款额 {1} 不等, 不能结算", jerk, jefk);
+            if (jerk != jefk)
+            {
+                MyMessageBox.Show(string.Format("进货额 {0} 与付款额 {1} 不等, 不能结算", jerk, jefk));
+                return;
+            }
             using (IDbConnection conn = CommonPara.Conn)
             {
                 conn.Open();
@@ -83,7 +78,20 @@ order by rq", DwID);
                     tr.Commit();
                 }
             }
-            return null;
+            if (OncloseMy != null) OncloseMy();
+            this.Close();
+        }
+
+        /// <summary>
+        /// 查询单据: 入库单行打开该入库单
+        /// </summary>
+        private void 查询单据ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            myFlexCell1.GetSelectionExec(a =>
+            {
+                if (a["lx"].CString() == "入库单")
+                    new CRM_Winform.Common.RKD { dataID = a["bh"].CString() }.ShowDialog();
+            }, null);
         }
     }
 }
