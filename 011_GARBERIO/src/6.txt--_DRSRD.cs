@@ -147,7 +147,7 @@ Order by Srd.WlDw
         {
             myFlexCell1.GetSelectionExec((a) =>
             {
-                new SRDKD() { binid = 0, OnClose = () => { databin(); }, MyOnLoad = (fo) =>
+                new SRDKD() { binid = Expand.CInt(a["ed"]), OnClose = () => { databin(); }, MyOnLoad = (fo) =>
                 {
                     SRDKD form = fo as SRDKD;
                     IList<string> Al = new List<string>() { "button5", "cmbywbm", "cmbjbr", "button2", "button1", "txtsm", "checkBox1" };

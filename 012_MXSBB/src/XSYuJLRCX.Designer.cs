@@ -72,6 +72,7 @@ namespace M_XSBB
             this.myFlexCell1.AllowUserSort = true;
             this.myFlexCell1.AutoUpdate = true;
             this.myFlexCell1.CheckedImage = null;
+            this.myFlexCell1.ContextMenuStrip = this.contextMenuStrip1;
             this.myFlexCell1.DefaultFont = new System.Drawing.Font("宋体", 9F);
             this.myFlexCell1.DefaultRowHeight = ((short)(24));
             this.myFlexCell1.DisplayRowNumber = true;

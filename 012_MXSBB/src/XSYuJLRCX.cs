@@ -58,6 +58,7 @@ Order by VD_CkdB.Num, VD_CkdB.ED
             cmbdw.Wldw("客户");
            
             #region 出库单
+            myFlexCell1.AutoLoadMX = new ALoad(databin2);
             Expand.AttributeS(myFlexCell1);
             myFlexCell1.Locked = true;
             myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;

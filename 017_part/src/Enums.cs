@@ -28,8 +28,8 @@ public enum KeyType
     主键 = Main, Key = Main, Primary = Main, PrimaryKey = Main, Master = Main, Bill = Main, Must = Main, 必填 = Main,
     Such = Main, Number = Main, Always = Main, True = Main, Yes = Main, YesSel = Main, Won = Main, System = Main,
     GroupSum = Main, SpAll = Main, D = Main, 调用商品简码 = Main,
-    // 普通列的其他写法
-    None = Other, Text = Other,
+    // 这两个也标出取行的主键列 (SKRB、SRTJ_AMC 按它取所选行)
+    None = Main, Text = Main,
 }
 
 public enum Met

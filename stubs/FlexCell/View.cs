@@ -33,6 +33,9 @@ namespace FlexCell
             base.OnCreateControl();
             if (hbar.Parent != null) return;
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+            // Not a container: focus given to the grid stays on the grid instead of going back to the
+            // (hidden) editor, so every click and key after an edit reaches the grid.
+            SetStyle(ControlStyles.ContainerControl, false);
             Controls.Add(hbar);
             Controls.Add(vbar);
             hbar.Scroll += (s, e) => { leftCol = e.NewValue + 1; Invalidate(); OnScroll(new ScrollEventArgs(e.Type, e.OldValue, e.NewValue, ScrollOrientation.HorizontalScroll)); };

@@ -72,7 +72,6 @@ namespace CRM.Tests
         [InlineData("RENDAVANFYTJ_AMC", "dtKS", "dtJZ", "btnCX", "Mc", "运费", "Je", "80", "myFlexCell1")]
         [InlineData("RENDAVANFYTJ_AZY", "dtKS", "dtJZ", "btnCX", "Jsr", "张三", "JeFy", "80")]
         [InlineData("RENDAVANSRTJ_ABM", "dtKS", "dtJZ", "btnCX", "Dept", "销售部", "JeSr", "180")]
-        [InlineData("RENDAVANSRTJ_AMC", "dtKS", "dtJZ", "btnCX", "KmMc", "维修", "Je", "180")]
         [InlineData("RENDAVANSRTJ_AZY", "dtKS", "dtJZ", "btnCX", "Jsr", "张三", "JeSr", "60")]
         [InlineData("KFYWFKJXCTJ", "dtks", "dtjs", "button2", "cpbh", "P001", "nqm", "1")]
         [InlineData("ZCFXZCCX", null, null, "btncx", "名称", "资金总额", "金额", "5300")]
@@ -85,6 +84,40 @@ namespace CRM.Tests
                 if (f.Controls.Find("dtrq", true).Length == 1) f.Find<DateTimePicker>("dtrq").Value = To;
                 if (filter != null) f.Find<ComboBox>(filter).Text = filterText;
                 Assert.Equal(expected, Cell(Query(f, from, to, button, grid), key, value, col));
+            }
+        }
+
+        [Fact]
+        public void The_income_by_name_and_the_receipt_day_report_drill_down_to_the_selected_rows_notes()
+        {
+            // Key columns marked KeyType.Text (收入统计) and KeyType.None (收款日报) find the selected row.
+            using (Form f = Screen.Open("RENDAVANSRTJ_AMC"))
+            {
+                Assert.Equal("180", Cell(Query(f, "dtKS", "dtJZ", "btnCX", "myFlexCell1"), "KmMc", "维修", "Je"));
+                f.Find<MyFlexCell>("myFlexCell1").Cell(1, 1).SetFocus();
+                Assert.Equal(new[] { "SR001", "SR002" }, f.Find<MyFlexCell>("myFlexCell2").MyDataTable.AsEnumerable().Select(r => r["BH"].CString()).OrderBy(a => a));
+            }
+            using (Form f = Screen.Open("CWRBSKRB"))
+            {
+                Query(f, "dtks", "dtjs", "button2", "myFlexCell1");
+                f.Find<MyFlexCell>("myFlexCell1").Cell(1, 1).SetFocus();
+                Assert.Equal("700", Cell(f.Find<MyFlexCell>("myFlexCell2").MyDataTable, "Mc", "现金", "Je"));
+            }
+        }
+
+        [Fact]
+        public void The_receipt_check_lists_the_stores_receipts_and_shows_the_selected_ones_collections()
+        {
+            SQLHelp.ExecuteSql("insert into Skd (BH, YdBH, Lx, Rq, RqE, DwID, Bm, JeSk, WayPay, Cn) values ('SK003', 'SK001', '销售收款', '2026-12-06', '2026-12-06', 2, '总店', 300, '转账', 1)");
+            SQLHelp.ExecuteSql("insert into Skd (BH, Lx, Rq, DwID, Bm, JeSk, Cn) values ('SK004', '销售收款', '2026-12-06', 1, '分店', 10, 1)");
+            using (Form f = Screen.Open("CNYWSKDQR"))
+            {
+                DataTable t = Query(f, null, null, "btnCX", "myFlexCell1");
+                // The voided SK002 and the other store's SK004 are left out; the receivable is 900 sold less 1000 received.
+                Assert.Equal(new[] { "SK001", "SK003" }, t.AsEnumerable().Select(r => r["bh"].CString()));
+                Assert.Equal(("700", "-100", "现金"), (Cell(t, "bh", "SK001", "jesk"), Cell(t, "bh", "SK001", "ysk"), Cell(t, "bh", "SK001", "bankjc")));
+                f.Find<MyFlexCell>("myFlexCell1").Cell(1, 1).SetFocus();
+                Assert.Equal("300", Cell(f.Find<MyFlexCell>("myFlexCell2").MyDataTable, "BH", "SK003", "JeSk"));
             }
         }
 
@@ -116,7 +149,7 @@ namespace CRM.Tests
         }
 
         [Fact]
-        public void An_income_note_is_voided_once_and_a_settled_one_is_refused()
+        public void An_income_note_is_edited_voided_once_and_a_settled_one_is_refused()
         {
             SQLHelp.ExecuteSql("update Srd set Js = 1 where BH = 'SR002'");
             using (Form f = Screen.Open("GARBERIODRSRD"))
@@ -125,6 +158,19 @@ namespace CRM.Tests
                 DataTable t = Query(f, null, null, "btncx");
                 var grid = f.Find<MyFlexCell>("myFlexCell1");
                 var shown = new List<string>();
+                grid.Cell(1, 1).SetFocus();
+
+                // 修 改 opens the selected note; its remark is changed and saved.
+                string opened = null;
+                Dialogs.Inspect<CRM_Winform.Main.SRDKD>(() => f.Find<Button>("button2").PerformClick(), d =>
+                {
+                    opened = d.Find<ComboBox>("cmblx").Text + "/" + d.Find<TextBox>("txtje").Text;
+                    d.Find<TextBox>("txtsm").Text = "改";
+                    Dialogs.Answer(() => { d.Find<Button>("button1").PerformClick(); return 0; }, shown);
+                });
+                Assert.Equal("维修收入/120", opened);
+                Assert.Empty(shown);
+                Assert.Equal(("改", 1), (SQLHelp.GetOne("select Sm from Srd where BH = 'SR001'").CString(), SQLHelp.GetOne("select TP from Srd where BH = 'SR001'").CInt()));
                 grid.Cell(1, 1).SetFocus();
                 Dialogs.Answer(() => { f.Find<Button>("button4").PerformClick(); return 0; }, shown);
                 Assert.Empty(shown);

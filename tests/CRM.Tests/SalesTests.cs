@@ -113,7 +113,7 @@ namespace CRM.Tests
                 string[] viewed = null;
                 Dialogs.Inspect<CRM_Winform.Left_CX.JLCX.CKD2>(
                     () => ((ToolStripMenuItem)f.Find<MyFlexCell>("myFlexCell1").ContextMenuStrip.Items[0]).PerformClick(),
-                    v => viewed = v.myFlexCell1.MyDataTable.AsEnumerable().Select(r => (string)r["cpbh"]).ToArray());
+                    v => viewed = v.Find<MyFlexCell>("myFlexCell1").MyDataTable.AsEnumerable().Select(r => (string)r["cpbh"]).ToArray());
                 Assert.Equal(new[] { "P001", "P002" }, viewed);
                 // Filters: customer and branch.
                 f.Find<ComboBox>("cmbdw").Text = "华南贸易";
@@ -121,9 +121,24 @@ namespace CRM.Tests
             }
         }
 
+        [Fact]
+        public void Estimated_profit_by_note_shows_the_selected_notes_lines_and_opens_it()
+        {
+            using (Form f = Screen.Open("XSBBXSYuJLRCX"))
+            {
+                Assert.Equal("415", Row(f.Query(From, To, "myFlexCell1"), "bh", "CK001")["jelp"].CString());
+                var notes = f.Find<MyFlexCell>("myFlexCell1");
+                notes.Cell(1, 1).SetFocus();
+                Assert.Equal(new[] { "P001", "P002" }, f.Find<MyFlexCell>("myFlexCell2").MyDataTable.AsEnumerable().Select(r => r["cpbh"].CString()));
+                string[] viewed = null;
+                Dialogs.Inspect<CRM_Winform.Left_CX.JLCX.CKD2>(() => notes.ContextMenuStrip.Items[0].PerformClick(),
+                    v => viewed = v.Find<MyFlexCell>("myFlexCell1").MyDataTable.AsEnumerable().Select(r => (string)r["cpbh"]).ToArray());
+                Assert.Equal(new[] { "P001", "P002" }, viewed);
+            }
+        }
+
         [Theory]
         [InlineData("XSBBXSYJLRCX", "bh", "CK001", "jelm", "390")]
-        [InlineData("XSBBXSYuJLRCX", "bh", "CK001", "jelp", "415")]
         [InlineData("XSBBXSZHLRCX", "bh", "CK001", "jezr", "290")]
         [InlineData("XSBBXSLR_ASP", "cpbh", "P002", "jelr", "240")]
         [InlineData("XSBBXSLR_AXL", "xl", "系列1", "jecb", "600")]

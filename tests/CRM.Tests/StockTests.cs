@@ -45,6 +45,25 @@ namespace CRM.Tests
             typeof(FlexCell.Grid).GetMethod("CommitEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { row, col, text });
         }
 
+        static void Type(MyFlexCell g, int row, int col, string text)
+        {
+            // As the user does it: a click on the cell, then each key to the control that has the focus, then Enter.
+            const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var at = (System.Drawing.Rectangle)typeof(FlexCell.Grid).GetMethod("CellRect", any).Invoke(g, new object[] { row, col });
+            typeof(FlexCell.Grid).GetMethod("OnMouseDown", any).Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X + 2, at.Y + 2, 0) });
+            foreach (char c in text + "\r")
+            {
+                Application.DoEvents();
+                Control to = Focused(g.FindForm());
+                if (c == '\r') to.GetType().GetMethod("ProcessCmdKey", any).Invoke(to, new object[] { new Message(), Keys.Return });
+                else if (to is TextBox box) box.SelectedText = c.ToString();
+                else typeof(Control).GetMethod("OnKeyPress", any).Invoke(to, new object[] { new KeyPressEventArgs(c) });
+            }
+            Application.DoEvents();
+        }
+
+        static Control Focused(Control c) { return c.Focused ? c : c.Controls.Cast<Control>().Select(Focused).FirstOrDefault(x => x != null); }
+
         [Fact]
         public void Stock_is_checked_against_what_is_free_in_the_store()
         {
@@ -70,9 +89,12 @@ namespace CRM.Tests
                 Assert.Equal(new[] { "P001", "P002" }, t.AsEnumerable().Select(r => (string)r["CpBH"]).OrderBy(a => a));
                 var g = f.Find<MyFlexCell>("myFlexCell1");
                 int row = t.AsEnumerable().Select(r => (string)r["CpBH"]).ToList().IndexOf("P002") + 1;
-                Edit(g, row, 6, "8");
+                // One edit after another, each taken as the first.
+                Type(g, 3 - row, 6, "4");
+                Assert.Equal(4m, SQLHelp.GetOne("select N from Acc_CpFk where Bm = '分店一' and CpBH = 'P001'").CDecimal());
+                Type(g, row, 6, "8");
                 Assert.Equal(8m, SQLHelp.GetOne("select N from Acc_CpFk where Bm = '分店一' and CpBH = 'P002'").CDecimal());
-                Edit(g, row, 7, "55");
+                Type(g, row, 7, "55");
                 Assert.Equal(55m, SQLHelp.GetOne("select DjCb from Bas_CpBm where CpBH = 'P002'").CDecimal());
                 Assert.Equal("440", g.Cell(row, 8).Text);
                 var shown = new List<string>();

@@ -43,7 +43,7 @@ namespace CRM_Winform.Main
                 cmbywbm.Bincmbbm("Mc", "", "ID");
                 cmbjbr.Bincmbywy("Mc", "", "ID");
                 if (binid > 0)
-                    SQLHelp.QueryExecRow("select * from VD_Srd where ED = " + binid, a =>
+                    SQLHelp.QueryExecRow("select * from VD_Srd where ED = @ED", new { ED = binid }, a =>
                     {
                         cmblx.Text = a["Lx"].CString();
                         cmbwldw.Text = a["WlDw"].CString();

@@ -29,8 +29,22 @@ namespace CRM_Winform.Left_CX.CNGL
 
         private void databin()
         {
+            // The receipt notes of the user's stores (voided ones left out), with the customer's
+            // receivable total and the settlement the note is in.
             this.myFlexCell1.MySql = string.Format(@"
-
+exec sp_executesql N'Select Skd.Rq as rq, Skd.BH as bh, Skd.Lx as lx, Skd.WlDw as wldw, Skd.JeSk as jesk,
+       Dw.QcYs + (Select IsNull(Sum(JeXs), 0) From CkdT Where CkdT.DwID = Skd.DwID and CkdT.Ck = 1)
+         - (Select IsNull(Sum(JeSk), 0) From Skd as S Where S.DwID = Skd.DwID and S.Cn = 1 and S.Cancel = 0) as ysk,
+       Skd.RqE as rqm, Skd.BankJc as bankjc, Bank.Zh as bankzh, Skd.Sm as sm,
+       (Select Max(tID) From JsdB Where JsdB.DjBH = Skd.BH and JsdB.Lx = ''收款单'') as jsdid
+From VD_Skd as Skd
+Inner Join [dbo].[Func_RightFdTb](@P1) AS QxFd ON QxFd.Bm = IsNull(Skd.Bm, '''')
+Left Join Bas_JxDw as Dw On Dw.ID = Skd.DwID
+Left Join Bas_Bank as Bank On Bank.ID = Skd.BankID
+Where Skd.Kd = 1
+  and Skd.Cancel = 0
+Order by Skd.Rq, Skd.BH
+',N'@P1 int',{0}
 ", CommonPara.UserInfo.UserID);
         }
         /// <summary>
@@ -82,6 +96,7 @@ Order by DjBH
         }
         private void SKDQR_Load(object sender, EventArgs e)
         {
+            this.myFlexCell1.AutoLoadMX = databin2;
             this.myFlexCell1.AttributeS();
             this.myFlexCell1.Locked = true;
             this.myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
