@@ -773,7 +773,8 @@ BEGIN
 END
 GO
 -- Settled sales per department: profits by the three costs and converted, internal flows
--- (internal outgoing notes out, internal income in), returns, invoice tax, the department's and its
+-- (internal outgoing notes out, internal income in), account items bought (products with Km = 1 on
+-- purchase receipts), returns, the loss of confirmed price adjustment notes, the department's and its
 -- staff's expense and income notes, and the real profit after them.
 CREATE PROCEDURE Q_TjJsDept;1 @EmpID int, @RqC datetime, @RqD datetime, @Dept varchar(30) AS
 BEGIN
@@ -792,9 +793,11 @@ BEGIN
            SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jecp END) AS jecp,
            SUM(CASE WHEN Lx LIKE N'内部%' THEN jexs ELSE 0 END) AS jenc,
            (SELECT ISNULL(SUM(JeSr), 0) FROM Srd WHERE Srd.DepID = J.DepID AND Srd.Lx LIKE N'内部%' AND Srd.Rq >= @RqC AND Srd.Rq < DATEADD(day, 1, @RqD)) AS jenr,
-           0 AS jekm,
+           (SELECT ISNULL(SUM(B.Nr * B.DjRk), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH INNER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+            WHERE CpBm.Km = 1 AND T.Rk = 1 AND T.Cancel = 0 AND T.DepID = J.DepID AND T.RqE >= @RqC AND T.RqE < DATEADD(day, 1, @RqD)) AS jekm,
            SUM(CASE WHEN Lx LIKE N'%退%' THEN jexs - jecb ELSE 0 END) AS jeth,
-           SUM(CASE WHEN Fp = 1 THEN jejs * 0.06 ELSE 0 END) AS jetax,
+           (SELECT ISNULL(SUM(B.N * (B.DjOld - B.DjNew)), 0) FROM TjdB AS B INNER JOIN TjdT AS T ON T.BH = B.BH
+            WHERE T.Kd = 1 AND T.Cn = 1 AND T.DepID = J.DepID AND T.RqE >= @RqC AND T.RqE < DATEADD(day, 1, @RqD)) AS jetax,
            (SELECT ISNULL(SUM(JeFy), 0) FROM Fyd WHERE Fyd.DepID = J.DepID AND Fyd.EmpID IS NULL AND Fyd.Rq >= @RqC AND Fyd.Rq < DATEADD(day, 1, @RqD)) AS jefydept,
            (SELECT ISNULL(SUM(JeFy), 0) FROM Fyd WHERE Fyd.DepID = J.DepID AND Fyd.EmpID IS NOT NULL AND Fyd.Rq >= @RqC AND Fyd.Rq < DATEADD(day, 1, @RqD)) AS jefyemp,
            (SELECT ISNULL(SUM(JeSr), 0) FROM Srd WHERE Srd.DepID = J.DepID AND Srd.EmpID IS NULL AND ISNULL(Srd.Lx, '') NOT LIKE N'内部%' AND Srd.Rq >= @RqC AND Srd.Rq < DATEADD(day, 1, @RqD)) AS jesrdept,
@@ -806,7 +809,8 @@ BEGIN
   ORDER BY dept
 END
 GO
--- Settled sales per department and salesperson, with the salesperson's expense and income notes.
+-- Settled sales per department and salesperson, with the salesperson's account items bought, price
+-- adjustment loss, expense and income notes.
 CREATE PROCEDURE Q_TjJsEmp;1 @EmpID int, @RqC datetime, @RqD datetime, @Dept varchar(30), @Jsr varchar(10) AS
 BEGIN
   SELECT dept, jsr, jexs, jejs, jecp, jejs - jecp AS jelp, CASE WHEN jejs = 0 THEN 0 ELSE CAST((jejs - jecp) * 100 / jejs AS decimal(18,2)) END AS falp,
@@ -821,9 +825,11 @@ BEGIN
            SUM(CASE WHEN Lx LIKE N'内部%' THEN 0 ELSE jecp END) AS jecp,
            SUM(CASE WHEN Lx LIKE N'内部%' THEN jexs ELSE 0 END) AS jenc,
            (SELECT ISNULL(SUM(JeSr), 0) FROM Srd WHERE Srd.EmpID = J.EmpID AND Srd.Lx LIKE N'内部%' AND Srd.Rq >= @RqC AND Srd.Rq < DATEADD(day, 1, @RqD)) AS jenr,
-           0 AS jekm,
+           (SELECT ISNULL(SUM(B.Nr * B.DjRk), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH INNER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
+            WHERE CpBm.Km = 1 AND T.Rk = 1 AND T.Cancel = 0 AND T.EmpID = J.EmpID AND T.RqE >= @RqC AND T.RqE < DATEADD(day, 1, @RqD)) AS jekm,
            SUM(CASE WHEN Lx LIKE N'%退%' THEN jexs - jecb ELSE 0 END) AS jeth,
-           SUM(CASE WHEN Fp = 1 THEN jejs * 0.06 ELSE 0 END) AS jetax,
+           (SELECT ISNULL(SUM(B.N * (B.DjOld - B.DjNew)), 0) FROM TjdB AS B INNER JOIN TjdT AS T ON T.BH = B.BH
+            WHERE T.Kd = 1 AND T.Cn = 1 AND T.EmpID = J.EmpID AND T.RqE >= @RqC AND T.RqE < DATEADD(day, 1, @RqD)) AS jetax,
            (SELECT ISNULL(SUM(JeFy), 0) FROM Fyd WHERE Fyd.EmpID = J.EmpID AND Fyd.Rq >= @RqC AND Fyd.Rq < DATEADD(day, 1, @RqD)) AS jefy,
            (SELECT ISNULL(SUM(JeSr), 0) FROM Srd WHERE Srd.EmpID = J.EmpID AND ISNULL(Srd.Lx, '') NOT LIKE N'内部%' AND Srd.Rq >= @RqC AND Srd.Rq < DATEADD(day, 1, @RqD)) AS jesr
     FROM Func_TjJs(@EmpID, @RqC, @RqD) AS J
@@ -924,6 +930,11 @@ CREATE TABLE RkdT (
   Kd bit NOT NULL DEFAULT 1,
   Rk bit NOT NULL DEFAULT 0,
   Js bit NOT NULL DEFAULT 0,
+  RqJs datetime,
+  Kp bit NOT NULL DEFAULT 0,
+  Cancel bit NOT NULL DEFAULT 0,
+  Fp bit NOT NULL DEFAULT 0,
+  WayPay varchar(20),
   JeRk decimal(18,2) NOT NULL DEFAULT 0,
   JeJs decimal(18,2) NOT NULL DEFAULT 0,
   prn bit NOT NULL DEFAULT 0,
@@ -980,7 +991,7 @@ LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = F.EmpID
 GO
 CREATE VIEW VD_RkdT AS
 SELECT T.BH, T.Lx, T.DdBH, T.Rq, T.RqE, T.RqM, T.DwID, T.Bm, T.Kf, T.DepID, T.EmpID, T.Kd, T.Rk, T.Js, T.JeRk, T.JeJs, T.prn, T.Sm, T.TP,
-       Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr
+       T.RqJs, T.Kp, T.Cancel, T.Fp, T.WayPay, Dw.Jc AS WlDw, Dept.Mc AS Dept, Emp.Mc AS Jsr
 FROM RkdT AS T
 LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
 LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = T.DepID
@@ -1010,16 +1021,17 @@ BEGIN
   RETURN (SELECT COUNT(*) FROM Func_RightFdTb(@EmpID) WHERE Bm = @Bm)
 END
 GO
--- Suppliers with purchase, payment and payable totals. Mode 0: needs clearing (unsettled receipts and
+-- Suppliers with purchase, payment, payable and invoiced purchase totals (voided notes left out). Mode 0: needs clearing (unsettled receipts and
 -- payments both), 1: has payables, 2: has unsettled business, 3: all.
 CREATE PROCEDURE Q_WjDwJh;1 @EmpID int, @Mode int, @Dm varchar(30), @Lx varchar(20) AS
 BEGIN
-  SELECT ID, jc, lx, QcYf + jerk - jefk AS yfk, qcyf, jerk, jefk, 0 AS wjjhfp, hy, wjrk, wjfk
+  SELECT ID, jc, lx, QcYf + jerk - jefk AS yfk, qcyf, jerk, jefk, wjjhfp, hy, wjrk, wjfk
   FROM (
     SELECT Dw.ID, Dw.Jc AS jc, Dw.Lx AS lx, Dw.Hy AS hy, Dw.QcYf, CASE WHEN Dw.QcYf <> 0 THEN 1 ELSE 0 END AS qcyf,
-           (SELECT ISNULL(SUM(JeRk), 0) FROM RkdT WHERE RkdT.DwID = Dw.ID AND RkdT.Rk = 1) AS jerk,
+           (SELECT ISNULL(SUM(JeRk), 0) FROM RkdT WHERE RkdT.DwID = Dw.ID AND RkdT.Rk = 1 AND RkdT.Cancel = 0) AS jerk,
            (SELECT ISNULL(SUM(JeFk), 0) FROM Fkd WHERE Fkd.DwID = Dw.ID AND Fkd.Cn = 1 AND Fkd.Cancel = 0) AS jefk,
-           (SELECT COUNT(*) FROM RkdT WHERE RkdT.DwID = Dw.ID AND RkdT.Rk = 1 AND RkdT.Js = 0) AS wjrk,
+           (SELECT ISNULL(SUM(JeRk), 0) FROM RkdT WHERE RkdT.DwID = Dw.ID AND RkdT.Rk = 1 AND RkdT.Cancel = 0 AND RkdT.Kp = 1) AS wjjhfp,
+           (SELECT COUNT(*) FROM RkdT WHERE RkdT.DwID = Dw.ID AND RkdT.Rk = 1 AND RkdT.Cancel = 0 AND RkdT.Js = 0) AS wjrk,
            (SELECT COUNT(*) FROM Fkd WHERE Fkd.DwID = Dw.ID AND Fkd.Cn = 1 AND Fkd.Cancel = 0 AND Fkd.Js = 0) AS wjfk
     FROM Bas_JxDw AS Dw
     WHERE Dw.TF = 1 AND (Dw.Dm LIKE @Dm OR Dw.Jc LIKE @Dm) AND ISNULL(Dw.Lx, '') LIKE @Lx
@@ -1087,13 +1099,14 @@ BEGIN
 END
 GO
 -- Stock movements of a store's products in a period: opening, purchase, sales, internal, transfer,
--- lend and borrow, and closing, by quantity (amounts at cost).
+-- lend and borrow, warranty out and back, and closing, by quantity (amounts at cost). The price
+-- adjustment notes hold no store, so the adjusted amount (jetj) is 0.
 CREATE PROCEDURE Q_TjJxcFk;1 @EmpID int, @RqS datetime, @RqE datetime, @Kf varchar(30), @Dl varchar(30), @LbMc varchar(30),
   @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
 BEGIN
   SELECT cpbh, cpmc, mc, nqc, nqc * djcb AS jeqc, nr, jerk, nc, jeck, nnbr, nnbr * djcb AS jenbr, nnbc, nnbc * djcb AS jenbc,
-         ndr, ndc, njc, njr, 0 AS nbx, 0 AS nbb, nqc + nr + nnbr + ndr + njr - nc - nnbc - ndc - njc AS nqm,
-         (nqc + nr + nnbr + ndr + njr - nc - nnbc - ndc - njc) * djcb AS jeqm, 0 AS jetj
+         ndr, ndc, njc, njr, nbx, nbb, nqc + nr + nnbr + ndr + njr + nbb - nc - nnbc - ndc - njc - nbx AS nqm,
+         (nqc + nr + nnbr + ndr + njr + nbb - nc - nnbc - ndc - njc - nbx) * djcb AS jeqm, 0 AS jetj
   FROM (
     SELECT CpBm.CpBH AS cpbh, CpBm.Mc AS cpmc, Kf.Mc AS mc, CpBm.DjCb AS djcb,
       (SELECT ISNULL(SUM(B.Nr), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.RqE < @RqS)
@@ -1107,12 +1120,14 @@ BEGIN
       (SELECT ISNULL(SUM(B.Nc * B.DjCb), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'销售%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS jeck,
       (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'内部%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS nnbc,
       (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'调%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS ndc,
-      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'借出%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS njc
+      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'借出%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS njc,
+      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.Lx LIKE N'保修%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS nbx,
+      (SELECT ISNULL(SUM(B.Nr), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.Lx LIKE N'保修%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS nbb
     FROM VB_CpBm AS CpBm, Bas_Kf AS Kf
     WHERE CpBm.Km = 0 AND Kf.TF = 1 AND Kf.Mc LIKE @Kf AND ISNULL(CpBm.DlMc, '') LIKE @Dl AND ISNULL(CpBm.LbMc, '') LIKE @LbMc
       AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND CpBm.CpBH LIKE @CpBH
   ) AS X
-  WHERE nqc <> 0 OR nr <> 0 OR nc <> 0 OR nnbr <> 0 OR nnbc <> 0 OR ndr <> 0 OR ndc <> 0 OR njc <> 0 OR njr <> 0
+  WHERE nqc <> 0 OR nr <> 0 OR nc <> 0 OR nnbr <> 0 OR nnbc <> 0 OR ndr <> 0 OR ndc <> 0 OR njc <> 0 OR njr <> 0 OR nbx <> 0 OR nbb <> 0
   ORDER BY mc, cpbh
 END
 GO
@@ -1414,8 +1429,8 @@ GO
 CREATE PROCEDURE Q_RkdCx;1 @EmpID int, @BH varchar(20) AS
 BEGIN
   SELECT T.BH, T.Lx AS lx, T.Rq AS rq, T.RqE AS rqe, T.RqM AS Rqm, T.DdBH AS ddbh, T.Kf AS kf, T.WlDw AS wldw, Dw.Mc AS dwmc,
-         T.Jsr AS jsr, E.SysEmp AS sysemp, NULL AS waypay, T.JeRk AS jerk, T.Rk AS rk, T.Js AS js, NULL AS rqjs, 0 AS kp, 0 AS cancel,
-         0 AS fp, T.prn, T.Sm AS sm
+         T.Jsr AS jsr, E.SysEmp AS sysemp, T.WayPay AS waypay, T.JeRk AS jerk, T.Rk AS rk, T.Js AS js, T.RqJs AS rqjs, T.Kp AS kp,
+         T.Cancel AS cancel, T.Fp AS fp, T.prn, T.Sm AS sm
   FROM VD_RkdT AS T
   LEFT OUTER JOIN Bas_JxDw AS Dw ON Dw.ID = T.DwID
   LEFT OUTER JOIN (SELECT ID, Mc AS SysEmp FROM Bas_Emp) AS E ON E.ID = T.EmpID
@@ -1436,30 +1451,35 @@ GO
 CREATE PROCEDURE Q_CkdCx;1 @EmpID int, @BH varchar(20) AS
 BEGIN
   SELECT T.BH AS bh, T.Lx AS lx, T.Rq AS rq, T.RqE AS rqe, T.WlDw AS wldw, T.DwMc AS dwmc, T.DwID AS dwid, T.Kf AS kf, T.KfID AS kfid,
-         Fd.ID AS fdid, Fd.tel AS fdtel, Fd.addr AS fdaddr, NULL AS waypay, T.Jsr AS jsr, Kd.Mc AS sysemp, T.JeXs AS jexs, T.prn, T.Sm AS sm
+         Fd.ID AS fdid, Fd.tel AS fdtel, Fd.addr AS fdaddr, T.WayPay AS waypay, T.Jsr AS jsr, Kd.Mc AS sysemp, T.JeXs AS jexs, T.prn, T.Sm AS sm
   FROM VD_CkdT AS T
   LEFT OUTER JOIN Bas_Fd AS Fd ON Fd.Mc = T.Bm
   LEFT OUTER JOIN Bas_Emp AS Kd ON Kd.ID = T.EmpID
   WHERE T.BH = @BH
 END
 GO
--- Stock of the products in a store: on hand, borrowed in, lent out, transfers out waiting, sales waiting, free.
+-- Stock of the products in a store: on hand, borrowed in, sales, lend and transfer notes made and not yet out,
+-- what is left to sell, on order and at the repairer. Picking (nlk), pieces (ng) and the list prices have no notes
+-- or columns in this database: they are 0.
 CREATE PROCEDURE Q_KfFkKc;1 @EmpID int, @Kf varchar(30), @Dm varchar(30), @LbMc varchar(30), @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
 BEGIN
-  SELECT cpbh, cpmc, jidw, nkc + njr AS nt, nkc, njr, 0 AS nlk, nkc - nxs - njc - ndb AS nky, 0 AS nkd, ndb, nxs, 0 AS nd, njc, 0 AS nfx, 0 AS ng,
-         cplev, djcb AS djfd, djcb AS djpf, djcb AS djls, djcb AS djcf, djcb AS djcm, djcb, nkc * djcb AS jecb
+  SELECT cpbh, cpmc, jidw, nkc + njr AS nt, nkc, njr, 0 AS nlk, nkc AS nky, nkd, ndb, nkc - nkd - njc - ndb AS nxs, nd, njc, nfx, 0 AS ng,
+         cplev, 0 AS djfd, 0 AS djpf, 0 AS djls, 0 AS djcf, 0 AS djcm, djcb, nkc * djcb AS jecb
   FROM (
     SELECT CpBm.CpBH AS cpbh, CpBm.Mc AS cpmc, CpBm.JlDw AS jidw, NULL AS cplev, CpBm.DjCb AS djcb,
+      (SELECT ISNULL(SUM(B.Nd - B.Nr), 0) FROM JhDdB AS B INNER JOIN JhDdT AS T ON T.BH = B.BH
+        WHERE B.CpBH = CpBm.CpBH AND T.Kf LIKE @Kf AND T.Kd = 1 AND T.Rk = 0 AND T.Cancel = 0) AS nd,
+      (SELECT ISNULL(SUM(Nx), 0) FROM VA_CpFxdV WHERE VA_CpFxdV.CpBH = CpBm.CpBH) AS nfx,
       (SELECT ISNULL(SUM(N), 0) FROM VA_CpKc WHERE VA_CpKc.CpBH = CpBm.CpBH AND VA_CpKc.Bm LIKE @Kf) AS nkc,
       (SELECT ISNULL(SUM(N), 0) FROM Acc_CpJr WHERE Acc_CpJr.CpBH = CpBm.CpBH AND Acc_CpJr.Bm LIKE @Kf) AS njr,
-      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf LIKE @Kf AND T.Kd = 1 AND T.Ck = 0) AS nxs,
+      (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf LIKE @Kf AND T.Kd = 1 AND T.Ck = 0) AS nkd,
       (SELECT ISNULL(SUM(B.Nc - B.Nr), 0) FROM JcdB AS B INNER JOIN JcdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf LIKE @Kf AND T.Kd = 1 AND T.Ck = 0 AND T.Cancel = 0) AS njc,
       (SELECT ISNULL(SUM(B.Nd), 0) FROM DbdB AS B INNER JOIN DbdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.DcDw LIKE @Kf AND T.Kd = 1 AND T.Ck = 0 AND T.Cancel = 0) AS ndb
     FROM VB_CpBm AS CpBm
     WHERE CpBm.TF = 1 AND CpBm.Km = 0 AND (ISNULL(CpBm.DM, '') LIKE @Dm OR CpBm.Mc LIKE @Dm) AND ISNULL(CpBm.LbMc, '') LIKE @LbMc
       AND ISNULL(CpBm.Tm, '') LIKE @Tm AND ISNULL(CpBm.XL, '') LIKE @XL AND ISNULL(CpBm.Xh, '') LIKE @Xh AND CpBm.CpBH LIKE @CpBH
   ) AS X
-  WHERE nkc <> 0 OR njr <> 0 OR nxs <> 0 OR njc <> 0 OR ndb <> 0
+  WHERE nkc <> 0 OR njr <> 0 OR nkd <> 0 OR njc <> 0 OR ndb <> 0 OR nd <> 0 OR nfx <> 0
   ORDER BY cpbh
 END
 GO
@@ -1467,7 +1487,7 @@ GO
 CREATE PROCEDURE Q_TjCpJcCm;1 @EmpID int, @JcLx varchar(20), @Kf varchar(30), @WlDw varchar(50), @Jsr varchar(10), @LbMc varchar(30),
   @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
 BEGIN
-  SELECT T.BH AS bh, T.lx, T.rq, T.rqb AS rqe, T.wldw, B.cpbh, B.cpmc, B.jldw, B.nc - B.nr AS nc, (B.nc - B.nr) * B.djcb AS jecb, B.jexs, T.jsr
+  SELECT T.BH AS bh, T.lx, T.rqb AS rq, T.rq AS rqe, T.wldw, B.cpbh, B.cpmc, B.jldw, B.nc - B.nr AS nc, (B.nc - B.nr) * B.djcb AS jecb, B.jexs, T.jsr
   FROM VD_JcdT AS T
   INNER JOIN VD_JcdB AS B ON B.BH = T.BH
   LEFT OUTER JOIN VB_CpBm AS CpBm ON CpBm.CpBH = B.cpbh
@@ -1649,6 +1669,7 @@ CREATE TABLE TjdB (
   ED int IDENTITY(1,1) PRIMARY KEY,
   BH varchar(20) NOT NULL,
   CpBH varchar(20) NOT NULL,
+  N decimal(18,4) NOT NULL DEFAULT 0,
   DjOld decimal(18,4) NOT NULL DEFAULT 0,
   DjNew decimal(18,4) NOT NULL DEFAULT 0
 )
@@ -1810,7 +1831,7 @@ LEFT OUTER JOIN Bas_Dept AS Dept ON Dept.ID = T.DepID
 LEFT OUTER JOIN Bas_Emp AS Emp ON Emp.ID = T.EmpID
 GO
 CREATE VIEW VD_TjdB AS
-SELECT B.ED, B.BH, B.CpBH, CpBm.Mc AS CpMc, B.DjOld, B.DjNew
+SELECT B.ED, B.BH, B.CpBH, CpBm.Mc AS CpMc, B.N, B.DjOld, B.DjNew
 FROM TjdB AS B LEFT OUTER JOIN Bas_CpBm AS CpBm ON CpBm.CpBH = B.CpBH
 GO
 CREATE VIEW VD_JrdT AS

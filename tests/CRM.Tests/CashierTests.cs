@@ -73,7 +73,6 @@ namespace CRM.Tests
         [InlineData("RENDAVANFYTJ_AZY", "dtKS", "dtJZ", "btnCX", "Jsr", "张三", "JeFy", "80")]
         [InlineData("RENDAVANSRTJ_ABM", "dtKS", "dtJZ", "btnCX", "Dept", "销售部", "JeSr", "180")]
         [InlineData("RENDAVANSRTJ_AZY", "dtKS", "dtJZ", "btnCX", "Jsr", "张三", "JeSr", "60")]
-        [InlineData("KFYWFKJXCTJ", "dtks", "dtjs", "button2", "cpbh", "P001", "nqm", "1")]
         [InlineData("ZCFXZCCX", null, null, "btncx", "名称", "资金总额", "金额", "5300")]
         [InlineData("ZCFXZJZHCX", null, null, "button3", "Jc", "工行", "Je", "5000", null, "cmblx", "银行")]
         public void Each_cashier_screen_shows_its_rows_from_the_notes(string id, string from, string to, string button, string key, string value, string col, string expected,
@@ -124,17 +123,20 @@ namespace CRM.Tests
         [Fact]
         public void A_supplier_is_paid_then_settled_and_unequal_totals_are_refused()
         {
+            // The receipt is invoiced; a voided payment counts nowhere.
+            SQLHelp.ExecuteSql("update RkdT set Kp = 1 where BH = 'RK001'");
+            SQLHelp.ExecuteSql("insert into Fkd (BH, Lx, Rq, DwID, Bm, JeFk, Cn, Cancel) values ('FK002', '往来付款', '2026-12-04', 1, '总店', 100, 1, 1)");
             using (Form f = Screen.Open("CNYWJHFKJS"))
             {
                 f.Find<RadioButton>("radioButton3").Checked = true;
                 DataTable t = Query(f, null, null, "button3");
-                Assert.Equal(("1000", "400", "600"), (Cell(t, "jc", "供应商甲", "jerk"), Cell(t, "jc", "供应商甲", "jefk"), Cell(t, "jc", "供应商甲", "yfk")));
+                Assert.Equal(("1000", "400", "600", "1000"), (Cell(t, "jc", "供应商甲", "jerk"), Cell(t, "jc", "供应商甲", "jefk"), Cell(t, "jc", "供应商甲", "yfk"), Cell(t, "jc", "供应商甲", "wjjhfp")));
                 f.Find<MyFlexCell>("myFlexCell1").Cell(1, 2).SetFocus();
 
                 // Settling now: 1000 received against 400 paid is refused.
                 var shown = new List<string>();
                 Dialogs.Inspect<CRM_Winform.W_CNYW.FKJSDRR>(() => f.Find<Button>("button1").PerformClick(), d => Dialogs.Answer(() => { d.Find<Button>("btnjs").PerformClick(); return 0; }, shown));
-                Assert.StartsWith("进货额 1000", shown.Single());
+                Assert.Equal("进货额 1000 与付款额 400 不等, 不能结算", shown.Single());
 
                 // 付 款 the rest, then settle.
                 Dialogs.Inspect<CRM_Winform.W_CNYW.FKDFK>(() => f.Find<Button>("button2").PerformClick(), d => { d.txtje.Text = "600"; shown.Add(d.Save() ?? "saved"); });
@@ -142,8 +144,8 @@ namespace CRM.Tests
                 Assert.Equal(600m, SQLHelp.GetOne("select JeFk from Fkd where Lx = '往来付款' and JeFk = 600 and DwID = 1").CDecimal());
                 Dialogs.Inspect<CRM_Winform.W_CNYW.FKJSDRR>(() => f.Find<Button>("button1").PerformClick(), d => Dialogs.Answer(() => { d.Find<Button>("btnjs").PerformClick(); return 0; }, shown));
                 Assert.Equal("saved", shown.Last());
-                Assert.Equal(1, SQLHelp.Count("select * from RkdT where Js = 1 and JeJs = 1000"));
-                Assert.Equal(0, SQLHelp.Count("select * from Fkd where Js = 0"));
+                Assert.Equal(1, SQLHelp.Count("select * from RkdT where Js = 1 and JeJs = 1000 and RqJs is not null"));
+                Assert.Equal(0, SQLHelp.Count("select * from Fkd where Js = 0 and Cancel = 0"));
                 Assert.Equal(3, SQLHelp.Count("select * from JsdB"));
             }
         }
@@ -185,6 +187,8 @@ namespace CRM.Tests
         [Fact]
         public void The_daily_assets_drill_down_to_stock_funds_and_partners()
         {
+            // A voided receipt counts neither in the funds nor in the partner's balance.
+            SQLHelp.ExecuteSql("insert into Skd (BH, Lx, Rq, DwID, Bm, JeSk, BankID, Cn, Cancel) values ('SK005', '销售收款', '2026-12-05', 2, '总店', 50, 1, 1, 1)");
             using (Form f = Screen.Open("ZCFXZCCX"))
             {
                 f.Find<DateTimePicker>("dtrq").Value = To;
@@ -196,6 +200,21 @@ namespace CRM.Tests
                 Assert.Equal(new[] { "P001=1" }, stock);
                 Assert.Equal(new[] { "现金=700", "工行=4600" }, funds);
                 Assert.Equal(new[] { "供应商甲=-600", "华东电子=200" }, partners);
+            }
+        }
+
+        [Fact]
+        public void The_store_movements_count_warranty_goods_out_and_back()
+        {
+            SQLHelp.ExecuteSql("insert into CkdT (BH, Lx, RqE, DwID, Bm, Kf, Ck) values ('CK002', '保修出库', '2026-12-07', 2, '总店', '总店', 1)");
+            SQLHelp.ExecuteSql("insert into CkdB (BH, Num, CpBH, Nc) values ('CK002', 1, 'P001', 2)");
+            SQLHelp.ExecuteSql("insert into RkdT (BH, Lx, RqE, DwID, Bm, Kf, Rk) values ('RK002', '保修还回', '2026-12-09', 2, '总店', '总店', 1)");
+            SQLHelp.ExecuteSql("insert into RkdB (BH, Num, CpBH, Nr) values ('RK002', 1, 'P001', 1)");
+            using (Form f = Screen.Open("KFYWFKJXCTJ"))
+            {
+                DataTable t = Query(f, "dtks", "dtjs", "button2");
+                // 4 in, 3 sold, 2 out on warranty and 1 back: 0 at the end.
+                Assert.Equal(("2", "1", "0"), (Cell(t, "cpbh", "P001", "nbx"), Cell(t, "cpbh", "P001", "nbb"), Cell(t, "cpbh", "P001", "nqm")));
             }
         }
 

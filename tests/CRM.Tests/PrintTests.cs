@@ -19,9 +19,9 @@ namespace CRM.Tests
             {
                 "insert into Bas_JxDw (Jc, Mc, Lx, Addr, Tel) values ('华东电子', '华东电子有限公司', '客户', '南京路1号', '021-1')",
                 "insert into Bas_CpBm (CpBH, Mc, JlDw, DjCb) values ('P001', '显示器', '台', 300)",
-                "insert into CkdT (BH, Lx, RqE, Rq, DwID, Bm, Kf, EmpID, Ck, JeXs) values ('CK001', '销售出库', '2026-12-05', '2026-12-05', 1, '总店', '总店', 1, 1, 1000)",
+                "insert into CkdT (BH, Lx, RqE, Rq, DwID, Bm, Kf, EmpID, Ck, JeXs, WayPay) values ('CK001', '销售出库', '2026-12-05', '2026-12-05', 1, '总店', '总店', 1, 1, 1000, '现金')",
                 "insert into CkdB (BH, Num, CpBH, Nc, Nd, DjXs) values ('CK001', 1, 'P001', 2, 2, 500)",
-                "insert into RkdT (BH, Lx, Rq, RqE, DwID, Bm, Kf, EmpID, Rk, JeRk) values ('RK001', '调拨入库', '2026-12-02', '2026-12-02', 1, '总店', '总店', 1, 1, 1500)",
+                "insert into RkdT (BH, Lx, Rq, RqE, DwID, Bm, Kf, EmpID, Rk, JeRk, WayPay) values ('RK001', '调拨入库', '2026-12-02', '2026-12-02', 1, '总店', '总店', 1, 1, 1500, '转账')",
                 "insert into RkdB (BH, Num, CpBH, Nr, DjRk) values ('RK001', 1, 'P001', 5, 300)",
                 "insert into JhDdT (BH, Rq, DwID, Kf, EmpID, Sm) values ('DD001', '2026-12-01', 1, '总店', 1, '首批')",
                 "insert into JhDdB (BH, Num, CpBH, Nd, DjRk) values ('DD001', 1, 'P001', 5, 300)",
@@ -76,13 +76,13 @@ namespace CRM.Tests
         }
 
         [Theory]
-        [InlineData("销售出库单", "CK001", "wldw", "华东电子", "CpBH", "select prn from CkdT where BH = 'CK001'")]
-        [InlineData("入库单", "RK001", "dwmc", "华东电子有限公司", "CpBH", "select prn from RkdT where BH = 'RK001'")]
-        public void A_document_prints_its_fields_and_lines_and_is_marked_printed(string name, string bh, string field, string value, string lineCol, string printed)
+        [InlineData("销售出库单", "CK001", "wldw", "华东电子", "现金", "CpBH", "select prn from CkdT where BH = 'CK001'")]
+        [InlineData("入库单", "RK001", "dwmc", "华东电子有限公司", "转账", "CpBH", "select prn from RkdT where BH = 'RK001'")]
+        public void A_document_prints_its_fields_and_lines_and_is_marked_printed(string name, string bh, string field, string value, string waypay, string lineCol, string printed)
         {
             RepData data = RepAll.GetRep(name, bh);
             var (fields, rows) = Preview(() => PrintRep.Print(data));
-            Assert.Equal(value, fields[field]);
+            Assert.Equal((value, waypay), (fields[field], fields["waypay"]));
             Assert.Equal("测试公司" + (name == "入库单" ? "入库单" : "出库单"), fields["title"]);
             Assert.Equal("P001", rows.Rows[0][lineCol]);
             Assert.True(SQLHelp.GetOne(printed).CBool());

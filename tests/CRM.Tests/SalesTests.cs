@@ -167,6 +167,27 @@ namespace CRM.Tests
         }
 
         [Fact]
+        public void Settled_profits_take_the_price_adjustment_loss_and_the_account_items_bought()
+        {
+            // A confirmed price adjustment of 2 at 500 → 480, and a freight item bought for 25, by 张三 of 销售部.
+            SQLHelp.ExecuteSql("insert into TjdT (BH, Rq, RqE, DepID, EmpID, Cn) values ('TJ001', '2026-12-06', '2026-12-06', 2, 2, 1)");
+            SQLHelp.ExecuteSql("insert into TjdB (BH, CpBH, N, DjOld, DjNew) values ('TJ001', 'P001', 2, 500, 480)");
+            SQLHelp.ExecuteSql("insert into Bas_CpBm (CpBH, Mc, Km) values ('F001', '运费', 1)");
+            SQLHelp.ExecuteSql("insert into RkdT (BH, Lx, RqE, DwID, Bm, Kf, DepID, EmpID, Rk, JeRk) values ('RK001', '进货入库', '2026-12-07', 1, '总店', '总店', 2, 2, 1, 25)");
+            SQLHelp.ExecuteSql("insert into RkdB (BH, Num, CpBH, Nr, DjRk) values ('RK001', 1, 'F001', 1, 25)");
+            using (Form f = Screen.Open("XSBBBMLRCX"))
+            {
+                DataRow r = Row(f.Query(From, To), "dept", "销售部");
+                Assert.Equal(("40", "25", "205"), (r["jetax"].CString(), r["jekm"].CString(), r["jela"].CString()));
+            }
+            using (Form f = Screen.Open("XSBBZYLRCX"))
+            {
+                DataRow r = Row(f.Query(From, To), "jsr", "张三");
+                Assert.Equal(("40", "25"), (r["jetax"].CString(), r["jekm"].CString()));
+            }
+        }
+
+        [Fact]
         public void Settled_figures_count_only_settlements_confirmed_in_the_range()
         {
             SQLHelp.ExecuteSql("update JsdT set Ok = 0");

@@ -132,12 +132,15 @@ namespace CRM.Tests
         [Fact]
         public void The_note_viewers_and_stock_queries_show_their_rows()
         {
+            SQLHelp.ExecuteSql("update RkdT set WayPay = '转账', Kp = 1, RqJs = '2026-12-09' where BH = 'RK001'");
             using (var f = new CRM_Winform.Common.RKD { dataID = "RK001" })
             {
                 f.Show();
                 Application.DoEvents();
                 Assert.Equal("P001", Rows(f, "myFlexCell1").Rows[0]["CpBH"]);
                 Assert.Equal("DD001", f.Find<TextBox>("txtddbh").Text);
+                // The head's pay way, invoice flag and settlement date come from the note.
+                Assert.Equal(("转账", true, false, "2026-12-09"), (f.Find<TextBox>("waypay").Text, f.Find<CheckBox>("kp").Checked, f.Find<CheckBox>("cancel").Checked, f.Find<TextBox>("rqjs").Text));
                 string[] order = null;
                 Dialogs.Inspect<CRM_Winform.Common.JHD>(() => f.Find<Button>("button4").PerformClick(), d => order = d.myFlexCell1.MyDataTable.AsEnumerable().Select(r => r["CpBH"] + "x" + r["Nd"].CString()).ToArray());
                 Assert.Equal(new[] { "P001x5" }, order);
@@ -147,6 +150,8 @@ namespace CRM.Tests
                 f.Find<Button>("cx").PerformClick();
                 DataRow r = Rows(f, "myFlexCell1").Rows.Cast<DataRow>().Single();
                 Assert.Equal(("P001", "2", "600"), (r["cpbh"].CString(), r["nc"].CString(), r["jecb"].CString()));
+                // 借出日期 is the lend date, 预计还回期 the date it is due back.
+                Assert.Equal(("2026-12-03", "2026-12-20"), (r["rqe"].CString(), r["rq"].CString()));
                 // 查询单据 opens the row's lend-out note.
                 var g = f.Find<MyFlexCell>("myFlexCell1");
                 g.Cell(1, 1).SetFocus();
@@ -154,12 +159,18 @@ namespace CRM.Tests
                 Dialogs.Inspect<CRM_Winform.Common.CX.JCD_CX>(() => g.ContextMenuStrip.Items["查询单据ToolStripMenuItem"].PerformClick(), d => lent = d.Find<TextBox>("txtbh").Text + "/" + Rows(d, "myFlexCell1").Rows[0]["nc"].CString());
                 Assert.Equal("JC001/2", lent);
             }
+            // One sold and not yet out, one at the repairer; DD001 has 5 on order.
+            SQLHelp.ExecuteSql("insert into CkdT (BH, Lx, Kf, Kd, Ck) values ('CK010', '销售出库', '总店', 1, 0)");
+            SQLHelp.ExecuteSql("insert into CkdB (BH, CpBH, Nc) values ('CK010', 'P001', 1)");
+            SQLHelp.ExecuteSql("insert into FxdT (BH, Rq, DwID, Ck) values ('FX001', '2026-12-06', 1, 1)");
+            SQLHelp.ExecuteSql("insert into FxdB (BH, CpBH, N) values ('FX001', 'P001', 1)");
             using (Form f = Screen.Open("KFYWFKSPZHTJ"))
             {
                 f.Find<ComboBox>("cmbkf").Text = "总店";
                 f.Find<Button>("button3").PerformClick();
                 DataTable t = Rows(f, "myFlexCell1");
-                Assert.Equal("3", t.AsEnumerable().Single(r => (string)r["cpbh"] == "P001")["nky"].CString());
+                DataRow p1 = t.AsEnumerable().Single(r => (string)r["cpbh"] == "P001");
+                Assert.Equal("3/1/2/5/1/0", string.Join("/", new[] { "nky", "nkd", "nxs", "nd", "nfx", "djpf" }.Select(c => p1[c].CString())));
                 Assert.Equal("10", t.AsEnumerable().Single(r => (string)r["cpbh"] == "P002")["njr"].CString());
             }
             using (Form f = Screen.Open("KFYWHuaiJLSZCX"))

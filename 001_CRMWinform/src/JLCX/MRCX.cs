@@ -54,7 +54,7 @@ namespace CRM_Winform.JLCX
         {
             return string.Format(@"select cpbh, mc, n, n * djcb as je from (
 select CpBm.CpBH as cpbh, CpBm.Mc as mc, CpBm.DjCb as djcb,
-  isnull((select sum(B.Nr) from RkdB as B inner join RkdT as T on T.BH = B.BH where B.CpBH = CpBm.CpBH and T.Rk = 1 and T.RqE < '{0}'), 0)
+  isnull((select sum(B.Nr) from RkdB as B inner join RkdT as T on T.BH = B.BH where B.CpBH = CpBm.CpBH and T.Rk = 1 and T.Cancel = 0 and T.RqE < '{0}'), 0)
   - isnull((select sum(B.Nc) from CkdB as B inner join CkdT as T on T.BH = B.BH where B.CpBH = CpBm.CpBH and T.Ck = 1 and T.RqE < '{0}'), 0) as n
 from Bas_CpBm as CpBm where CpBm.Km = 0) as X where n <> 0 order by cpbh", end);
         }
@@ -73,9 +73,9 @@ from Bas_CpBm as CpBm where CpBm.Km = 0) as X where n <> 0 order by cpbh", end);
         protected override string Sql(string end)
         {
             return string.Format(@"select Bank.Jc as jc, Bank.Lx as lx, Bank.Je
-  + isnull((select sum(JeSk) from Skd where Skd.BankID = Bank.ID and Skd.Cn = 1 and Skd.Rq < '{0}'), 0)
+  + isnull((select sum(JeSk) from Skd where Skd.BankID = Bank.ID and Skd.Cn = 1 and Skd.Cancel = 0 and Skd.Rq < '{0}'), 0)
   + isnull((select sum(JeSr) from Srd where Srd.BankID = Bank.ID and Srd.Cn = 1 and Srd.Rq < '{0}'), 0)
-  - isnull((select sum(JeFk) from Fkd where Fkd.BankID = Bank.ID and Fkd.Cn = 1 and Fkd.Rq < '{0}'), 0) as je
+  - isnull((select sum(JeFk) from Fkd where Fkd.BankID = Bank.ID and Fkd.Cn = 1 and Fkd.Cancel = 0 and Fkd.Rq < '{0}'), 0) as je
 from Bas_Bank as Bank where Bank.TF = 1 order by Bank.ID", end);
         }
     }
@@ -95,10 +95,10 @@ from Bas_Bank as Bank where Bank.TF = 1 order by Bank.ID", end);
             return string.Format(@"select jc, ysk, yfk, ysk - yfk as je from (
 select Dw.Jc as jc, Dw.QcYs
   + isnull((select sum(JeXs) from CkdT where CkdT.DwID = Dw.ID and CkdT.Ck = 1 and CkdT.RqE < '{0}'), 0)
-  - isnull((select sum(JeSk) from Skd where Skd.DwID = Dw.ID and Skd.Cn = 1 and Skd.Rq < '{0}'), 0) as ysk,
+  - isnull((select sum(JeSk) from Skd where Skd.DwID = Dw.ID and Skd.Cn = 1 and Skd.Cancel = 0 and Skd.Rq < '{0}'), 0) as ysk,
   Dw.QcYf
-  + isnull((select sum(JeRk) from RkdT where RkdT.DwID = Dw.ID and RkdT.Rk = 1 and RkdT.RqE < '{0}'), 0)
-  - isnull((select sum(JeFk) from Fkd where Fkd.DwID = Dw.ID and Fkd.Cn = 1 and Fkd.Rq < '{0}'), 0) as yfk
+  + isnull((select sum(JeRk) from RkdT where RkdT.DwID = Dw.ID and RkdT.Rk = 1 and RkdT.Cancel = 0 and RkdT.RqE < '{0}'), 0)
+  - isnull((select sum(JeFk) from Fkd where Fkd.DwID = Dw.ID and Fkd.Cn = 1 and Fkd.Cancel = 0 and Fkd.Rq < '{0}'), 0) as yfk
 from Bas_JxDw as Dw where Dw.TF = 1) as X where ysk <> 0 or yfk <> 0 order by jc", end);
         }
     }

@@ -37,9 +37,9 @@ namespace CRM_Winform.W_CNYW
         private void databin()
         {
             myFlexCell1.MySql = string.Format(@"
-select '入库单' as lx, BH as bh, RqE as rq, JeRk as jerk, 0 as jefk from RkdT where DwID = {0} and Rk = 1 and Js = 0
+select '入库单' as lx, BH as bh, RqE as rq, JeRk as jerk, 0 as jefk from RkdT where DwID = {0} and Rk = 1 and Cancel = 0 and Js = 0
 union all
-select '付款单' as lx, BH as bh, Rq as rq, 0 as jerk, JeFk as jefk from Fkd where DwID = {0} and Cn = 1 and Js = 0
+select '付款单' as lx, BH as bh, Rq as rq, 0 as jerk, JeFk as jefk from Fkd where DwID = {0} and Cn = 1 and Cancel = 0 and Js = 0
 order by rq", DwID);
         }
 
@@ -73,7 +73,7 @@ order by rq", DwID);
                         bool rk = a["lx"].CString() == "入库单";
                         conn.Execute("insert into JsdB (tID, Lx, DjBH, rq, jerk, jesk) values (@tID, @Lx, @DjBH, @Rq, @Jerk, @Jesk)",
                             new { tID = tid, Lx = a["lx"].CString(), DjBH = a["bh"].CString(), Rq = DateTime.Today, Jerk = a["jerk"].CDecimal(), Jesk = a["jefk"].CDecimal() }, tr);
-                        conn.Execute(rk ? "update RkdT set Js = 1, JeJs = JeRk where BH = @BH" : "update Fkd set Js = 1, JeJs = JeFk where BH = @BH", new { BH = a["bh"].CString() }, tr);
+                        conn.Execute(rk ? "update RkdT set Js = 1, JeJs = JeRk, RqJs = @Rq where BH = @BH" : "update Fkd set Js = 1, JeJs = JeFk where BH = @BH", new { BH = a["bh"].CString(), Rq = DateTime.Today }, tr);
                     }
                     tr.Commit();
                 }
