@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace CRM_Winform
@@ -9,37 +8,25 @@ namespace CRM_Winform
     /// <summary>
     /// 登录
     /// </summary>
-    public class Login : Form
+    public partial class Login : Form
     {
-        public TextBox txtName = new TextBox { Location = new Point(90, 20), Width = 180, Name = "txtName" };
-        public TextBox txtPwd = new TextBox { Location = new Point(90, 55), Width = 180, Name = "txtPwd", PasswordChar = '*' };
-        public ComboBox cmbFd = new ComboBox { Location = new Point(90, 90), Width = 180, Name = "cmbFd", DropDownStyle = ComboBoxStyle.DropDownList };
-        private Button btnOk = new Button { Text = "登录", Location = new Point(90, 130), Name = "btnOk" };
-        private Button btnCancel = new Button { Text = "退出", Location = new Point(195, 130), DialogResult = DialogResult.Cancel };
-
         public Login()
         {
-            Text = CommonPara.UserInfo.company + " 登录";
-            ClientSize = new Size(300, 175);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            Controls.Add(new Label { Text = "用户名", Location = new Point(20, 23), AutoSize = true });
-            Controls.Add(new Label { Text = "密码", Location = new Point(20, 58), AutoSize = true });
-            Controls.Add(new Label { Text = "门店", Location = new Point(20, 93), AutoSize = true });
-            Controls.AddRange(new Control[] { txtName, txtPwd, cmbFd, btnOk, btnCancel });
-            AcceptButton = btnOk;
-            CancelButton = btnCancel;
-            btnOk.Click += (s, e) =>
-            {
-                string msg = Enter(txtName.Text.Trim(), txtPwd.Text, cmbFd.Text);
-                if (msg == null) DialogResult = DialogResult.OK;
-                else if (msg != "") MyMessageBox.Show(msg);
-            };
-            Load += (s, e) =>
-            {
-                cmbFd.DataSource = SQLHelp.Query("select Mc from Bas_Fd where TF = 1 order by ID").Tables[0];
-                cmbFd.DisplayMember = "Mc";
-            };
+            InitializeComponent();
+        }
+
+        private void Login_Load(object sender, EventArgs e)
+        {
+            this.Text = CommonPara.UserInfo.company + " 登录";
+            cmbFd.DataSource = SQLHelp.Query("select Mc from Bas_Fd where TF = 1 order by ID").Tables[0];
+            cmbFd.DisplayMember = "Mc";
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            string msg = Enter(txtName.Text.Trim(), txtPwd.Text, cmbFd.Text);
+            if (msg == null) this.DialogResult = DialogResult.OK;
+            else if (msg != "") MyMessageBox.Show(msg);
         }
 
         /// <summary>

@@ -63,12 +63,6 @@ namespace grproLib
             return p;
         }
 
-        /// <summary>The parameter values set so far, by name.</summary>
-        public Dictionary<string, string> Values
-        {
-            get { return parameters.ToDictionary(k => k.Key, k => k.Value.AsString); }
-        }
-
         /// <summary>Runs QuerySQL over the recordset's connection (an OLE DB string: its Provider part is dropped).</summary>
         public DataTable Rows()
         {

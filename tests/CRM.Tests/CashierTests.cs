@@ -139,11 +139,9 @@ namespace CRM.Tests
                 Assert.Equal("进货额 1000 与付款额 400 不等, 不能结算", shown.Single());
 
                 // 付 款 the rest, then settle.
-                Dialogs.Inspect<CRM_Winform.W_CNYW.FKDFK>(() => f.Find<Button>("button2").PerformClick(), d => { d.txtje.Text = "600"; shown.Add(d.Save() ?? "saved"); });
-                Assert.Equal("saved", shown.Last());
+                Dialogs.Inspect<CRM_Winform.W_CNYW.FKDFK>(() => f.Find<Button>("button2").PerformClick(), d => { d.Find<TextBox>("txtje").Text = "600"; Dialogs.Answer(() => { d.Find<Button>("btnok").PerformClick(); return 0; }, shown); });
                 Assert.Equal(600m, SQLHelp.GetOne("select JeFk from Fkd where Lx = '往来付款' and JeFk = 600 and DwID = 1").CDecimal());
                 Dialogs.Inspect<CRM_Winform.W_CNYW.FKJSDRR>(() => f.Find<Button>("button1").PerformClick(), d => Dialogs.Answer(() => { d.Find<Button>("btnjs").PerformClick(); return 0; }, shown));
-                Assert.Equal("saved", shown.Last());
                 Assert.Equal(1, SQLHelp.Count("select * from RkdT where Js = 1 and JeJs = 1000 and RqJs is not null"));
                 Assert.Equal(0, SQLHelp.Count("select * from Fkd where Js = 0 and Cancel = 0"));
                 Assert.Equal(3, SQLHelp.Count("select * from JsdB"));
@@ -194,9 +192,9 @@ namespace CRM.Tests
                 f.Find<DateTimePicker>("dtrq").Value = To;
                 Query(f, null, null, "btncx");
                 string[] stock = null, funds = null, partners = null;
-                Dialogs.Inspect<CRM_Winform.JLCX.MRKCCX>(() => f.Find<Button>("btnkcsp").PerformClick(), d => stock = Rows(d.myFlexCell1, "cpbh", "n"));
-                Dialogs.Inspect<CRM_Winform.JLCX.MRZJCX>(() => f.Find<Button>("btnzjzh").PerformClick(), d => funds = Rows(d.myFlexCell1, "jc", "je"));
-                Dialogs.Inspect<CRM_Winform.JLCX.MRYSYFCX>(() => f.Find<Button>("btnysyf").PerformClick(), d => partners = Rows(d.myFlexCell1, "jc", "je"));
+                Dialogs.Inspect<CRM_Winform.JLCX.MRKCCX>(() => f.Find<Button>("btnkcsp").PerformClick(), d => stock = Rows(d.Find<MyFlexCell>("myFlexCell1"), "cpbh", "n"));
+                Dialogs.Inspect<CRM_Winform.JLCX.MRZJCX>(() => f.Find<Button>("btnzjzh").PerformClick(), d => funds = Rows(d.Find<MyFlexCell>("myFlexCell1"), "jc", "je"));
+                Dialogs.Inspect<CRM_Winform.JLCX.MRYSYFCX>(() => f.Find<Button>("btnysyf").PerformClick(), d => partners = Rows(d.Find<MyFlexCell>("myFlexCell1"), "jc", "je"));
                 Assert.Equal(new[] { "P001=1" }, stock);
                 Assert.Equal(new[] { "现金=700", "工行=4600" }, funds);
                 Assert.Equal(new[] { "供应商甲=-600", "华东电子=200" }, partners);

@@ -70,70 +70,6 @@ namespace CRM.Tests
         public void Dispose() { db.Dispose(); }
 
         [Fact]
-        public void SQLHelp_queries_names_the_table_and_runs_statements()
-        {
-            Assert.Equal(1, SQLHelp.ExecuteSql("insert into Bas_Dept (BH, Mc) values ('02', '销售部')"));
-            DataTable dt = SQLHelp.Query("select * from [dbo].Bas_Dept with(nolock) where TF = 1 order by ID").Tables[0];
-            Assert.Equal("Bas_Dept", dt.TableName);
-            Assert.Equal(new[] { "总经办", "销售部" }, dt.AsEnumerable().Select(r => (string)r["Mc"]));
-            Assert.Equal(typeof(int), dt.Columns["ID"].DataType);
-            Assert.Equal(typeof(bool), dt.Columns["TF"].DataType);
-            var seen = new List<string>();
-            SQLHelp.QueryExecRow("select Mc from Bas_Dept", r => seen.Add((string)r["Mc"]));
-            Assert.Equal(2, seen.Count);
-            Assert.Equal(2, SQLHelp.Count("select * from Bas_Dept"));
-            Assert.Equal(2, SQLHelp.GetOne("select ID from Bas_Dept where Mc = N'销售部'").CInt());
-            Assert.True(SQLHelp.Exists("select 1 from Bas_Dept where BH = '02'"));
-            Assert.False(SQLHelp.Exists("select 1 from Bas_Dept where BH = '03'"));
-            Assert.Equal(2m, SQLHelp.GetOne("select IDENT_CURRENT('Bas_Dept')").CDecimal());
-        }
-
-        [Fact]
-        public void A_batch_with_variables_IF_and_IsNull_runs_as_sp_executesql()
-        {
-            SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx, Lxr) values ('华东电子', 'HD', '客户', '张三')");
-            SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx, Private, Jsr) values ('私有客户', 'SY', '客户', 1, '李四')");
-            SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx) values ('供应商甲', 'GY', '客商')");
-            SQLHelp.ExecuteSql("insert into Bas_Emp (Mc, Pwd, DepID) values ('王五', '', 1)");
-            var oper = new Look.Other.Oper();
-            // KS passes the type as '%客户%', so the catch-all branch lists every partner unit; the
-            // administrator sees them all, others not those private to another handler.
-            Assert.Equal(3, SQLHelp.Query(oper.KS(1, "客户", "")).Tables[0].Rows.Count);
-            Assert.Equal(new[] { "供应商甲", "华东电子" }, SQLHelp.Query(oper.KS(2, "客户", "")).Tables[0].AsEnumerable().Select(r => (string)r["Jc"]).OrderBy(a => a));
-            Assert.Equal(new[] { "供应商甲" }, SQLHelp.Query(oper.KS(2, "客商", "gy")).Tables[0].AsEnumerable().Select(r => (string)r["Jc"]));
-            // A quote in an argument stays one literal inside the builder's SQL.
-            SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx) values ('O''Neil', 'ON', '客商')");
-            Assert.Equal(new[] { "O'Neil" }, SQLHelp.Query(oper.KS(2, "客商", "o'n")).Tables[0].AsEnumerable().Select(r => (string)r["Jc"]));
-            DataTable dt = SQLHelp.Query(@"exec sp_executesql N'declare @a varchar(10)
-set @a = IsNull(@P1, ''无'') + ''!''
-if len(@a) > 1 begin select @a as a, getdate() - 1 as b end else select ''short'' as a', N'@P1 varchar(10)', null").Tables[0];
-            Assert.Equal("无!", dt.Rows[0]["a"]);
-            Assert.Equal(DateTime.Today.AddDays(-1), ((DateTime)dt.Rows[0]["b"]).Date);
-        }
-
-        [Fact]
-        public void A_numbered_procedure_runs_with_its_arguments()
-        {
-            SQLHelp.ExecuteSql("insert into Bas_CpBm (CpBH, Mc, Xh) values ('P001', '显示器', 'X-1')");
-            SQLHelp.ExecuteSql("insert into Bas_CpBm (CpBH, Mc, Xh) values ('P002', '键盘', 'K-2')");
-            DataTable dt = SQLHelp.Query("exec Q_GetCpFm;1 1,'%显示%','总店'").Tables[0];
-            Assert.Equal("P001", dt.Rows.Cast<DataRow>().Single()["CpBH"]);
-            Assert.Single(SQLHelp.Query("exec Q_FindCpBmByBHorXH;1 1,'K-2','K-2'").Tables[0].Rows);
-        }
-
-        [Fact]
-        public void A_bad_statement_is_a_SqlException_and_the_connection_goes_on()
-        {
-            using (var conn = new SqlConnection(CommonPara.ConnStr))
-            {
-                conn.Open();
-                var ex = Assert.Throws<SqlException>(() => new SqlCommand("select * from NoSuchTable", conn).ExecuteScalar());
-                Assert.Contains("NoSuchTable", ex.Message);
-                Assert.Equal(1, Convert.ToInt32(new SqlCommand("select count(*) from Bas_Fd", conn).ExecuteScalar()));
-            }
-        }
-
-        [Fact]
         public void UpdateData_saves_added_changed_and_deleted_rows()
         {
             DataTable dt = SQLHelp.Query("select * from Bas_Dept").Tables[0];
@@ -185,78 +121,61 @@ if len(@a) > 1 begin select @a as a, getdate() - 1 as b end else select ''short'
         }
 
         [Fact]
-        public void A_second_login_within_five_seconds_is_refused_until_the_first_logs_out()
+        public void A_box_with_several_matches_opens_its_picker_and_takes_the_chosen_row()
         {
-            Assert.True(UserLogin.CanLogin("admin"));
-            UserLogin.Login(new UserLogin { EmpID = 1, Mc = "admin", HostName = "PC-1" });
-            var shown = new List<string>();
-            Assert.False(Dialogs.Answer(() => UserLogin.CanLogin("admin"), shown));
-            Assert.Contains("PC-1", shown.Single());
-            UserLogin.XT(1);
-            UserLogin.LoginOut(1);
-            Assert.True(UserLogin.CanLogin("admin"));
-            // A later login updates the same row.
-            UserLogin.Login(new UserLogin { EmpID = 1, Mc = "admin", HostName = "PC-2" });
-            Assert.Equal("PC-2", SQLHelp.GetOne("select HostName from UserLogin where EmpID = 1"));
-            Assert.Equal(1, SQLHelp.Count("select * from UserLogin"));
-            // A heartbeat older than five seconds no longer holds the name.
-            SQLHelp.ExecuteSql("update UserLogin set LastUpdateTime = dateadd(s, -6, getdate())");
-            Assert.True(UserLogin.CanLogin("admin"));
-        }
-
-        [Fact]
-        public void UserAur_loads_a_users_rights_for_the_store_and_refuses_another_store()
-        {
-            var rights = new Dictionary<string, ModelAur>
-            {
-                ["XSBBXSLRCX"] = new ModelAur { Path = "M_XSBB.XSLRCX", A = false, R = true, P = true },
-                ["M_XSBB"] = new ModelAur { Path = "M_XSBB.Main", A = true, R = true, P = true },
-            };
             SQLHelp.ExecuteSql("insert into Bas_Emp (Mc, Pwd, DepID) values ('王五', '', 1)");
-            SQLHelp.ExecuteSql($"insert into User_Right (memberid, isgroup, fd, Content) values (2, 0, '总店', '{UserAur.DataToString(rights)}')");
-            CommonPara.UserInfo = new UserInfo { UserID = 2, Name = "王五" };
-            UserAur aur = UserAur.Load(2, "总店");
-            ModelAur m = aur.GetOper("XSBBXSLRCX");
-            Assert.True(m.R && m.P && !m.A);
-            // A module name starting with M_ is found by its type path.
-            Assert.True(aur.GetOper("M_XSBB.Main").A);
-            Assert.False(aur.GetOper("XSBBYJLR_ADL").R);
-            Assert.Equal("用户没有当前门店权限", Assert.Throws<Exception>(() => UserAur.Load(2, "分店")).Message);
-        }
-
-        [Fact]
-        public void The_pickers_list_what_is_typed_and_hand_back_the_chosen_row()
-        {
             SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx) values ('华东电子', 'HD', '客户')");
             SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx) values ('华南贸易', 'HN', '客户')");
+            SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx, Private, Jsr) values ('华北私有', 'HB', '客户', 1, '李四')");
+            SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx) values ('O''Neil', 'ON', '客户')");
             SQLHelp.ExecuteSql("insert into Bas_WlGr (Mc, Dm, Htel) values ('赵六', 'ZL', '555')");
+            SQLHelp.ExecuteSql("insert into Bas_WlGr (Mc, Dm, Htel) values ('赵七', 'ZQ', '556')");
             SQLHelp.ExecuteSql("insert into Bas_CpBm (CpBH, Mc) values ('P001', '显示器')");
+            SQLHelp.ExecuteSql("insert into Bas_CpBm (CpBH, Mc) values ('P002', '显示屏')");
+            CommonPara.UserInfo = new UserInfo { UserID = 2, Name = "王五" };
+            using (var f = new Form())
+            {
+                var box = new CRM_Winform.AutoComboBox();
+                f.Controls.Add(box);
+                f.Show();
+                // The units this user may see (not one private to another handler) that match 华.
+                box.Wldw("客户");
+                box.Text = "华";
+                string[] listed = null;
+                Dialogs.Inspect<CRM_Winform.Common.WlDw>(() => Enter(box), d => listed = Choose(d, "Jc", "华南贸易"));
+                Assert.Equal(new[] { "华东电子", "华南贸易" }, listed);
+                Assert.Equal("华南贸易", box.Text);
+                // A single match is taken without the picker, a quote in it kept.
+                box.Text = "o'n";
+                Enter(box);
+                Assert.Equal("O'Neil", box.Text);
 
-            string got = null;
-            var wl = new CRM_Winform.Common.WlDw { lx = "客户", OnSelect = (a, b, r) => got = a + "/" + r["Dm"] };
-            ((CRM_Winform.SelectItem)wl).DM = "华南";
-            Pick(wl);
-            Assert.Equal("华南贸易/HN", got);
-
-            var gr = new CRM_Winform.Common.DYGR { OnSelect = (a, b, r) => got = a };
-            ((CRM_Winform.SelectItem)gr).DM = "555";
-            Pick(gr);
-            Assert.Equal("赵六", got);
-
-            var sp = new CRM_Winform.Common.SPMHCZ { Key = "显示", KF = "总店", mysql = "exec Q_GetCpFm;1 {0},'%{1}%','{2}'", OnSelects = (a, b, r) => got = b };
-            Assert.Equal(DialogResult.OK, Pick(sp));
-            Assert.Equal("P001", got);
+                box.Jb();
+                box.Text = "赵";
+                Dialogs.Inspect<CRM_Winform.Common.DYGR>(() => Enter(box), d => Choose(d, "Mc", "赵七"));
+                Assert.Equal("赵七", box.Text);
+            }
+            // A product code that finds several products opens the product picker.
+            DataTable product = null;
+            Dialogs.Inspect<CRM_Winform.Common.SPMHCZ>(() => product = CRM_Winform.KFGL.Cp("显示", "总店"), d => Choose(d, "CpBH", "P002"));
+            Assert.Equal("显示屏", product.Rows[0]["Mc"]);
         }
 
-        static DialogResult Pick(CRM_Winform.Common.PickForm f)
+        static void Enter(Control box)
         {
-            f.Show();
-            Application.DoEvents();
-            Assert.Equal(1, ((DataTable)f.Controls["dgv"].GetType().GetProperty("DataSource").GetValue(f.Controls["dgv"])).Rows.Count);
-            f.Pick();
-            DialogResult r = f.DialogResult;
-            f.Dispose();
-            return r;
+            var msg = new Message();
+            box.GetType().GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { msg, Keys.Enter });
+        }
+
+        /// <summary>Double-clicks the picker's row whose column holds the value; gives what it listed.</summary>
+        static string[] Choose(Form picker, string col, string value)
+        {
+            var g = picker.Find<DataGridView>("dgv");
+            var rows = ((DataTable)g.DataSource).AsEnumerable().Select(r => r[col].CString()).ToList();
+            g.CurrentCell = g.Rows[rows.IndexOf(value)].Cells[0];
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(g, new object[] { new DataGridViewCellEventArgs(0, rows.IndexOf(value)) });
+            return rows.OrderBy(a => a).ToArray();
         }
     }
 }

@@ -122,7 +122,7 @@ namespace CRM.Tests
             using (Form f = Screen.Open("QCJZJSQCYW"))
             {
                 Assert.True(f.Find<Button>("button1").Enabled);
-                Dialogs.Inspect<CRM_Winform.CQ.Sub.JSCQ>(() => f.Find<Button>("button1").PerformClick(), d => d.btnok.PerformClick());
+                Dialogs.Inspect<CRM_Winform.CQ.Sub.JSCQ>(() => f.Find<Button>("button1").PerformClick(), d => d.Find<Button>("btnok").PerformClick());
             }
             Assert.True(SQLHelp.GetOne("select qcacc from Sys").CBool());
             using (Form f = Screen.Open("QCJZJSQCYW"))
@@ -142,7 +142,7 @@ namespace CRM.Tests
                 // The head's pay way, invoice flag and settlement date come from the note.
                 Assert.Equal(("转账", true, false, "2026-12-09"), (f.Find<TextBox>("waypay").Text, f.Find<CheckBox>("kp").Checked, f.Find<CheckBox>("cancel").Checked, f.Find<TextBox>("rqjs").Text));
                 string[] order = null;
-                Dialogs.Inspect<CRM_Winform.Common.JHD>(() => f.Find<Button>("button4").PerformClick(), d => order = d.myFlexCell1.MyDataTable.AsEnumerable().Select(r => r["CpBH"] + "x" + r["Nd"].CString()).ToArray());
+                Dialogs.Inspect<CRM_Winform.Common.JHD>(() => f.Find<Button>("button4").PerformClick(), d => order = Rows(d, "myFlexCell1").AsEnumerable().Select(r => r["CpBH"] + "x" + r["Nd"].CString()).ToArray());
                 Assert.Equal(new[] { "P001x5" }, order);
             }
             using (Form f = Screen.Open("DJCXJCSPCX"))
@@ -225,9 +225,11 @@ namespace CRM.Tests
             var zj = new CRM_Winform.JRYW.ZJHKD { Dw = "供应商甲" };
             zj.Show();
             Application.DoEvents();
-            Assert.Equal("请勾选要转进货的商品", zj.Convert());
-            Edit(zj.myFlexCell1, 1, 1, "1");
-            Assert.Null(zj.Convert());
+            var shown2 = new List<string>();
+            Dialogs.Answer(() => { zj.Find<Button>("btnok").PerformClick(); return 0; }, shown2);
+            Assert.Equal("请勾选要转进货的商品", shown2.Single());
+            Edit(zj.Find<MyFlexCell>("myFlexCell1"), 1, 1, "1");
+            zj.Find<Button>("btnok").PerformClick();
             zj.Dispose();
             Assert.Equal(500m, SQLHelp.GetOne("select JeRk from RkdT where Lx = '借入转进货'").CDecimal());
             Assert.Equal(0, SQLHelp.Count("select * from Acc_CpJr"));

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace CRM_Winform.Common
@@ -5,30 +6,29 @@ namespace CRM_Winform.Common
     /// <summary>
     /// 商品类别选择: 大类下的类别, 双击类别选中
     /// </summary>
-    public class SPLB : Form
+    public partial class SPLB : Form
     {
         public delegate void Selects(string text);
         public Selects OnSelect;
-        public TreeView tv = new TreeView { Dock = DockStyle.Fill, Name = "tv" };
 
         public SPLB()
         {
-            Text = "商品类别";
-            Size = new System.Drawing.Size(320, 460);
-            StartPosition = FormStartPosition.CenterParent;
-            Controls.Add(tv);
-            Load += (s, e) => tv.AddTree();
-            tv.NodeMouseDoubleClick += (s, e) => Pick(e.Node);
+            InitializeComponent();
+        }
+
+        private void SPLB_Load(object sender, EventArgs e)
+        {
+            tv.AddTree();
         }
 
         /// <summary>
         /// 选中类别 (第三层的节点)
         /// </summary>
-        public void Pick(TreeNode node)
+        private void tv_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            if (node == null || node.Level < 2) return;
-            if (OnSelect != null) OnSelect(node.Text);
-            DialogResult = DialogResult.OK;
+            if (e.Node == null || e.Node.Level < 2) return;
+            if (OnSelect != null) OnSelect(e.Node.Text);
+            this.DialogResult = DialogResult.OK;
         }
     }
 }

@@ -1,11 +1,13 @@
+using System;
 using System.Data;
+using System.Windows.Forms;
 
 namespace CRM_Winform.Common
 {
     /// <summary>
     /// 商品模糊查找
     /// </summary>
-    public class SPMHCZ : PickForm
+    public partial class SPMHCZ : Form
     {
         /// <summary>
         /// 库房
@@ -24,19 +26,53 @@ namespace CRM_Winform.Common
 
         public SPMHCZ()
         {
-            Text = "商品模糊查找";
+            InitializeComponent();
         }
 
-        protected override DataTable GetData(string key)
+        private void SPMHCZ_Load(object sender, EventArgs e)
         {
+            Bind();
+        }
+
+        private void txtKey_TextChanged(object sender, EventArgs e)
+        {
+            Bind();
+        }
+
+        private void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0) Pick();
+        }
+
+        private void dgv_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter) return;
+            e.Handled = true;
+            Pick();
+        }
+
+        /// <summary>
+        /// 按查找文字取数据
+        /// </summary>
+        private void Bind()
+        {
+            string key = txtKey.Text.Trim();
             string sql = mysql ?? (KC ? "Q_GetCpFm" : "Q_GetCpFmJH");
-            if (!sql.Contains("{")) sql = "exec " + sql + ";1 {0},'%{1}%','{2}'";
-            return SQLHelp.Query(string.Format(sql, CommonPara.UserInfo.UserID, key.Replace("'", "''"), (KC ? KF : "%").Replace("'", "''"))).Tables[0];
+            if (!sql.Contains("{"))
+                dgv.DataSource = SQLHelp.Query("exec " + sql + ";1 @EmpID, @Key, @Kf", new { EmpID = CommonPara.UserInfo.UserID, Key = "%" + key + "%", Kf = KC ? KF : "%" }).Tables[0];
+            else
+                dgv.DataSource = SQLHelp.Query(string.Format(sql, CommonPara.UserInfo.UserID, key.Replace("'", "''"), (KC ? KF : "%").Replace("'", "''"))).Tables[0];
         }
 
-        protected override void OnPicked(DataRow row)
+        /// <summary>
+        /// 选中当前行, 以 OK 关闭
+        /// </summary>
+        private void Pick()
         {
+            if (dgv.CurrentRow == null) return;
+            DataRow row = ((DataRowView)dgv.CurrentRow.DataBoundItem).Row;
             if (OnSelects != null) OnSelects(row["mc"].CString(), row["cpbh"].CString(), row);
+            this.DialogResult = DialogResult.OK;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Dapper;
@@ -11,57 +10,49 @@ namespace CRM_Winform.JRYW
     /// <summary>
     /// 转进货: 把从客商借入、尚未还出的商品转为进货入库
     /// </summary>
-    public class ZJHKD : Form
+    public partial class ZJHKD : Form
     {
         /// <summary>
         /// 客商 (往来单位简称)
         /// </summary>
         public string Dw;
         public CloseMy OnCloseMy;
-        public MyFlexCell myFlexCell1 = new MyFlexCell { Dock = DockStyle.Fill, Name = "myFlexCell1" };
-        public Button btnok = new Button { Text = "转进货", Dock = DockStyle.Bottom, Name = "btnok" };
 
         public ZJHKD()
         {
-            Text = "借入转进货";
-            Size = new Size(720, 420);
-            StartPosition = FormStartPosition.CenterParent;
-            Controls.Add(myFlexCell1);
-            Controls.Add(btnok);
-            Load += (s, e) =>
-            {
-                Text = "借入转进货 - " + Dw;
-                myFlexCell1.MyCke = true;
-                myFlexCell1.AutoUpdate = false;
-                myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
-                myFlexCell1.MyShowCol = new FlexCol[]{
-                    new FlexCol{Name = "商品编码",Field = "CpBH",Lock = true},
-                    new FlexCol{Name = "商品名称",Field = "CpMc",Width = 160,Lock = true},
-                    new FlexCol{Name = "库房",Field = "Bm",Lock = true},
-                    new FlexCol{Name = "数量",Field = "N",Lock = true},
-                    new FlexCol{Name = "标识",Field = "ED",Keytype = KeyType.Main,Visiable = false},
-                };
-                DataTable dt = SQLHelp.Query("select VA_WbKc.*, CAST(0 as bit) as ccc from VA_WbKc where WlDw = @Dw order by CpBH", new { Dw = Dw ?? "" }).Tables[0];
-                dt.Columns["ccc"].ReadOnly = false;
-                myFlexCell1.BinData(dt);
+            InitializeComponent();
+        }
+
+        private void ZJHKD_Load(object sender, EventArgs e)
+        {
+            this.Text = "借入转进货 - " + Dw;
+            myFlexCell1.MyCke = true;
+            myFlexCell1.AutoUpdate = false;
+            myFlexCell1.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
+            myFlexCell1.MyShowCol = new FlexCol[]{
+                new FlexCol{Name = "商品编码",Field = "CpBH",Lock = true},
+                new FlexCol{Name = "商品名称",Field = "CpMc",Width = 160,Lock = true},
+                new FlexCol{Name = "库房",Field = "Bm",Lock = true},
+                new FlexCol{Name = "数量",Field = "N",Lock = true},
+                new FlexCol{Name = "标识",Field = "ED",Keytype = KeyType.Main,Visiable = false},
             };
-            btnok.Click += (s, e) =>
-            {
-                string msg = Convert();
-                if (msg != null) { MyMessageBox.Show(msg); return; }
-                if (OnCloseMy != null) OnCloseMy();
-                Close();
-            };
+            DataTable dt = SQLHelp.Query("select VA_WbKc.*, CAST(0 as bit) as ccc from VA_WbKc where WlDw = @Dw order by CpBH", new { Dw = Dw ?? "" }).Tables[0];
+            dt.Columns["ccc"].ReadOnly = false;
+            myFlexCell1.BinData(dt);
         }
 
         /// <summary>
-        /// 勾选的借入商品转为一张进货入库单; 返回拒绝的原因, 成功时返回 null
+        /// 勾选的借入商品转为一张进货入库单
         /// </summary>
-        public string Convert()
+        private void btnok_Click(object sender, EventArgs e)
         {
             var rows = new List<DataRow>();
             myFlexCell1.CheckedExec(a => rows.Add(a));
-            if (rows.Count == 0) return "请勾选要转进货的商品";
+            if (rows.Count == 0)
+            {
+                MyMessageBox.Show("请勾选要转进货的商品");
+                return;
+            }
             using (IDbConnection conn = CommonPara.Conn)
             {
                 conn.Open();
@@ -81,7 +72,8 @@ namespace CRM_Winform.JRYW
                     tr.Commit();
                 }
             }
-            return null;
+            if (OnCloseMy != null) OnCloseMy();
+            this.Close();
         }
     }
 }

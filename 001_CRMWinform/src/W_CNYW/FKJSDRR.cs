@@ -36,11 +36,11 @@ namespace CRM_Winform.W_CNYW
 
         private void databin()
         {
-            myFlexCell1.MySql = string.Format(@"
-select '入库单' as lx, BH as bh, RqE as rq, JeRk as jerk, 0 as jefk from RkdT where DwID = {0} and Rk = 1 and Cancel = 0 and Js = 0
+            myFlexCell1.BinData(SQLHelp.Query(@"
+select '入库单' as lx, BH as bh, RqE as rq, JeRk as jerk, 0 as jefk from RkdT where DwID = @DwID and Rk = 1 and Cancel = 0 and Js = 0
 union all
-select '付款单' as lx, BH as bh, Rq as rq, 0 as jerk, JeFk as jefk from Fkd where DwID = {0} and Cn = 1 and Cancel = 0 and Js = 0
-order by rq", DwID);
+select '付款单' as lx, BH as bh, Rq as rq, 0 as jerk, JeFk as jefk from Fkd where DwID = @DwID and Cn = 1 and Cancel = 0 and Js = 0
+order by rq", new { DwID }).Tables[0]);
         }
 
         /// <summary>

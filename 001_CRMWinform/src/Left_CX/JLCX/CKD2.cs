@@ -1,6 +1,4 @@
 using System;
-using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace CRM_Winform.Left_CX.JLCX
@@ -8,28 +6,20 @@ namespace CRM_Winform.Left_CX.JLCX
     /// <summary>
     /// 出库单查看: 单据头与商品明细
     /// </summary>
-    public class CKD2 : Form
+    public partial class CKD2 : Form
     {
         /// <summary>
         /// 出库单编号
         /// </summary>
         public string bh;
-        public Label labHead = new Label { Dock = DockStyle.Top, Height = 60, Name = "labHead", Padding = new Padding(8) };
-        public MyFlexCell myFlexCell1 = new MyFlexCell { Dock = DockStyle.Fill, Name = "myFlexCell1" };
 
         public CKD2()
         {
-            Text = "出库单";
-            Size = new Size(800, 460);
-            StartPosition = FormStartPosition.CenterParent;
-            Controls.Add(myFlexCell1);
-            Controls.Add(labHead);
-            Load += CKD2_Load;
+            InitializeComponent();
         }
 
         private void CKD2_Load(object sender, EventArgs e)
         {
-            string key = (bh ?? "").Replace("'", "''");
             SQLHelp.QueryExecRow("select * from VD_CkdT where BH = @BH", new { BH = bh ?? "" }, a =>
             {
                 labHead.Text = string.Format("单号: {0}    类型: {1}    出库日期: {2}    往来单位: {3}\r\n部门: {4}    经手人: {5}    库房: {6}    金额: {7}",
@@ -46,7 +36,7 @@ namespace CRM_Winform.Left_CX.JLCX
                 new FlexCol{Name = "金额",Field = "jexs"},
                 new FlexCol{Name = "备注",Field = "sm"},
             };
-            myFlexCell1.MySql = string.Format("select * from VD_CkdB where BH = '{0}' order by Num, ED", key);
+            myFlexCell1.BinData(SQLHelp.Query("select * from VD_CkdB where BH = @BH order by Num, ED", new { BH = bh ?? "" }).Tables[0]);
             myFlexCell1.CountMy(new ColCount[] { new ColCount { Meth = Met.Count, Name = "cpbh" }, new ColCount { Meth = Met.Sum, Name = "nc" }, new ColCount { Meth = Met.Sum, Name = "jexs" } }, true);
         }
     }

@@ -1,0 +1,60 @@
+namespace CRM_Winform.Common
+{
+    partial class SKDCX
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Label labHead;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.labHead = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // labHead
+            // 
+            this.labHead.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.labHead.Location = new System.Drawing.Point(0, 0);
+            this.labHead.Name = "labHead";
+            this.labHead.Padding = new System.Windows.Forms.Padding(12);
+            this.labHead.Size = new System.Drawing.Size(744, 221);
+            this.labHead.TabIndex = 0;
+            // 
+            // SKDCX
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(504, 221);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "收款单";
+            this.Controls.Add(this.labHead);
+            this.Name = "SKDCX";
+            this.Load += new System.EventHandler(this.SKDCX_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}
