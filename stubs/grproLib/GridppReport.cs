@@ -1,6 +1,7 @@
 // Stand-in for grproLib, the Grid++Report COM renderer (a report designer and printing engine that can't be had here).
 // It keeps the parameters and the detail recordset a program sets, raises Initialize before and PrintEnd after
-// printing, and its preview is a plain window with the parameter values and the rows of QuerySQL.
+// printing, and its preview is a plain window with the parameter values and the rows of QuerySQL. A template file
+// is kept as its text, which the designer stand-in (GRDesigner) edits and SaveToFile writes back.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -50,8 +51,25 @@ namespace grproLib
         public IGRDetailGrid DetailGrid { get { return this; } }
         public IGRRecordset Recordset { get { return this; } }
 
-        /// <summary>The template is only named: the stand-in draws no layout from it.</summary>
-        public void LoadFromFile(string path) { FileName = path; }
+        /// <summary>The template's text, as the designer shows it.</summary>
+        internal string Template { get; set; }
+
+        /// <summary>Reads the template's text where the file exists: the stand-in draws no layout from it.</summary>
+        public void LoadFromFile(string path)
+        {
+            FileName = path;
+            Template = File.Exists(LocalPath(path)) ? File.ReadAllText(LocalPath(path)) : "";
+        }
+
+        /// <summary>Writes the template's text, making the file (and its folder) where it doesn't exist yet.</summary>
+        public void SaveToFile(string path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(LocalPath(path)));
+            File.WriteAllText(LocalPath(path), Template ?? "");
+        }
+
+        /// <summary>The program names files with backslashes, as on Windows.</summary>
+        private static string LocalPath(string path) { return path.Replace('\\', Path.DirectorySeparatorChar); }
 
         public IGRParameter ParameterByName(string name) { return Get(parameters, name); }
         public IGRColumn ColumnByName(string name) { return Get(columns, name); }

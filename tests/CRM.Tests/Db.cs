@@ -36,7 +36,7 @@ namespace CRM.Tests
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             server = Run(port.ToString(), data);
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < 300; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) break; }
                 catch (SocketException) { Thread.Sleep(100); }

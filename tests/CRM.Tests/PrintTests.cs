@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CRM_Winform;
@@ -86,6 +87,29 @@ namespace CRM.Tests
             Assert.Equal("测试公司" + (name == "入库单" ? "入库单" : "出库单"), fields["title"]);
             Assert.Equal("P001", rows.Rows[0][lineCol]);
             Assert.True(SQLHelp.GetOne(printed).CBool());
+        }
+
+        [Fact]
+        public void A_report_template_is_edited_in_the_designer_and_saved_under_rep()
+        {
+            string file = MyFun.RepPath("JRHCD.grf").Replace('\\', Path.DirectorySeparatorChar);
+            File.Delete(file);
+            try
+            {
+                using (Form f = Screen.Open("JRJCHCKD"))
+                {
+                    // 修改报表模板: the edit is saved when the designer closes, and shown when it opens again.
+                    Dialogs.Inspect<CRM_Winform.Ides.Xsd>(() => f.Find<Button>("button13").PerformClick(), d => d.Find<TextBox>("text").Text = "<Report>借入还出单</Report>");
+                    Assert.Equal("<Report>借入还出单</Report>", File.ReadAllText(file));
+                    string shown = null;
+                    Dialogs.Inspect<CRM_Winform.Ides.Xsd>(() => f.Find<Button>("button13").PerformClick(), d => shown = d.Find<TextBox>("text").Text);
+                    Assert.Equal("<Report>借入还出单</Report>", shown);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Theory]
