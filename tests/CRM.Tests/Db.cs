@@ -36,6 +36,8 @@ namespace CRM.Tests
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             server = Run(port.ToString(), data);
+            // A test class whose constructor fails is not disposed: its server ends with the run.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Dispose();
             for (int i = 0; i < 300; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) break; }
