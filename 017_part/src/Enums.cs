@@ -27,9 +27,7 @@ public enum KeyType
     // 主键列的其他写法
     主键 = Main, Key = Main, Primary = Main, PrimaryKey = Main, Master = Main, Bill = Main, Must = Main, 必填 = Main,
     Such = Main, Number = Main, Always = Main, True = Main, Yes = Main, YesSel = Main, Won = Main, System = Main,
-    GroupSum = Main, SpAll = Main, D = Main, 调用商品简码 = Main,
-    // 这两个也标出取行的主键列 (SKRB、SRTJ_AMC 按它取所选行)
-    None = Main, Text = Main,
+    GroupSum = Main, SpAll = Main, D = Main, 调用商品简码 = Main, None = Main, Text = Main,
 }
 
 public enum Met

@@ -17,7 +17,6 @@ namespace grproLib
         /// <summary>The report whose template is edited.</summary>
         public GridppReport Report
         {
-            get { return report; }
             set { report = value; text.Text = value == null ? "" : value.Template; }
         }
 
