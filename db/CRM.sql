@@ -1098,7 +1098,7 @@ BEGIN
   ORDER BY waypay
 END
 GO
--- Stock movements of a store's products in a period: opening, purchase, sales, internal, transfer,
+-- Stock movements of a store's products in a period: opening (the store's opening stock and the notes before it), purchase, sales, internal, transfer,
 -- lend and borrow, warranty out and back, and closing, by quantity (amounts at cost). The price
 -- adjustment notes hold no store, so the adjusted amount (jetj) is 0.
 CREATE PROCEDURE Q_TjJxcFk;1 @EmpID int, @RqS datetime, @RqE datetime, @Kf varchar(30), @Dl varchar(30), @LbMc varchar(30),
@@ -1109,7 +1109,8 @@ BEGIN
          (nqc + nr + nnbr + ndr + njr + nbb - nc - nnbc - ndc - njc - nbx) * djcb AS jeqm, 0 AS jetj
   FROM (
     SELECT CpBm.CpBH AS cpbh, CpBm.Mc AS cpmc, Kf.Mc AS mc, CpBm.DjCb AS djcb,
-      (SELECT ISNULL(SUM(B.Nr), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.RqE < @RqS)
+      (SELECT ISNULL(SUM(N), 0) FROM Acc_CpFk WHERE CpBH = CpBm.CpBH AND Bm = Kf.Mc)
+      + (SELECT ISNULL(SUM(B.Nr), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.RqE < @RqS)
       - (SELECT ISNULL(SUM(B.Nc), 0) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Ck = 1 AND T.RqE < @RqS) AS nqc,
       (SELECT ISNULL(SUM(B.Nr), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.Lx LIKE N'进货%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS nr,
       (SELECT ISNULL(SUM(B.Nr * B.DjRk), 0) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Kf = Kf.Mc AND T.Rk = 1 AND T.Lx LIKE N'进货%' AND T.RqE >= @RqS AND T.RqE < DATEADD(day, 1, @RqE)) AS jerk,

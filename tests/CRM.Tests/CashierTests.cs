@@ -187,6 +187,8 @@ namespace CRM.Tests
         {
             // A voided receipt counts neither in the funds nor in the partner's balance.
             SQLHelp.ExecuteSql("insert into Skd (BH, Lx, Rq, DwID, Bm, JeSk, BankID, Cn, Cancel) values ('SK005', '销售收款', '2026-12-05', 2, '总店', 50, 1, 1, 1)");
+            // The opening stock of every store counts, whatever the date.
+            SQLHelp.ExecuteSql("insert into Acc_CpFk (Bm, CpBH, N) values ('分店一', 'P001', 10)");
             using (Form f = Screen.Open("ZCFXZCCX"))
             {
                 f.Find<DateTimePicker>("dtrq").Value = To;
@@ -195,15 +197,17 @@ namespace CRM.Tests
                 Dialogs.Inspect<CRM_Winform.JLCX.MRKCCX>(() => f.Find<Button>("btnkcsp").PerformClick(), d => stock = Rows(d.Find<MyFlexCell>("myFlexCell1"), "cpbh", "n"));
                 Dialogs.Inspect<CRM_Winform.JLCX.MRZJCX>(() => f.Find<Button>("btnzjzh").PerformClick(), d => funds = Rows(d.Find<MyFlexCell>("myFlexCell1"), "jc", "je"));
                 Dialogs.Inspect<CRM_Winform.JLCX.MRYSYFCX>(() => f.Find<Button>("btnysyf").PerformClick(), d => partners = Rows(d.Find<MyFlexCell>("myFlexCell1"), "jc", "je"));
-                Assert.Equal(new[] { "P001=1" }, stock);
+                Assert.Equal(new[] { "P001=11" }, stock);
                 Assert.Equal(new[] { "现金=700", "工行=4600" }, funds);
                 Assert.Equal(new[] { "供应商甲=-600", "华东电子=200" }, partners);
             }
         }
 
         [Fact]
-        public void The_store_movements_count_warranty_goods_out_and_back()
+        public void The_store_movements_count_the_opening_stock_and_warranty_goods_out_and_back()
         {
+            SQLHelp.ExecuteSql("insert into Acc_CpFk (Bm, CpBH, N) values ('总店', 'P001', 10)");
+            SQLHelp.ExecuteSql("insert into Acc_CpFk (Bm, CpBH, N) values ('分店一', 'P001', 5)");
             SQLHelp.ExecuteSql("insert into CkdT (BH, Lx, RqE, DwID, Bm, Kf, Ck) values ('CK002', '保修出库', '2026-12-07', 2, '总店', '总店', 1)");
             SQLHelp.ExecuteSql("insert into CkdB (BH, Num, CpBH, Nc) values ('CK002', 1, 'P001', 2)");
             SQLHelp.ExecuteSql("insert into RkdT (BH, Lx, RqE, DwID, Bm, Kf, Rk) values ('RK002', '保修还回', '2026-12-09', 2, '总店', '总店', 1)");
@@ -211,8 +215,9 @@ namespace CRM.Tests
             using (Form f = Screen.Open("KFYWFKJXCTJ"))
             {
                 DataTable t = Query(f, "dtks", "dtjs", "button2");
-                // 4 in, 3 sold, 2 out on warranty and 1 back: 0 at the end.
-                Assert.Equal(("2", "1", "0"), (Cell(t, "cpbh", "P001", "nbx"), Cell(t, "cpbh", "P001", "nbb"), Cell(t, "cpbh", "P001", "nqm")));
+                // The store's own opening 10, 4 in, 3 sold, 2 out on warranty and 1 back: 10 at the end.
+                Assert.Equal(("10", "2", "1", "10", "3000"), (Cell(t, "cpbh", "P001", "nqc"), Cell(t, "cpbh", "P001", "nbx"), Cell(t, "cpbh", "P001", "nbb"),
+                    Cell(t, "cpbh", "P001", "nqm"), Cell(t, "cpbh", "P001", "jeqm")));
             }
         }
 
