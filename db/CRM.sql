@@ -1098,9 +1098,10 @@ BEGIN
   ORDER BY waypay
 END
 GO
--- Stock movements of a store's products in a period: opening (the store's opening stock and the notes before it), purchase, sales, internal, transfer,
--- lend and borrow, warranty out and back, and closing, by quantity (amounts at cost). The price
--- adjustment notes hold no store, so the adjusted amount (jetj) is 0.
+-- Stock movements of a store's products in a period: opening (the store's opening stock and the
+-- notes before the period), purchase, sales, internal, transfer, lend and borrow, warranty out and
+-- back, and closing, by quantity (amounts at cost). The price adjustment notes hold no store, so the
+-- adjusted amount (jetj) is 0.
 CREATE PROCEDURE Q_TjJxcFk;1 @EmpID int, @RqS datetime, @RqE datetime, @Kf varchar(30), @Dl varchar(30), @LbMc varchar(30),
   @Tm varchar(30), @XL varchar(30), @Xh varchar(30), @CpBH varchar(30) AS
 BEGIN
