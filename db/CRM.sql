@@ -969,6 +969,39 @@ CREATE TABLE DayRecAcc (
   JeZk decimal(18,2) NOT NULL DEFAULT 0
 )
 GO
+-- Writes (replaces) the DayRecAcc row of a day from the notes up to the end of that day, each figure as the
+-- screen 每日资产查询 drills down to counts it: 每日库存 (JeKc), 每日资金 (JeZj), 每日应收应付 (JeYs, JeYf),
+-- 返修折款 (JeZk); JeAll = JeKc + JeZj + JeYs. The database's daily job runs it for the current day.
+CREATE PROCEDURE SP_DayRecAcc @Rq datetime AS
+BEGIN
+  DECLARE @Day datetime, @End datetime, @Kc decimal(18,2), @Zj decimal(18,2), @Ys decimal(18,2), @Yf decimal(18,2), @Zk decimal(18,2)
+  SET @Day = DATEADD(day, DATEDIFF(day, 0, @Rq), 0)
+  SET @End = DATEADD(day, 1, @Day)
+  SELECT @Kc = ISNULL(SUM(n * djcb), 0) FROM (
+    SELECT CpBm.DjCb AS djcb,
+      ISNULL((SELECT SUM(N) FROM Acc_CpFk WHERE CpBH = CpBm.CpBH), 0)
+      + ISNULL((SELECT SUM(B.Nr) FROM RkdB AS B INNER JOIN RkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Rk = 1 AND T.Cancel = 0 AND T.RqE < @End), 0)
+      - ISNULL((SELECT SUM(B.Nc) FROM CkdB AS B INNER JOIN CkdT AS T ON T.BH = B.BH WHERE B.CpBH = CpBm.CpBH AND T.Ck = 1 AND T.RqE < @End), 0) AS n
+    FROM Bas_CpBm AS CpBm WHERE CpBm.Km = 0) AS X
+  SELECT @Zj = ISNULL(SUM(je), 0) FROM (
+    SELECT Bank.Je
+      + ISNULL((SELECT SUM(JeSk) FROM Skd WHERE Skd.BankID = Bank.ID AND Skd.Cn = 1 AND Skd.Cancel = 0 AND Skd.Rq < @End), 0)
+      + ISNULL((SELECT SUM(JeSr) FROM Srd WHERE Srd.BankID = Bank.ID AND Srd.Cn = 1 AND Srd.Rq < @End), 0)
+      - ISNULL((SELECT SUM(JeFk) FROM Fkd WHERE Fkd.BankID = Bank.ID AND Fkd.Cn = 1 AND Fkd.Cancel = 0 AND Fkd.Rq < @End), 0) AS je
+    FROM Bas_Bank AS Bank WHERE Bank.TF = 1) AS X
+  SELECT @Ys = ISNULL(SUM(ysk), 0), @Yf = ISNULL(SUM(yfk), 0) FROM (
+    SELECT Dw.QcYs
+      + ISNULL((SELECT SUM(JeXs) FROM CkdT WHERE CkdT.DwID = Dw.ID AND CkdT.Ck = 1 AND CkdT.RqE < @End), 0)
+      - ISNULL((SELECT SUM(JeSk) FROM Skd WHERE Skd.DwID = Dw.ID AND Skd.Cn = 1 AND Skd.Cancel = 0 AND Skd.Rq < @End), 0) AS ysk,
+      Dw.QcYf
+      + ISNULL((SELECT SUM(JeRk) FROM RkdT WHERE RkdT.DwID = Dw.ID AND RkdT.Rk = 1 AND RkdT.Cancel = 0 AND RkdT.RqE < @End), 0)
+      - ISNULL((SELECT SUM(JeFk) FROM Fkd WHERE Fkd.DwID = Dw.ID AND Fkd.Cn = 1 AND Fkd.Cancel = 0 AND Fkd.Rq < @End), 0) AS yfk
+    FROM Bas_JxDw AS Dw WHERE Dw.TF = 1) AS X
+  SELECT @Zk = ISNULL(SUM(JeFy), 0) FROM VD_Fyd WHERE Lx LIKE N'%折款%' AND Rq < @End
+  DELETE FROM DayRecAcc WHERE Rq = @Day
+  INSERT INTO DayRecAcc (Rq, JeAll, JeKc, JeZj, JeYs, JeYf, JeZk) VALUES (@Day, @Kc + @Zj + @Ys, @Kc, @Zj, @Ys, @Yf, @Zk)
+END
+GO
 CREATE VIEW VD_Skd AS
 SELECT S.ED, S.BH, S.YdBH, S.Lx, S.Type, S.Rq, S.RqE, S.DwID, S.Bm, S.DepID, S.EmpID, S.SysEmp, S.JeSk, S.JeJs, S.JeSk - S.JeJs AS jewj,
        S.WayPay, S.BankID, Bank.Jc AS BankJc, S.Kd, S.Cn, S.Js, S.Cancel, S.prn, S.Sm, S.TP,

@@ -2,6 +2,7 @@
 // Usage: mono SqlServer.exe <port> [data file] [db/CRM.sql]. A missing data file is made from the script;
 // a negative port only makes the data file.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -27,6 +28,17 @@ namespace SqlServer
             listener.Start();
             Console.WriteLine("SQL Server stand-in listening on 127.0.0.1:" + port + ", data " + data);
             object gate = new object();
+            // SQL Server Agent's daily job: the current day's assets row (SP_DayRecAcc), at the start and then once a minute.
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    lock (gate)
+                        try { using (var db = Open(data)) new Engine(db).Call("SP_DayRecAcc", new List<Tuple<string, object, bool>> { Tuple.Create("@Rq", (object)DateTime.Today, false) }, new Dictionary<string, object>()); }
+                        catch (Exception e) { Console.Error.WriteLine(e); }
+                    Thread.Sleep(60000);
+                }
+            }) { IsBackground = true }.Start();
             while (true)
             {
                 TcpClient c = listener.AcceptTcpClient();

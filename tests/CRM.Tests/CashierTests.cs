@@ -38,7 +38,8 @@ namespace CRM.Tests
                 "insert into Fyd (BH, Lx, Rq, DwID, CwID, KmID, Bm, DepID, EmpID, JeFy, Cn) values ('FY001', '运费', '2026-12-06', 1, 2, 1, '总店', 3, 2, 80, 1)",
                 "insert into CkdT (BH, Lx, RqE, DwID, Bm, Kf, DepID, EmpID, Ck, JeXs, Cn, RqCn) values ('CK001', '销售', '2026-12-04', 2, '总店', '总店', 3, 2, 1, 900, 1, '2026-12-04')",
                 "insert into CkdB (BH, Num, CpBH, Nc, DjXs, DjCb) values ('CK001', 1, 'P001', 3, 300, 250)",
-                "insert into DayRecAcc (Rq, JeKc, JeZj, JeYs, JeYf, JeZk) values ('2026-12-13', 250, 5300, 200, 600, 0)",
+                // The database's daily job for the last day of the notes.
+                "exec SP_DayRecAcc '2026-12-13'",
             }) SQLHelp.ExecuteSql(sql);
         }
 
@@ -73,7 +74,6 @@ namespace CRM.Tests
         [InlineData("RENDAVANFYTJ_AZY", "dtKS", "dtJZ", "btnCX", "Jsr", "张三", "JeFy", "80")]
         [InlineData("RENDAVANSRTJ_ABM", "dtKS", "dtJZ", "btnCX", "Dept", "销售部", "JeSr", "180")]
         [InlineData("RENDAVANSRTJ_AZY", "dtKS", "dtJZ", "btnCX", "Jsr", "张三", "JeSr", "60")]
-        [InlineData("ZCFXZCCX", null, null, "btncx", "名称", "资金总额", "金额", "5300")]
         [InlineData("ZCFXZJZHCX", null, null, "button3", "Jc", "工行", "Je", "5000", null, "cmblx", "银行")]
         public void Each_cashier_screen_shows_its_rows_from_the_notes(string id, string from, string to, string button, string key, string value, string col, string expected,
             string grid = null, string filter = null, string filterText = null)
@@ -179,6 +179,19 @@ namespace CRM.Tests
                 grid.Cell(1, 1).SetFocus();
                 Dialogs.Answer(() => { f.Find<Button>("button4").PerformClick(); return 0; }, shown);
                 Assert.Equal("收入单 SR002 已结算, 不能作废", shown.Single());
+            }
+        }
+
+        [Fact]
+        public void The_daily_asset_screen_shows_the_row_the_daily_job_wrote_from_the_notes()
+        {
+            using (Form f = Screen.Open("ZCFXZCCX"))
+            {
+                f.Find<DateTimePicker>("dtrq").Value = To;
+                Query(f, null, null, "btncx");
+                Assert.Equal(new[] { "资产总额=5800", "库存成本总额=300", "资金总额=5300", "财务应收款总额=200", "应付款总额=600", "返修折款总额=0" },
+                    Rows(f.Find<MyFlexCell>("myFlexCell1"), "名称", "金额"));
+                Assert.Equal("-600", Cell(f.Find<MyFlexCell>("myFlexCell1").MyDataTable, "名称", "应付款总额", "权益金额"));
             }
         }
 

@@ -156,10 +156,10 @@ namespace CRM.Tests
         [Fact]
         public void A_report_prints_the_screens_query_from_the_print_button()
         {
-            SQLHelp.ExecuteSql("insert into DayRecAcc (Rq, JeZj) values ('2026-12-13', 5300)");
+            SQLHelp.ExecuteSql("insert into DayRecAcc (Rq, JeZj) values ('2026-12-12', 5300)");
             using (Form f = Screen.Open("ZCFXZCCX"))
             {
-                f.Find<DateTimePicker>("dtrq").Value = new DateTime(2026, 12, 13);
+                f.Find<DateTimePicker>("dtrq").Value = new DateTime(2026, 12, 12);
                 f.Find<Button>("btncx").PerformClick();
                 var (fields, rows) = Preview(() => f.Find<Button>("btndy").PerformClick());
                 Assert.Equal(5300m, rows.AsEnumerable().Single(r => (string)r["名称"] == "资金总额")["金额"].CDecimal());
