@@ -74,7 +74,7 @@ namespace FlexCell
                 hbar.LargeChange = 1;
                 hbar.Value = Math.Min(hbar.Maximum, leftCol - 1);
             }
-            else leftCol = 1;
+            else if (ScrollBars != ScrollBarsEnum.ceNone) leftCol = 1;
             if (needV)
             {
                 vbar.SetBounds(ClientSize.Width - vbar.Width, 0, vbar.Width, ClientSize.Height - (needH ? hbar.Height : 0));
