@@ -687,6 +687,11 @@ public class MyFlexCell : FlexCell.Grid
                             }
                         }
                     }
+                    // The totals row takes the fitted widths.
+                    if (mycount != null)
+                    {
+                        CountMy(mycount);
+                    }
                 }
             }
             else

@@ -224,6 +224,7 @@ namespace FlexCell
                 for (int r = 0; r < Rows; r++) w = Math.Max(w, (int)g.MeasureString(GetText(r, col), Font).Width + 8);
                 Column(col).Width = (short)Math.Min(w, short.MaxValue);
             }
+            Invalidate();
         }
 
         private int frozenBottom;
