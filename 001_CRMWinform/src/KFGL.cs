@@ -277,7 +277,7 @@ Where  Ph = @P3
                 string msg;
                 if (MyFun.ExecPro_Cke(dp, "SP_CkdPhAdd", out msg))
                 {
-                    DataTable dt = SQLHelp.Query($"select * from bas_cpbm where  cpph = '{Esc(Code)}'").Tables[0];
+                    DataTable dt = SQLHelp.Query($"select * from bas_cpbm where  cpbh = '{Esc(dr["cpbh"].CString())}'").Tables[0];
                     if (dt.Rows.Count > 0)
                     {
                         return dt.Rows[0];
