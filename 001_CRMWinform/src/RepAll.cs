@@ -689,7 +689,7 @@ exec sp_executesql N'SELECT BbdV.Num, BbdV.ED, BbdV.YdBH, BbdV.BH, BbdV.CpBH,
       Bas_CpBm.Mc AS CpMc, Bas_CpBm.JlDw, BbdV.Ph, BbdV.CpBH2, 
       CpBm2.Mc AS CpMc2, BbdV.Ph2, BbdV.Nc, BbdV.DjCb, BbdV.DjXs, 
       BbdV.Nc * BbdV.DjCb as JeCb, BbdV.Nc * BbdV.DjXs as JeXs, 
-      (BbdV.Nc * BbdV.DjCb - BbdV.Nc * BbdV.DjXs) as JeLr, BbdV.Sm, 
+      (BbdV.Nc * BbdV.DjXs - BbdV.Nc * BbdV.DjCb) as JeLr, BbdV.Sm, 
       BxdV.RqB, BxdV.RqXs, BxdT.Rq as RqKd, BxdT.RqE as RqRk 
 FROM BbdV INNER JOIN Bas_CpBm ON BbdV.CpBH = Bas_CpBm.CpBH 
 LEFT OUTER JOIN Bas_CpBm CpBm2 ON BbdV.CpBH2 = CpBm2.CpBH
@@ -710,7 +710,7 @@ Order By BbdV.ED
                 }
                 rd.Fied = new
                 {
-                    title = CommonPara.UserInfo.company + "报价单"
+                    title = CommonPara.UserInfo.company + "保修还出单"
                     , bh = bh
                     , rq = a["rq"].CDateTime().ToString("yyyy-MM-dd")
                     , wldw = a["wldw"]
