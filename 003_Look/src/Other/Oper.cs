@@ -59,7 +59,7 @@ end else begin -- 往来（ALL）
     and JxDw.TF = 1
     and (@CxDwWl = 1 or [dbo].[Func_RightWlDw] (@EmpID, JxDw.[ID]) = 1)
 end
-',N'@P1 int,@P2 varchar(80),@P3 varchar(80)',{0},'%{1}%','%{2}%'
+',N'@P1 int,@P2 varchar(80),@P3 varchar(80)',{0},'{1}','%{2}%'
 
 ",p1,Esc(p2),Esc(p3),Esc(p4));
         }
