@@ -51,12 +51,9 @@ namespace M_JRJC
             bool rs = false;
             foreach (ComboxItemCollection.ComboxItem i in btn.Items)
             {
-                // Once an item is allowed, rs stays true and later items are skipped, keeping
-                // their Visble unchanged; the ComButton shows if any item is allowed.
-                rs =
-                    rs == false
-                    ? i.Visble = CommonPara.GetModelA(i.Value).R
-                    : true;
+                // Every item's Visble follows its own right; the ComButton shows if any item is allowed.
+                i.Visble = CommonPara.GetModelA(i.Value).R;
+                rs = rs || i.Visble;
             }
             btn.Visible = rs;
             return rs;
