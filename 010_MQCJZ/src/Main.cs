@@ -62,7 +62,7 @@ namespace M_QCJZ
             bool flag = false;
             foreach (CRM_Winform.ComboxItemCollection.ComboxItem item in btn.Items)
             {
-                flag = flag ? true : (item.Visble = CommonPara.GetModelA(item.Value).R);
+                flag = (item.Visble = CommonPara.GetModelA(item.Value).R) || flag;
             }
             btn.Visible = flag;
             return flag;
