@@ -97,10 +97,8 @@ namespace M_XSBB
             bool flag = false;
             foreach (ComboxItemCollection.ComboxItem item in btn.Items)
             {
-                if (!flag)
-                {
-                    flag = item.Visble = CommonPara.GetModelA(item.Value).R;
-                }
+                item.Visble = CommonPara.GetModelA(item.Value).R;
+                flag |= item.Visble;
             }
             btn.Visible = flag;
             return flag;
@@ -434,7 +432,7 @@ namespace M_XSBB
             comboxItem22.Visble = false;
             comboxItem23.InParent = false;
             comboxItem23.Text = "预计利润（按品牌）";
-            comboxItem23.Value = "XSBBYJLR_ASP";
+            comboxItem23.Value = "XSBBYJLR_APP";
             comboxItem23.Visble = false;
             comboxItem24.InParent = false;
             comboxItem24.Text = "预计利润（按系列）";
@@ -478,7 +476,7 @@ namespace M_XSBB
             comboxItem29.Visble = false;
             comboxItem30.InParent = false;
             comboxItem30.Text = "业绩利润（按品牌）";
-            comboxItem30.Value = "XSBBYJLR_ASP";
+            comboxItem30.Value = "XSBBYJLR_APP";
             comboxItem30.Visble = false;
             comboxItem31.InParent = false;
             comboxItem31.Text = "业绩利润（按系列）";
@@ -522,7 +520,7 @@ namespace M_XSBB
             comboxItem36.Visble = false;
             comboxItem37.InParent = false;
             comboxItem37.Text = "销售利润（按品牌）";
-            comboxItem37.Value = "XSBBXSLR_ASP";
+            comboxItem37.Value = "XSBBXSLR_APP";
             comboxItem37.Visble = false;
             comboxItem38.InParent = false;
             comboxItem38.Text = "销售利润（按系列）";
