@@ -55,7 +55,7 @@ namespace M_YSYF
             bool b = false;
             foreach (ComboxItemCollection.ComboxItem item in btn.Items)
             {
-                b = b ? true : (item.Visble = CommonPara.GetModelA(item.Value).R);
+                b = (item.Visble = CommonPara.GetModelA(item.Value).R) || b;
             }
             // Shown only when some item's Value grants permission.
             btn.Visible = b;
