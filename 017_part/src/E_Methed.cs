@@ -310,7 +310,8 @@ public static partial class MyFun
             {
                 // Each item in obj is one key value, or an object array for a compound key; Find
                 // returns null for a key with no row.
-                ds.Rows.Find(item).Delete();
+                DataRow row = ds.Rows.Find(item);
+                if (row != null) row.Delete();
             }
         });
     }
