@@ -1467,7 +1467,7 @@ end
 
     public static void SetObjcetValue(IGRParameter G, object value)
     {
-        if(G == null)
+        if(G == null || value == null)
         {
             return;
         }
