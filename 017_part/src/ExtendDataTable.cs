@@ -106,14 +106,16 @@ public static class ExtendDataTable
 			foreach (var b in objs)
 			{
 				//写SQL语句
-				DataRow dr = obj.Rows.Find(b);
+				DataRow[] drs = Key.Length == 1 ? new[] { obj.Rows.Find(b) }
+					: obj.AsEnumerable().Where(r => r.RowState != DataRowState.Deleted && Convert.ToString(r[Key[0]]) == Convert.ToString(b)).ToArray();
 				// Only the first key column goes into the delete statement, each value bound as
 				// its own parameter.
 				s2.AppendFormat(doSQL, obj.TableName, Key[0], i);
 				cmd.Parameters.AddWithValue("@p" + i, Convert.ToString(b));
 				i++;
 				//删除表的行
-				obj.Rows.Remove(dr);
+				foreach (var dr in drs)
+					if (dr != null) obj.Rows.Remove(dr);
 			}
 
 			//执行数据库删除操作
