@@ -182,7 +182,7 @@ public class MyFlexCell : FlexCell.Grid
                 // The DataTable row is found by comparing the main column's text in the grid with
                 // the stored value as a string, so the main column must hold unique values for
                 // this to pick the right row.
-                arg = new RowCell(MyDataTable.AsEnumerable().FirstOrDefault(a => a.Field<object>(MianCol.Field).CString() == Cell(ActiveCell.Row, MianColIndex).Text), Row(ActiveCell.Row), Cell(ActiveCell.Row, ActiveCell.Col));
+                arg = new RowCell(MianCol == null ? null : MyDataTable.AsEnumerable().FirstOrDefault(a => a.Field<object>(MianCol.Field).CString() == Cell(ActiveCell.Row, MianColIndex).Text), Row(ActiveCell.Row), Cell(ActiveCell.Row, ActiveCell.Col));
                 OnEnterKey(arg);
                 if (arg.Next)
                 {
@@ -229,9 +229,9 @@ public class MyFlexCell : FlexCell.Grid
 
     protected virtual bool MoveNextRow()
     {
-        // Compares the grid row with the data row count; with one header row the last data row
-        // sits at grid row Rows.Count, so moving stops before it.
-        if (ActiveCell.Row + 1 < MyDataTable.Rows.Count)
+        // Compares the grid row with the data row count plus the header rows, so moving stops
+        // after the last data row.
+        if (ActiveCell.Row + 1 < MyDataTable.Rows.Count + LockTop)
         {
             for (int i = 1; i < Cols; i++)
             {
@@ -1017,9 +1017,8 @@ public class MyFlexCell : FlexCell.Grid
         })));
         if (MyDataTable != null && MyDataTable.Rows.Count > 0)
         {
-            // Unlike the other delete methods, the key list is passed as a single element wrapped
-            // in an array.
-            ExtendDataTable.DeleteData(MyDataTable, clos, new object[] { keys });
+            // As in the other delete methods, the key list is passed as an array of keys.
+            ExtendDataTable.DeleteData(MyDataTable, clos, keys.ToArray());
             BinData(MyDataTable);
         }
     }
@@ -1030,13 +1029,13 @@ public class MyFlexCell : FlexCell.Grid
         {
             return;
         }
-        // This loop starts at lockTop - 1 and runs while i exceeds Rows.
-        for (int i = lockTop - 1; i > Rows; i++)
+        // This loop visits every data row of the grid, starting after the header rows.
+        for (int i = LockTop; i < LockTop + MyDataTable.Rows.Count; i++)
         {
-            int index = MyShowCol.ToList().FindIndex(a => a.Field == colsname);
+            int index = MyShowCol.ToList().FindIndex(a => a.Field == colsname) + 1;
             if (this.Cell(i, index).BooleanValue)
             {
-                DataRow row = GetRow(i+1);
+                DataRow row = GetRow(i);
                 if (row != null)
                 {
                     exec.Invoke(row);
