@@ -46,7 +46,7 @@ public enum Met
     求和 = Sum, 合计 = Sum, HJ = Sum, HeJi = Sum, 自动 = Sum, sum = Sum, Jsum = Sum, ZeroHj = Sum, Yu = Sum,
     计数 = Count, count = Count, CountRecord = Count, TjCount = Count, recount = Count, RNum = Count, Count2 = Count,
     CountDistinct = Count, Dist = Count, Number = Count, TJMendian = Count,
-    avg = Avg, WeightAve = Avg,
+    avg = Avg,
     Zj = Text, ZJ = Text, Str = Text, 空值 = Text, 暂无 = Text, Sort = Text, total = Text,
     Max = None, max = None, Same = None, 合并行_同栏内容相同 = None,
 }

@@ -72,9 +72,9 @@ Group by Ckd.Bm
 
             myFlexCell2.CountMy(new ColCount[] { 
             new ColCount(){ Meth= Met.CountRecord, Name= "fd" },
-            new ColCount(){ Meth= Met.WeightAve, Name= "jexs" },
-            new ColCount(){ Meth= Met.WeightAve, Name= "jejs" },
-            new ColCount(){ Meth= Met.WeightAve, Name= "jelp" }, }, true);        
+            new ColCount(){ Meth= Met.Sum, Name= "jexs" },
+            new ColCount(){ Meth= Met.Sum, Name= "jejs" },
+            new ColCount(){ Meth= Met.Sum, Name= "jelp" }, }, true);        
         }
 
         private void btncx_Click(object sender, EventArgs e)
