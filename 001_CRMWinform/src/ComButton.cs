@@ -76,6 +76,9 @@ namespace CRM_Winform
             // The point (0, Height) is the button's bottom-left corner; Show expects screen
             // coordinates, so the menu opens just below.
             Point newPoint = PointToScreen(new Point(0, this.Height));
+            // The menu lists only the items whose Visble the rights have set.
+            foreach (ComboxItemCollection.ComboxItem item in items)
+                item.item.Available = item.Visble;
             this.MyMenu.Show(newPoint.X, newPoint.Y);
         }
 

@@ -39,6 +39,9 @@ namespace CRM.Tests
             {
                 ["M_JRJC.Main"] = new ModelAur { Path = "M_JRJC.Main", R = true },
                 ["JRJCJRDCX"] = new ModelAur { Path = "", R = true },
+                ["M_YSYF.Main"] = new ModelAur { Path = "M_YSYF.Main", R = true },
+                ["YSYFYSKCX_KH"] = new ModelAur { Path = "", R = true },
+                ["YSYFYSKCX_HY"] = new ModelAur { Path = "", R = true },
             };
             SQLHelp.ExecuteSql($"insert into User_Right (memberid, isgroup, fd, Content) values (2, 0, '总店', '{UserAur.DataToString(rights)}')");
             Assert.Equal("用户没有当前门店权限", Login.Enter("clerk", "1", "分店"));
@@ -60,6 +63,16 @@ namespace CRM.Tests
                 Assert.True(only.Left < 20);
                 only.PerformClick();
                 Assert.Equal(new[] { "null" }, opened);
+            }
+            // A drop-down button lists each item the user has the right to, and no other.
+            using (var main = (Form)MyAPP.GetObject("M_YSYF.Main"))
+            {
+                main.Show();
+                var button = main.Find<ComButton>("ComButton14");
+                button.PerFromClick();
+                var menu = (ContextMenuStrip)typeof(ComButton).GetField("MyMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(button);
+                Assert.Equal(new[] { "应收款查询（客户）", "应收款统计（行业）" }, menu.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
+                menu.Close();
             }
         }
 
