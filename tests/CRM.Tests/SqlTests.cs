@@ -127,6 +127,7 @@ namespace CRM.Tests
             SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx) values ('华南贸易', 'HN', '客户')");
             SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx, Private, Jsr) values ('华北私有', 'HB', '客户', 1, '李四')");
             SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx) values ('O''Neil', 'ON', '客户')");
+            SQLHelp.ExecuteSql("insert into Bas_JxDw (Jc, Dm, Lx) values ('华信供应', 'HX', '客商')");
             SQLHelp.ExecuteSql("insert into Bas_WlGr (Mc, Dm, Htel) values ('赵六', 'ZL', '555')");
             SQLHelp.ExecuteSql("insert into Bas_WlGr (Mc, Dm, Htel) values ('赵七', 'ZQ', '556')");
             SQLHelp.ExecuteSql("insert into Bas_CpBm (CpBH, Mc) values ('P001', '显示器')");
@@ -137,7 +138,7 @@ namespace CRM.Tests
                 var box = new CRM_Winform.AutoComboBox();
                 f.Controls.Add(box);
                 f.Show();
-                // The units this user may see (not one private to another handler) that match 华.
+                // The customers this user may see (not one private to another handler, nor a supplier) that match 华.
                 box.Wldw("客户");
                 box.Text = "华";
                 string[] listed = null;
