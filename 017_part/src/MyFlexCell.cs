@@ -178,11 +178,10 @@ public class MyFlexCell : FlexCell.Grid
                 && ActiveCell != null && ActiveCell.Col > 0)
             {
                 string name = myShowCol[ActiveCell.Col - 1].Name;
-                RowCell arg = null;
                 // The DataTable row is found by comparing the main column's text in the grid with
                 // the stored value as a string, so the main column must hold unique values for
                 // this to pick the right row.
-                arg = new RowCell(MianCol == null ? null : MyDataTable.AsEnumerable().FirstOrDefault(a => a.Field<object>(MianCol.Field).CString() == Cell(ActiveCell.Row, MianColIndex).Text), Row(ActiveCell.Row), Cell(ActiveCell.Row, ActiveCell.Col));
+                RowCell arg = new RowCell(MianCol == null ? null : MyDataTable.AsEnumerable().FirstOrDefault(a => a.Field<object>(MianCol.Field).CString() == Cell(ActiveCell.Row, MianColIndex).Text), Row(ActiveCell.Row), Cell(ActiveCell.Row, ActiveCell.Col));
                 OnEnterKey(arg);
                 if (arg.Next)
                 {
@@ -340,8 +339,7 @@ public class MyFlexCell : FlexCell.Grid
             {
                 return;
             }
-            object oldvalue = null;
-            oldvalue = row[colname];
+            object oldvalue = row[colname];
             if (Column(e.Col).CellType == CellTypeEnum.ceBoolean)
             {
                 row[colname] = Cell(e.Row, e.Col).BooleanValue;

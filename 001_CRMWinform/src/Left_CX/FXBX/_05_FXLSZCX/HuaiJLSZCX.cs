@@ -33,7 +33,7 @@ namespace CRM_Winform.Left_CX.FXBX._05_FXLSZCX
         /// The query button only assigns this string, so setting MySql is what reloads the grid.
         /// The strict '&gt;' leaves out rows whose Rq equals the picked start value exactly.
         /// </summary>
-        private void databin() => this.myFlexCell1.MySql = string.Format("\r\nexec sp_executesql N'Select *\r\nFrom WlBad\r\nWhere CpBH = @P1\r\n  and Rq > @P2\r\nOrder by ED\r\n',N'@P1 varchar(20),@P2 datetime','{0}','{1}'\r\n\r\n", (object)Expand.CSqlString(this.txtbh), (object)Expand.CSqlString(this.dtks));
+        private void databin() => this.myFlexCell1.MySql = string.Format("\r\nexec sp_executesql N'Select *\r\nFrom WlBad\r\nWhere CpBH = @P1\r\n  and Rq > @P2\r\nOrder by ED\r\n',N'@P1 varchar(20),@P2 datetime','{0}','{1}'\r\n\r\n", Expand.CSqlString(this.txtbh), Expand.CSqlString(this.dtks));
 
         private void HuaiJLSZCX_Load(object sender, EventArgs e)
         {
@@ -75,7 +75,7 @@ namespace CRM_Winform.Left_CX.FXBX._05_FXLSZCX
                 this.textBox3.Text = name;
                 // The outer join still returns the product when it has no VA_CpBx row, with N then
                 // null. Doubling single quotes keeps a code containing one inside its literal.
-                SQLHelp.QueryExecRow(string.Format("\r\n                    exec sp_executesql N'Select CpBm.CpBH, CpBm.Mc as CpMc, CpBx.NBad as N\r\n                    From Bas_CpBm as CpBm Left Outer Join\r\n                        VA_CpBx as CpBx on CpBm.CpBH = CpBx.CpBH\r\n                    Where CpBm.CpBH = @P1\r\n                    ',N'@P1 varchar(20)','{0}'\r\n                    ", (object)Convert.ToString(row["cpbh"]).Replace("'", "''")), new ExecDataRow((DataRow result) =>
+                SQLHelp.QueryExecRow(string.Format("\r\n                    exec sp_executesql N'Select CpBm.CpBH, CpBm.Mc as CpMc, CpBx.NBad as N\r\n                    From Bas_CpBm as CpBm Left Outer Join\r\n                        VA_CpBx as CpBx on CpBm.CpBH = CpBx.CpBH\r\n                    Where CpBm.CpBH = @P1\r\n                    ',N'@P1 varchar(20)','{0}'\r\n                    ", Convert.ToString(row["cpbh"]).Replace("'", "''")), new ExecDataRow((DataRow result) =>
                 {
                     // DataRow column lookup ignores case, so "n" finds the alias N.
                     this.textBox2.Text = Expand.CString(result["n"], 2);
