@@ -410,7 +410,7 @@ namespace M_DJCX
 
         private void loaddata()
         {
-            Expand.Bin(this.cmbdw, string.Format("\r\nSelect [ID], [Mc]\r\nFrom Bas_Fd\r\nWhere TF = 1\r\n  and IsNULL(Lx,'') <> '总店'\r\norder by IsNULL(BH, 'zzzz'), Mc\r\n", new object[0]), "Mc", "", null);
+            Expand.Bin(this.cmbdw, new Look.Other.Oper().KS(CommonPara.UserInfo.UserID, "客户"), "Jc", "", null);
             Expand.BinKF_fd(this.cmbfd, "Mc", "", null);
             Expand.Bin(this.cmbfklx, string.Format("\r\nSelect Distinct Skd.Lx as MC\r\nFrom Skd, Sys\r\nWhere Skd.Kd = 1\r\n  and Len(Skd.Lx) > 1\r\n  and Skd.Rq > Sys.RqE - 365\r\nOrder by Skd.Lx\r\n", new object[0]), "Mc", "", null);
             Expand.Bin(this.cmbcwlx, string.Format("\r\nSelect type as mc\r\nFrom Bas_SkType\r\nWhere TF = 1\r\nOrder by IsNULL(Num, 999), Type\r\n\r\n", new object[0]), "Mc", "", null);

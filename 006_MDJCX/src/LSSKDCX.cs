@@ -23,13 +23,7 @@ namespace M_DJCX
         }
         private void loaddata()
         {
-            Expand.Bin(cmbdw, string.Format(@"
-Select [ID], [Mc]
-From Bas_Fd
-Where TF = 1
-  and IsNULL(Lx,'') <> '总店'
-order by IsNULL(BH, 'zzzz'), Mc
-"), "Mc", "", null);
+            Expand.Bin(cmbdw, new Look.Other.Oper().KS(CommonPara.UserInfo.UserID, "客户"), "Jc", "", null);
             Expand.BinKF_fd(cmbfd, "Mc", "", null);
             Expand.Bin(cmbsklx, string.Format(@"
 Select Distinct Skd.Lx as MC

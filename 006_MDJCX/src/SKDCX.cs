@@ -50,16 +50,7 @@ namespace M_DJCX
 
         private void loaddata()
         {
-            cmbdw.Bin(
- 
-string.Format( @"
-Select [ID], [Mc]
-From Bas_Fd
-Where TF = 1
-  and IsNULL(Lx,'') <> '总店'
-order by IsNULL(BH, 'zzzz'), Mc
-")
-    ,    "Mc", "", null);
+            cmbdw.Bin(new Look.Other.Oper().KS(CommonPara.UserInfo.UserID, "客户"), "Jc", "", null);
             cmbfd.BinKF_fd( "Mc", "", null);
             cmbsklx.Bin(string.Format( @"
 Select Distinct Skd.Lx as MC

@@ -44,7 +44,7 @@ namespace M_XSBB
             Expand.BinKF_fk(cmbkf, "Mc", "", null);
             Expand.BinKF_fd(cmbfd, "Mc", "", null);
             Expand.Bincmbbm(cmbbm, "Mc", "", null);
-            Expand.Bincmbfd(cmbdw, "Mc", "", null);
+            Expand.Bin(cmbdw, new Look.Other.Oper().KS(CommonPara.UserInfo.UserID, "客户"), "Jc", "", null);
             Expand.Bincmbcklx(cmbcklx, "Mc", "", null);
         }
         void databin()

@@ -41,12 +41,7 @@ From Bas_Dept
 Where TF = 1
 order by IsNULL(BH, 'zzzz'), Mc
             ", "Mc");
-            cmbdw.Bin(string.Format(@"
-Select [ID], [Mc]
-From Bas_Dept
-Where TF = 1
-order by IsNULL(BH, 'zzzz'), Mc
-"), "Mc");
+            cmbdw.Bin(new Look.Other.Oper().KS(CommonPara.UserInfo.UserID, "客户"), "Jc", "");
             
         }
 

@@ -166,6 +166,25 @@ namespace CRM.Tests
             }
         }
 
+        [Theory]
+        [InlineData("XSBBXSLR_ADL")]
+        [InlineData("XSBBYJLR_ADL")]
+        [InlineData("XSBBYJLR_ADL1")]
+        [InlineData("XSBBXSLRCX")]
+        [InlineData("XSBBXSYJLRCX")]
+        [InlineData("DJCXFKDCX")]
+        [InlineData("DJCXSKDCX")]
+        [InlineData("DJCXLSSKDCX")]
+        public void The_customer_box_lists_the_customers_and_opens_empty(string id)
+        {
+            using (Form f = Screen.Open(id))
+            {
+                var dw = f.Find<ComboBox>("cmbdw");
+                Assert.Equal(new[] { "华东电子", "华南贸易" }, dw.Items.Cast<DataRowView>().Select(r => r["Jc"].CString()).OrderBy(a => a));
+                Assert.Equal("", dw.Text);
+            }
+        }
+
         [Fact]
         public void Settled_profits_take_the_price_adjustment_loss_and_the_account_items_bought()
         {

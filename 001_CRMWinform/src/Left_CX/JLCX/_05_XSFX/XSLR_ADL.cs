@@ -50,12 +50,7 @@ Where TF = 1
 order by IsNULL(BH, 'zzzz'), Mc
             ", "Mc", "", null);
 
-            Expand.Bin(cmbdw, $@"
-Select [ID], [Mc]
-From Bas_Dept
-Where TF = 1
-order by IsNULL(BH, 'zzzz'), Mc
-", "Mc", "", null);
+            Expand.Bin(cmbdw, new Look.Other.Oper().KS(CommonPara.UserInfo.UserID, "客户"), "Jc", "", null);
         }
 
 

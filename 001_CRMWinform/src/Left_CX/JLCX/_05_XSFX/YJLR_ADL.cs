@@ -45,12 +45,7 @@ From Bas_Dept
 Where TF = 1
 order by IsNULL(BH, 'zzzz'), Mc
             ", "Mc", "");
-            Expand.Bin(cmbdw, string.Format(@"
-Select [ID], [Mc]
-From Bas_Dept
-Where TF = 1
-order by IsNULL(BH, 'zzzz'), Mc
-"), "Mc", "");
+            Expand.Bin(cmbdw, new Look.Other.Oper().KS(CommonPara.UserInfo.UserID, "客户"), "Jc", "");
 
         }
         private void YJLR_ADL_Load(object sender, EventArgs e)
