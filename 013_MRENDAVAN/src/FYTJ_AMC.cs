@@ -89,7 +89,7 @@ Where Fyd.Cn = 1
                 },
                 new ColCount
                 {
-                    Meth = Met.count,
+                    Meth = Met.Sum,
                     Name = "je",
                 },
             }, true);
@@ -140,7 +140,7 @@ Where Fyd.Cn = 1
                 },
                 new ColCount
                 {
-                    Meth = Met.count,
+                    Meth = Met.Sum,
                     Name = "jefy",
                 },
             }, true);

@@ -68,7 +68,7 @@ Order by IsNULL(Fyd.CwDw, Fyd.WlDw)
                 },
                 new ColCount
                 {
-                    Meth = Met.count,
+                    Meth = Met.Sum,
                     Name = "jefy",
                 },
             }, true);

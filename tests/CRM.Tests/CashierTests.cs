@@ -86,6 +86,19 @@ namespace CRM.Tests
             }
         }
 
+        [Theory]
+        [InlineData("RENDAVANFYTJ_AZY")]
+        [InlineData("RENDAVANFYTJ_AMC")]
+        public void The_expense_statistics_total_their_amounts(string id)
+        {
+            SQLHelp.ExecuteSql("insert into Fyd (BH, Lx, Rq, DwID, CwID, KmID, Bm, DepID, EmpID, JeFy, Cn) values ('FY002', '运费', '2026-12-07', 1, 2, 1, '总店', 3, 2, 30, 1)");
+            using (Form f = Screen.Open(id))
+            {
+                Query(f, "dtKS", "dtJZ", "btnCX", "myFlexCell1");
+                Assert.Equal("110", f.Find<MyFlexCell>("myFlexCell1").Controls.OfType<MyFlexCell>().Single().Cell(0, 2).Text);
+            }
+        }
+
         [Fact]
         public void The_income_by_name_and_the_receipt_day_report_drill_down_to_the_selected_rows_notes()
         {

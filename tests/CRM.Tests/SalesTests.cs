@@ -186,6 +186,17 @@ namespace CRM.Tests
         }
 
         [Fact]
+        public void Sales_profit_by_category_totals_its_quantity_and_amounts()
+        {
+            using (Form f = Screen.Open("XSBBXSLR_ADL"))
+            {
+                f.Query(From, To);
+                var totals = f.Find<MyFlexCell>("myFlexCell1").Controls.OfType<MyFlexCell>().Single();
+                Assert.Equal(("7", "1,500", "640"), (totals.Cell(0, 2).Text, totals.Cell(0, 3).Text, totals.Cell(0, 5).Text));
+            }
+        }
+
+        [Fact]
         public void Settled_profits_take_the_price_adjustment_loss_and_the_account_items_bought()
         {
             // A confirmed price adjustment of 2 at 500 → 480, and a freight item bought for 25, by 张三 of 销售部.

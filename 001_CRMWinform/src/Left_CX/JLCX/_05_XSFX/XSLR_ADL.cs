@@ -76,9 +76,9 @@ order by IsNULL(BH, 'zzzz'), Mc
             myFlexCell1.CountMy(new[]
             {
                 new ColCount {Meth = Met.Sort, Name = "dl"},
-                new ColCount {Meth = Met.Count, Name = "n"},
-                new ColCount {Meth = Met.Count, Name = "jexs"},
-                new ColCount {Meth = Met.Count, Name = "jelr"}
+                new ColCount {Meth = Met.Sum, Name = "n"},
+                new ColCount {Meth = Met.Sum, Name = "jexs"},
+                new ColCount {Meth = Met.Sum, Name = "jelr"}
             }, true);
         }
         #endregion
