@@ -42,6 +42,8 @@ namespace CRM.Tests
                 ["M_YSYF.Main"] = new ModelAur { Path = "M_YSYF.Main", R = true },
                 ["YSYFYSKCX_KH"] = new ModelAur { Path = "", R = true },
                 ["YSYFYSKCX_HY"] = new ModelAur { Path = "", R = true },
+                ["M_XSBB.Main"] = new ModelAur { Path = "M_XSBB.Main", R = true },
+                ["XSBBYJLR_ADL"] = new ModelAur { Path = "", R = true },
             };
             SQLHelp.ExecuteSql($"insert into User_Right (memberid, isgroup, fd, Content) values (2, 0, '总店', '{UserAur.DataToString(rights)}')");
             Assert.Equal("用户没有当前门店权限", Login.Enter("clerk", "1", "分店"));
@@ -73,6 +75,12 @@ namespace CRM.Tests
                 var menu = (ContextMenuStrip)typeof(ComButton).GetField("MyMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(button);
                 Assert.Equal(new[] { "应收款查询（客户）", "应收款统计（行业）" }, menu.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
                 menu.Close();
+            }
+            // The right to 业绩利润（按大类） shows 业绩利润, not 预计利润.
+            using (var main = (Form)MyAPP.GetObject("M_XSBB.Main"))
+            {
+                main.Show();
+                Assert.Equal((true, false), (main.Find<ComButton>("ComButton1").Visible, main.Find<ComButton>("ComButton2").Visible));
             }
         }
 
