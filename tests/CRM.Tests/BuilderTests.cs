@@ -145,6 +145,7 @@ namespace CRM.Tests
                 "insert into BbdT (BH, Rq, DwID, Ck) values ('BB001', '2026-12-12', 2, 1)",
                 "insert into BbdB (BH, YdBH, CpBH, Ph, CpBH2, Ph2, Nc, DjCb, DjXs) values ('BB001', 'BX001', 'P001', 'SN-100', 'P001', 'SN-101', 1, 300, 100)");
             Assert.Equal(new[] { "BX001" }, Col(h.XSXLH.load2("SN-100")));
+            Assert.Equal(1m, Convert.ToDecimal(Rows(new Look.FXYW.XSXLH().load2("SN-100")).Rows[0]["Ny"]));
             // The goods given in place are found by their own serial number too; JeLr = JeCb - JeXs as the note's query reads.
             DataRow b = Rows(new Look.FXYW.XSXLH().load3("SN-101")).AsEnumerable().Single();
             Assert.Equal(new object[] { "BB001", "显示器", 200m }, new[] { b["BH"], b["CpMc2"], Convert.ToDecimal(b["JeLr"]) });

@@ -14,7 +14,7 @@ namespace Look.FXYW
         {
             return string.Format(
 @"exec sp_executesql N'select BxdT.ED, BxdT.Rq, BxdT.BH, BxdT.Lx, BxdT.DwID, BxdT.WlDw, BxdT.CustID, BxdT.CustMc, BxdT.EmpID, BxdT.Jsr,
-       BxdV.CpBH, CpBm.Mc as CpMc, CpBm.JlDw, BxdV.Ph, BxdV.Nr, BxdV.Nc, BxdV.Nr , IsNULL(BxdV.Nc, 0) as Ny, 
+       BxdV.CpBH, CpBm.Mc as CpMc, CpBm.JlDw, BxdV.Ph, BxdV.Nr, BxdV.Nc, BxdV.Nr - IsNULL(BxdV.Nc, 0) as Ny, 
        BxdV.RqB, BxdV.RqXs, BxdV.Sm, BxdV.Sm1, BxdV.Sm2,
        BxdT.Stock, BxdT.Bad, BxdT.Qc, BxdT.Kd, BxdT.Rk, BxdT.RqE, BxdT.Ck, BxdT.RqF, BxdT.SysEmp, 
        DATEDIFF(day, BxdT.RqE, BxdT.RqF) AS ZDays, DATEDIFF(day, BxdV.RqB, BxdT.RqF) AS CDays
