@@ -138,7 +138,7 @@ public class UserAur
         }
         else
         {
-            DataTable han = SQLHelp.Query(string.Format("select  * from User_Right where memberid = {0}  and isgroup = 0 and fd = '{1}'", CommonPara.UserInfo.UserID, (fd ?? string.Empty).Replace("'", "''"))).Tables[0];
+            DataTable han = SQLHelp.Query(string.Format("select  * from User_Right where memberid = {0}  and isgroup = 0 and fd = '{1}'", userid, (fd ?? string.Empty).Replace("'", "''"))).Tables[0];
             if (han.Rows.Count == 0)
             {
                 throw new System.Exception("用户没有当前门店权限");
