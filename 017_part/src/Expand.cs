@@ -1553,6 +1553,8 @@ end
         if(!Errors)
         {
             MyMessageBox.Show("数据含有敏感字符或有误");
+            Errors = true;
+            return false;
         }
         return Errors;
 
@@ -1572,8 +1574,7 @@ end
         if(e.Exception != null)
         {
             String result = string.Format("提示：该数据含有敏感字符或操作有误,请联系技术人员");
-            // Once an exception has been seen, isErrorDIY reports false from then on; it is reset
-            // only when the handler is called with a null exception.
+            // Once an exception has been seen, the next isErrorDIY reports false and resets it.
             Errors = false;
             MyMessageBox.Show(result);
         }
